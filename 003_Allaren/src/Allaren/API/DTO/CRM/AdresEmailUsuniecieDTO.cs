@@ -1,0 +1,13 @@
+/*
+ * Lists int IDs together with a TIDDTO ObiektPowiazany in a single request.
+ */
+using TBS.Utilities.Core.Formatery;
+
+namespace Allaren.API.DTO.CRM
+{
+    public class AdresEmailUsuniecieDTO
+    {
+        public int[] ID { get; set; }
+        public DB.TIDDTO ObiektPowiazany { get; set; }
+    }
+}

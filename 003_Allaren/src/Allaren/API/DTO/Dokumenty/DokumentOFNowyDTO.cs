@@ -1,0 +1,9 @@
+/*
+ * Subclass of DokumentNowyDTO adding no members, so it carries only the base fields.
+ */
+namespace Allaren.API.DTO.Dokumenty
+{
+    public class DokumentOFNowyDTO : DokumentNowyDTO
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares nothing new; every field comes from DokumentNowyDTO.
+ */
+namespace Allaren.API.DTO.Dokumenty
+{
+    public class DokumentPFNowyDTO : DokumentNowyDTO
+    {
+    }
+}

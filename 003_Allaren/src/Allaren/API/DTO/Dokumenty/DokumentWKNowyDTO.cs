@@ -1,0 +1,6 @@
+namespace Allaren.API.DTO.Dokumenty
+{
+    public class DokumentWKNowyDTO : DokumentNowyDTO
+    {
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * New production order position, with exactly the shape of PozycjaZleceniaProdukcyjnegoDTO.
+ */
+namespace Allaren.API.DTO.Produkcja
+{
+    public class PozycjaZleceniaProdukcyjnegoNowaDTO : PozycjaZleceniaProdukcyjnegoDTO
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * KKW spinacz with exactly the fields of SpinaczOperacjiDTO.
+ */
+namespace Allaren.API.DTO.Produkcja
+{
+    public class SpinaczOperacjiKKWDTO : SpinaczOperacjiDTO
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Removes elements from a KKW spinacz, with no members beyond its base.
+ */
+namespace Allaren.API.DTO.Produkcja
+{
+    public class SpinaczOperacjiKKWUsuniecieElementuDTO : SpinaczOperacjiUsuniecieElementuDTO
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * New technology spinacz; it adds nothing to SpinaczOperacjiTechnologiiDTO.
+ */
+namespace Allaren.API.DTO.Produkcja
+{
+    public class SpinaczOperacjiTechnologiiNowyDTO : SpinaczOperacjiTechnologiiDTO
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Removes elements from a technology spinacz, with no members beyond its base.
+ */
+namespace Allaren.API.DTO.Produkcja
+{
+    public class SpinaczOperacjiTechnologiiUsuniecieElementuDTO : SpinaczOperacjiUsuniecieElementuDTO
+    {
+
+    }
+}

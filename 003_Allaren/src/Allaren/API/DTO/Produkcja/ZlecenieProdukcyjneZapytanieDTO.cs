@@ -1,0 +1,11 @@
+/*
+ * Query for production orders that uses only the filters inherited from ZlecenieZapytanieDTO.
+ */
+using Allaren.API.DTO.Bazowe;
+
+namespace Allaren.API.DTO.Produkcja
+{
+    public class ZlecenieProdukcyjneZapytanieDTO : ZlecenieZapytanieDTO
+    {
+    }
+}

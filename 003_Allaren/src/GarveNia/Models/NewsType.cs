@@ -1,0 +1,8 @@
+namespace GarveNia.Models
+{
+    public enum NewsType
+    {
+        RepositoryPack,
+        Message
+    }
+}
