@@ -12,7 +12,7 @@ using Allaren.Utils;
 using TBS.UI;
 using Allaren.Styles;
 using System.Linq;
-using Allaren.API.Service;
+using static Allaren.API.Service;
 
 namespace Allaren
 {
@@ -75,7 +75,19 @@ namespace Allaren
                     streamWriter.Write(json);
                 }
 
-                using (var response = (HttpWebResponse)request.GetResponse())
+                HttpWebResponse webResponse;
+                try
+                {
+                    webResponse = (HttpWebResponse)request.GetResponse();
+                }
+                catch (WebException wex) when (wex.Response is HttpWebResponse)
+                {
+                    // An error status still carries the server's envelope, so it goes to parseResult
+                    // too: its ApiException is mapped below, and 403 reaches the contexts.
+                    webResponse = (HttpWebResponse)wex.Response;
+                }
+
+                using (var response = webResponse)
                 {
                     using (var stream = response.GetResponseStream())
                     {

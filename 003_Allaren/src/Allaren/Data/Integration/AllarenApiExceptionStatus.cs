@@ -9,6 +9,7 @@ namespace Allaren.Data.Integration
 	{
 		HostProblem,
 		Timeout,
-		Internal
+		Internal,
+		NoConnection
 	}
 }

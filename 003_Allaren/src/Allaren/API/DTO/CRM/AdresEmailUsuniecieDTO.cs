@@ -8,6 +8,6 @@ namespace Allaren.API.DTO.CRM
     public class AdresEmailUsuniecieDTO
     {
         public int[] ID { get; set; }
-        public DB.TIDDTO ObiektPowiazany { get; set; }
+        public Allaren.API.DTO.TIDDTO ObiektPowiazany { get; set; }
     }
 }

@@ -22,23 +22,23 @@ namespace Allaren.API.DTO.CRM
 
         public Allaren.API.DTO.CRM.OgolnaEksportowosc DomyslnaEksportowosc { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO DomyslnaWaluta { get; set; }
+        public Allaren.API.DTO.RekordDTO DomyslnaWaluta { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO FormaPlatnosci { get; set; }
+        public Allaren.API.DTO.RekordDTO FormaPlatnosci { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO GrupaCen { get; set; }
+        public Allaren.API.DTO.RekordDTO GrupaCen { get; set; }
 
         public string Haslo { get; set; }
 
         public int ID { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO Odbiorca { get; set; }
+        public Allaren.API.DTO.RekordDTO Odbiorca { get; set; }
 
         public int OkresSplaty { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO Platnik { get; set; }
+        public Allaren.API.DTO.RekordDTO Platnik { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO PracownikOpiekun { get; set; }
+        public Allaren.API.DTO.RekordDTO PracownikOpiekun { get; set; }
 
         /// <summary>
         /// The unqualified RekordDTO resolves to the same CRM type that the other fields name in
@@ -50,13 +50,13 @@ namespace Allaren.API.DTO.CRM
 
         public RekordDTO RodzajKlienta { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO Spedytor { get; set; }
+        public Allaren.API.DTO.RekordDTO Spedytor { get; set; }
 
         public string StronaWWW { get; set; }
 
         public bool Tymczasowy { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO WagaKlienta { get; set; }
+        public Allaren.API.DTO.RekordDTO WagaKlienta { get; set; }
 
         /// <summary>
         /// Zadluzenie and ZadluzeniePrzeterminowane are plain decimals, so an absent amount reads
@@ -66,6 +66,6 @@ namespace Allaren.API.DTO.CRM
 
         public Decimal ZadluzeniePrzeterminowane { get; set; }
 
-        public Allaren.API.DTO.CRM.RekordDTO Zrodlo { get; set; }
+        public Allaren.API.DTO.RekordDTO Zrodlo { get; set; }
     }
 }

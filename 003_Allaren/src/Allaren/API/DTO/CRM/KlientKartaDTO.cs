@@ -16,7 +16,7 @@ namespace Allaren.API.DTO.CRM
 
         public Allaren.API.DTO.CRM.OsobaKlientaDTO[] LudzieKlienta { get; set; }
 
-        public Allaren.API.DTO.CRM.PlikInfoDTO[] Pliki { get; set; }
+        public Allaren.API.DTO.PlikInfoDTO[] Pliki { get; set; }
 
         public Allaren.API.DTO.WartosciDowolne.WartoscDowolnaDTO[] WartosciDowolne { get; set; }
     }

@@ -11,6 +11,6 @@ namespace Allaren.API.DTO.CRM
         /// <summary>
         /// Loteria dla której generowane mają być kupony
         /// </summary>
-        public Allaren.API.DTO.CRM.SzukanyRekordDTO Loteria { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Loteria { get; set; }
     }
 }

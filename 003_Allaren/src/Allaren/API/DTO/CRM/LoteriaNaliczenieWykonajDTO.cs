@@ -12,6 +12,6 @@ namespace Allaren.API.DTO.CRM
         /// <summary>
         /// Loteria dla której realizowane mają byc naliczenia
         /// </summary>
-        public Allaren.API.DTO.CRM.SzukanyRekordDTO Loteria { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Loteria { get; set; }
     }
 }

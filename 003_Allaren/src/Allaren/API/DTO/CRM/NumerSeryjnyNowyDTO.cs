@@ -11,7 +11,7 @@ namespace Allaren.API.DTO.CRM
     {
         public DateTime DataWaznosci { get; set; }
 
-        public Allaren.API.DTO.CRM.SzukanyRekordDTO Klient { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Klient { get; set; }
 
         public string KodInternetowy { get; set; }
 

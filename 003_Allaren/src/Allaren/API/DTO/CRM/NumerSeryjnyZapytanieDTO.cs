@@ -8,7 +8,7 @@ namespace Allaren.API.DTO.CRM
     [Serializable]
     public class NumerSeryjnyZapytanieDTO : BaseDTO
     {
-        public Allaren.API.DTO.CRM.SzukanyRekordDTO Klient { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Klient { get; set; }
 
         public Boolean? Tymczasowy { get; set; }
     }

@@ -8,6 +8,6 @@ namespace Allaren.API.DTO.CRM
     [Serializable]
     public class RaportZadluzeniaZapytanieDTO : BaseDTO
     {
-        public Allaren.API.DTO.CRM.SzukanyRekordDTO Klient { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Klient { get; set; }
     }
 }

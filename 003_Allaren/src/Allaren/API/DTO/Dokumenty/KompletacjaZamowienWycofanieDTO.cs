@@ -5,6 +5,6 @@ namespace Allaren.API.DTO.Dokumenty
 {
     public class KompletacjaZamowienWycofanieDTO : KompletacjaZamowienWycofanieParametryDTO
     {
-        public DB.SzukanyRekordDTO Dokument { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Dokument { get; set; }
     }
 }

@@ -10,9 +10,9 @@ namespace Allaren.API.DTO.Dokumenty
     public class WycenaZapytanieDTO : BaseDTO
     {
         public decimal Ilosc { get; set; }
-        public DB.SzukanyRekordDTO Klient { get; set; }
-        public DB.SzukanyRekordDTO Towar { get; set; }
-        public DB.SzukanyRekordDTO Waluta { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Klient { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Towar { get; set; }
+        public Allaren.API.DTO.SzukanyRekordDTO Waluta { get; set; }
         public decimal? WalutaKurs { get; set; }
         public UstawianaWartoscDowolnaDTO[] WartosciDowolne { get; set; }
     }
