@@ -55,7 +55,7 @@ namespace Allaren.Tests
         public StandInServer(int port = 0)
         {
             Port = port != 0 ? port : FreePort();
-            var exe = typeof(AllarenServer.Serwer).Assembly.Location;
+            var exe = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AllarenServer.exe");
             m_process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port}") { UseShellExecute = false, RedirectStandardOutput = true });
             // The first line says that it listens.
             m_process.StandardOutput.ReadLine();

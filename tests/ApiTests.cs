@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using Allaren.API;
+using Allaren.API.DTO;
+using Allaren.API.DTO.Pracownicy.Przypominacz;
+using Allaren.Data.Integration;
+using Xunit;
+
+namespace Allaren.Tests
+{
+    public class ApiTests : IDisposable
+    {
+        readonly StandInServer m_server = new StandInServer();
+        readonly Service m_service;
+
+        public ApiTests()
+        {
+            TestPlatform.EnsureInitialized();
+            m_service = new Service(m_server.Url);
+        }
+
+        public void Dispose() => m_server.Dispose();
+
+        AllarenUserContext UserContext() => m_service.CreateAllarenContext(new AllarenCredentials("apiuser", "apipw", "jan", "jan1"));
+
+        [Fact]
+        public void PublicSecureAndUserContexts_CallTheServer()
+        {
+            Assert.Equal("hej", m_service.PublicContext.Test.Echo("hej"));
+
+            var secure = m_service.CreateSecureContext(new SecureCredentials("apiuser", "apipw", null, null, null, null));
+            Assert.Equal("2019-07-03 18:00", secure.DB.Wersja());
+
+            var user = UserContext();
+            Assert.Equal("abc", user.Test.Echo("abc"));
+            var created = user.PracownicyPrzypominacz.Dodaj(new PrzypomnienieNoweDTO { Opis = "Zadzwonić do klienta", DataCzasPrzypomnienia = DateTime.Today });
+            var list = user.PracownicyPrzypominacz.Lista(new PrzypomnienieZapytanieDTO());
+            Assert.Equal(created.ID, list.Rekordy.Single().ID);
+            Assert.Equal("Zadzwonić do klienta", list.Rekordy.Single().Opis);
+        }
+
+        [Fact]
+        public void RefusedToken_LogsInAgainAndRetriesOnce()
+        {
+            var user = UserContext();
+            user.Test.Echo("przed");
+            // The server forgets the token; the context still holds it as valid.
+            user.Autoryzacja.WylogujUzytkownikaAllaren();
+            Assert.Equal("po", user.Test.Echo("po"));
+        }
+
+        [Fact]
+        public void ServerErrors_BecomeAllarenApiExceptionWithTheServerMessage()
+        {
+            var user = UserContext();
+            var error = Assert.Throws<AllarenApiException>(() => user.PracownicyPrzypominacz.Dodaj(new PrzypomnienieNoweDTO { Opis = " " }));
+            Assert.Equal(AllarenApiExceptionStatus.Internal, error.Status);
+            Assert.Equal("Opis przypomnienia nie może być pusty.", error.Message);
+
+            var wrongLogin = m_service.CreateAllarenContext(new AllarenCredentials("apiuser", "złe", "jan", "jan1"));
+            Assert.Throws<AllarenApiException>(() => wrongLogin.Test.Echo("x"));
+        }
+    }
+}
