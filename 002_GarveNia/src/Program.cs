@@ -204,7 +204,7 @@ namespace GarveNia
                     // Server-type profiles are left out of auto-login.
                     if (((TeldaNix)ApplicationInfo.Services.BotCheckerService).AutoStart && !((TeldaNix)ApplicationInfo.Services.BotCheckerService).IsWindowsService)
                     {
-                        profilesAutoLogin = profilesAutoLogin.Where(x => x.AllarenApplicationType != AllarenApplicationType.Server).ToList();
+                        profilesAutoLogin = profilesAutoLogin.Where(x => x.AllarenApplicationType != AllarenApplicationType.Bot).ToList();
                     }
 
                     if (profilesAutoLogin.Count == 0) return;
@@ -302,7 +302,7 @@ namespace GarveNia
             // name on the first line and the product version on the second.
             using (var sw = new StreamWriter(new FileStream("package.info", FileMode.Create)))
             {
-                var ism = RepositoryPackType.Installation | RepositoryPackType.MainApp;
+                var ism = RepositoryPackType.GarveNia;
 
                 sw.WriteLine(RepositoryPackName.GetShortTypeName(ism));
                 sw.WriteLine(ApplicationInfo.ProductVersion);
@@ -364,7 +364,7 @@ namespace GarveNia
                 throw new Exception("Invalid local directory.");
 
             RepositoryPackFlags flags = 0;
-            if (beta.GetValueOrDefault()) flags |= RepositoryPackFlags.TypeBeta;
+            if (beta.GetValueOrDefault()) flags |= RepositoryPackFlags.Beta;
 
             DefaultRepository.ExportPackageToLocal(dir, flags, localDir);
         }
@@ -420,12 +420,12 @@ namespace GarveNia
                 DefaultRepository.ReplaceAddress(addrFrom, addrTo);
 
             RepositoryPackFlags flags = 0;
-            if (beta.GetValueOrDefault()) flags |= RepositoryPackFlags.TypeBeta;
+            if (beta.GetValueOrDefault()) flags |= RepositoryPackFlags.Beta;
 
             var name = DefaultRepository.ExportPackageToFTP(dir, flags, userName, userPass);
 
             // Changing the package version to a patch version
-            if (name.Type == RepositoryPackType.MainApp)
+            if (name.Type == RepositoryPackType.AllarenApplication)
             {
                 using (ProgressState progressState = new ProgressState(-1, null, false))
                 {
@@ -492,7 +492,7 @@ namespace GarveNia
         {
             if (Arguments.Contains("MESSAGE"))
             {
-                int i = Arguments.IndexOf("MESSAGE");
+                int i = Array.IndexOf(Arguments, "MESSAGE");
 
                 int statusCode = 0;
                 // MESSAGE needs two following arguments: an integer status code, then the message
@@ -517,7 +517,7 @@ namespace GarveNia
         static void Test()
         {
             bool beta = true;
-            RepositoryPackName mainPackName = DefaultRepository.GetPackageInfo(@"C:\Users\User\Desktop\#obj", beta ? RepositoryPackFlags.TypeBeta : 0);
+            RepositoryPackName mainPackName = DefaultRepository.GetPackageInfo(@"C:\Users\User\Desktop\#obj", beta ? RepositoryPackFlags.Beta : 0);
             int patchVersion = AllarenRepositoryApi.GetLastAllarenAppPatchNumber(@"http://repository.example/allaren_app\" + mainPackName.PackNameWithExtension);
 
             RepositoryPack pack = AllarenRepositoryApi.CreatePack(@"C:\Users\User\Desktop\#obj", @"C:\Users\User\Desktop\#out");

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.ServiceProcess;
-using ELMEVEX.Diagnostics;
+using TBS.Diagnostics;
 using GarveNia.Services;
 
 namespace GarveNia;

@@ -105,7 +105,8 @@ namespace GarveNia
             /// <summary>
             /// Otworzenie aplikacji Allaren w trybie Read.
             /// </summary>
-            Reader = 6
+            Reader = 6,
+            RCP = 7
         }
 
         public static event EventHandler ProcessStarted;
@@ -133,6 +134,8 @@ namespace GarveNia
                     return "reader";
                 case ProcessRunMode.Bot:
                     return "bot";
+                case ProcessRunMode.RCP:
+                    return "rcp";
                 default:
                     throw new NotSupportedException();
             }
@@ -478,7 +481,7 @@ namespace GarveNia
         /// Uruchamia proces Allaren.
         /// </summary>
         /// <param name="mode">Tryb procesu.</param>
-        private void StartAllarenProcess(ProcessRunMode mode, Profile profile = null, AllarenUser allarenUser = null)
+        internal void StartAllarenProcess(ProcessRunMode mode, Profile profile = null, AllarenUser allarenUser = null)
         {
             // The required .NET runtime is checked before any start, including version and create
             // runs.
@@ -520,6 +523,7 @@ namespace GarveNia
                 case ProcessRunMode.Start:
                 case ProcessRunMode.Bot:
                 case ProcessRunMode.Reader:
+                case ProcessRunMode.RCP:
                     arguments = string.Format("{0} {1} {2}", allarenParametrs, profileParametrs, userParametrs);
                     // Update is waited on for exit by RunUpdater, not for input idle. Version and
                     // create runs do not wait for idle either.
@@ -626,6 +630,7 @@ namespace GarveNia
                         ProcessRunMode.Reader => AllarenApplicationType.Reader,
                         ProcessRunMode.Start => AllarenApplicationType.Normal,
                         ProcessRunMode.Bot => AllarenApplicationType.Bot,
+                        ProcessRunMode.RCP => AllarenApplicationType.RCP,
                         _ => AllarenApplicationType.Other
                     };
 

@@ -424,7 +424,7 @@ update pg_type set typreceive=(SELECT oid from pg_proc where proname='mpq_recv' 
             string type = fileLocation.ToLower().EndsWith(".sql") ? "p" : "c";
             var startInfo = new ProcessStartInfo(programPath);
             foreach (var argument in new[] { "-O", "-F", type, "--disable-dollar-quoting", "-h", m_connection.Host, "-p", m_connection.Port.ToString(), "-U", this.CurrentProfile.DatabaseUser ?? String.Empty, "-E", "UTF-8", "-f", fileLocation, m_connection.Database })
-                startInfo.ArgumentList.Add(argument);
+                startInfo.Arguments += (startInfo.Arguments.Length > 0 ? " " : "") + "\"" + argument.Replace("\"", "\\\"") + "\"";
 
             Process process = Process.Start(startInfo);
             process.WaitForExit();
@@ -452,7 +452,7 @@ update pg_type set typreceive=(SELECT oid from pg_proc where proname='mpq_recv' 
 
             var startInfo = new ProcessStartInfo(programPath);
             foreach (var argument in new[] { "-h", m_connection.Host, "-p", m_connection.Port.ToString(), "-U", this.CurrentProfile.DatabaseUser ?? String.Empty, "-d", m_connection.Database, "-W", fileLocation ?? String.Empty })
-                startInfo.ArgumentList.Add(argument);
+                startInfo.Arguments += (startInfo.Arguments.Length > 0 ? " " : "") + "\"" + argument.Replace("\"", "\\\"") + "\"";
 
             Process process = Process.Start(startInfo);
             process.WaitForExit();

@@ -53,7 +53,7 @@ namespace GarveNia
 
             collection.Commit();
 
-            FileManager.UpladFile(tempFileName, ftpRepositoryAddress, ftpUser, ftpPassword, appendFile: true);
+            FileManager.UpladFile(tempFileName, ftpRepositoryAddress, ftpUser, ftpPassword);
             File.Delete(tempFileName);
         }
 
@@ -102,7 +102,7 @@ namespace GarveNia
                 var childrenDirectories = Directory.GetDirectories(currentFullDirectory);
                 var childrenDirectoriesNames = from cd in childrenDirectories
                                                where (new DirectoryInfo(cd).Attributes & FileAttributes.Hidden) != FileAttributes.Hidden
-                                               select cd.Remove(0, cd.LastIndexOf(@"\") + 1);
+                                               select Path.GetFileName(cd);
                 foreach (var childrenDirectoryName in childrenDirectoriesNames)
                     directoryStack.Push(Path.Combine(currentRelativeDirectory, childrenDirectoryName));
 

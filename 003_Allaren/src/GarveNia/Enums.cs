@@ -62,6 +62,7 @@ namespace GarveNia
         RCP,
         VPhone,
         TaskExecution,
+        Other,
     }
 
     public enum FileTransferMode

@@ -159,7 +159,7 @@ namespace GarveNia
         {
             return add.Replace('\\', '/');
         }
-        public static void DownloadFile(string fileSourceLocation, string fileDestonationLocation, bool raportStatus)
+        public static void DownloadFile(string fileSourceLocation, string fileDestonationLocation, bool raportStatus = true)
         {
             // Lets a pending cancellation stop the download before any connection is opened.
             if (raportStatus)
@@ -246,7 +246,7 @@ namespace GarveNia
                 }
             }
         }
-        public static void UpladFile(string fileLocation, string ftpAddres, string ftpUser, string ftpPassword, bool raportStatus, bool overrideIfExists = true)
+        public static void UpladFile(string fileLocation, string ftpAddres, string ftpUser, string ftpPassword, bool raportStatus = true, bool overrideIfExists = true)
         {
             // Data is sent under "<target>.tmp" and renamed at the end, so the final name never
             // points at a half-written file.

@@ -182,7 +182,7 @@ public class RepositoryPackName
     /// </summary>
     public static RepositoryPackName TryParse(string path)
     {
-        if (!Path.GetFileName(path).StartsWith('['))
+        if (!Path.GetFileName(path).StartsWith("["))
             return null;
 
         try

@@ -38,7 +38,7 @@ namespace GarveNia.Models
         {
         }
 
-        public RepositoryItemSet(string repositoryFileLocation, bool isTempFile)
+        public RepositoryItemSet(string repositoryFileLocation, bool isTempFile = false)
         {
             _dataFileLocation = repositoryFileLocation;
             IsTempFile = isTempFile;

@@ -297,7 +297,7 @@ namespace GarveNia.Services
                 var a = Arguments.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.CurrentCultureIgnoreCase));
                 var v = a?.Value?.Trim();
                 // Falls back to defaultValue when the argument is missing or does not parse.
-                return ELMEVEX.DataHelper.TryParseDefault(v, defaultValue);
+                return TBS.DataHelper.TryParseDefault(v, defaultValue);
             }
         }
 

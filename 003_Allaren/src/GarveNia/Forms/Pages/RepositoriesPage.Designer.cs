@@ -112,7 +112,7 @@ partial class RepositoriesPage
             // P_Menu
             // 
             P_Menu.BackColor = System.Drawing.Color.WhiteSmoke;
-            P_Menu.BorderDrawEdgeStyle = Controls.Direction.Top;
+            P_Menu.BorderDrawEdgeStyle = GarveNia.Controls.Direction.Top;
             P_Menu.Controls.Add(B_Back);
             P_Menu.Controls.Add(B_MoveDown);
             P_Menu.Controls.Add(B_MoveUp);

@@ -48,7 +48,7 @@ partial class RepositoryContentPage
         // P_Menu
         // 
         P_Menu.BackColor = System.Drawing.Color.WhiteSmoke;
-        P_Menu.BorderDrawEdgeStyle = Controls.Direction.Top;
+        P_Menu.BorderDrawEdgeStyle = GarveNia.Controls.Direction.Top;
         P_Menu.Controls.Add(B_Back);
         P_Menu.Controls.Add(B_Save);
         P_Menu.Controls.Add(B_Add);

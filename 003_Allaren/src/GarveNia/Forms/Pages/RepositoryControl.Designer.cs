@@ -37,7 +37,7 @@ namespace GarveNia.Forms.Pages
 
 		public void RefreshInfo()
 		{
-			if (Repository.LocationType == Models.RepositoryLocationType.Internet)
+			if (Repository.LocationType == ResourceLocationType.HTTP)
 			{
 				P_LocationType.BackColor = Color.Honeydew;
 				P_LocationType.BorderColor = Color.YellowGreen;

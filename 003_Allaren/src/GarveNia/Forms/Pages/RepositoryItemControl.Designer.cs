@@ -26,7 +26,7 @@ namespace GarveNia.Forms.Pages
 
 		public void RefreshInfo()
 		{
-			if (RepositoryItem.LocationType == Models.RepositoryLocationType.Internet)
+			if (RepositoryItem.LocationType == ResourceLocationType.HTTP)
 			{
 				P_LocationType.BackColor = Color.Honeydew;
 				P_LocationType.BorderColor = Color.LightGreen;

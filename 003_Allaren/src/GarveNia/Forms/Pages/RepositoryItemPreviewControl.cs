@@ -21,7 +21,7 @@ namespace GarveNia.Forms.Pages
         {
             // Application-program items get a green panel; every other location type gets a blue
             // one.
-            if(this.RepositoryItem.LocationType == LocationType.AllarenProgram)
+            if(this.RepositoryItem.LocationType == ResourceLocationType.HTTP)
             {
                 this.P_LocationType.BackColor = Color.Honeydew;
                 this.P_LocationType.BorderColor = Color.LightGreen;

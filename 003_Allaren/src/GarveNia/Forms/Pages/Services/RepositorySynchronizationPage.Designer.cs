@@ -190,7 +190,7 @@ namespace GarveNia.Forms.Pages.Services
             // P_Menu
             // 
             P_Menu.BackColor = System.Drawing.Color.WhiteSmoke;
-            P_Menu.BorderDrawEdgeStyle = Controls.Direction.Top;
+            P_Menu.BorderDrawEdgeStyle = GarveNia.Controls.Direction.Top;
             P_Menu.Controls.Add(B_RegisterUnregister);
             P_Menu.Controls.Add(B_Cancel);
             P_Menu.Controls.Add(B_Save);
