@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Windows;
+using Point = System.Drawing.Point;
 using System.Management;
 using System.Security.Cryptography;
 using Allaren.Core.Database;
