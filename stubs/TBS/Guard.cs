@@ -10,5 +10,11 @@ namespace TBS.Utils
             if (value == null)
                 throw new ArgumentNullException(name);
         }
+
+        public static void ArgumentNotNullOrWhiteSpace(string value, string name)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+                throw new ArgumentException("Value cannot be null, empty or white space.", name);
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using TBS.UI;
-using Xamarin.Forms;
 
 namespace Allaren.Logic
 {
@@ -34,7 +33,7 @@ namespace Allaren.Logic
             {
                 try
                 {
-                    (action ?? (() => Xamarin.Forms.Device.OpenUri(uri)))();
+                    (action ?? (() => System.Diagnostics.Process.Start(uri.ToString())))();
                 }
                 catch (Exception e )
                 {

@@ -14,9 +14,9 @@ namespace Allaren.Core.Helpers
             // An empty array counts as Granted, because All is true when there are no items; a
             // null array throws.
             Status = permissions.All(x => x.Status == PermissionStatus.Granted)
-                ? PermissionsResultStatus.Granted
+                ? PermissionsResultStatus.AllGranted
                 : (permissions.All(x => x.Status == PermissionStatus.Denied)
-                    ? PermissionsResultStatus.Denied
+                    ? PermissionsResultStatus.AllDenied
                     : PermissionsResultStatus.PartiallyGranted);
         }
     }

@@ -35,7 +35,7 @@ namespace Allaren.Data.Integration
         {
             if (!url.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase) && !url.StartsWith("https://", StringComparison.CurrentCultureIgnoreCase))
                 url = "http://" + url;
-            Credentials = new SecureCredentials(apiUserName, apiUserPassword);
+            Credentials = new SecureCredentials(apiUserName, apiUserPassword, null, null, null, null);
             UserCredentials = new AllarenCredentials(Credentials, allarenUserName, allarenUserPassword);
             Service = new Service($"{url}:{port}");
             PublicContext = Service.PublicContext;

@@ -13,6 +13,11 @@ namespace Allaren.Data.Integration
     public static class AllarenTokenManager
     {
         /// <summary>
+        /// Adres usługi tokenów; token jest doklejany na końcu.
+        /// </summary>
+        public static string TokenServiceAddress { get; set; } = "http://api.token-service.example/Token/";
+
+        /// <summary>
         /// Pobierz dane tokena z tokena podanego przez użytkownika
         /// </summary>
         public static AllarenToken GetTokenData(string token)
@@ -48,7 +53,7 @@ namespace Allaren.Data.Integration
         private static string GetTokenValue(string token)
         {
             // Pobiera szyfr ustawień komunikacji z tokena
-            var request = WebRequest.CreateHttp("http://api.token-service.example/Token/" + token);
+            var request = WebRequest.CreateHttp(TokenServiceAddress + token);
             request.Timeout = 5000;
             var asyncResult = request.BeginGetResponse(null, null);
             using (WebResponse response = request.EndGetResponse(asyncResult))
