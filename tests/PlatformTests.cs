@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using Allaren.API.DTO;
+using Allaren.API.DTO.Pracownicy.Przypominacz;
 using Allaren.Data;
 using Allaren.Data.Integration;
 using Allaren.Data.Repositories;
@@ -13,6 +15,45 @@ namespace Allaren.Tests
 {
     public class PlatformTests
     {
+        /// <summary>Runs the test against a stand-in Allaren server of its own.</summary>
+        private static void WithServer(Action<int> test)
+        {
+            int port = TestPlatform.FreePort();
+            var server = TestPlatform.StartStandIn("AllarenServer.exe", port, port.ToString());
+            try
+            {
+                TestPlatform.EnsureInitialized();
+                test(port);
+            }
+            finally
+            {
+                TestPlatform.Stop(server);
+            }
+        }
+
+        [Fact]
+        public void ApiManager_BuildsTheThreeContexts_AndLogsInAsTheAllarenUser() => WithServer(port =>
+        {
+            var manager = new AllarenApiManager("127.0.0.1", port, "apiuser", "apipw", "jan", "jan1");
+
+            Assert.Equal("hej", manager.PublicContext.Test.Echo("hej"));
+            Assert.Equal("2019-07-03 18:00", manager.SecureContext.DB.Wersja());
+            manager.AllarenUserContext.PracownicyPrzypominacz.Dodaj(new PrzypomnienieNoweDTO { Opis = "Zadzwonić", DataCzasPrzypomnienia = DateTime.Today });
+            // A reminder with no recipient goes to the employee logged in: jan is employee 1.
+            Assert.Equal(1, manager.AllarenUserContext.PracownicyPrzypominacz.Lista(new PrzypomnienieZapytanieDTO()).Rekordy.Single().OdbiorcaPracownikID);
+            var wrongPassword = new AllarenApiManager("127.0.0.1", port, "apiuser", "apipw", "jan", "zle");
+            Assert.Equal(AllarenApiExceptionStatus.Internal, Assert.Throws<AllarenApiException>(() => wrongPassword.AllarenUserContext.Test.Echo("hej")).Status);
+        });
+
+        [Fact]
+        public void ApiManager_ReadsTheServersApiVersion_ForTheKnownVersionLevels() => WithServer(port =>
+        {
+            var manager = new AllarenApiManager("http://127.0.0.1", port, "apiuser", "apipw", "anna", "anna1");
+
+            Assert.Equal(AllarenApiVersion.Version20190703, manager.ApiVersion);
+            Assert.True(manager.ApiVersion > AllarenApiVersion.Version20190418);
+        });
+
         [Fact]
         public void TokenManager_FetchesTokenFromTokenService_AndDecryptsItsProfile()
         {
