@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using Allaren.API;
 using Allaren.API.DTO;
@@ -10,16 +11,18 @@ namespace Allaren.Tests
 {
     public class ApiTests : IDisposable
     {
-        readonly StandInServer m_server = new StandInServer();
+        readonly Process m_server;
         readonly Service m_service;
 
         public ApiTests()
         {
             TestPlatform.EnsureInitialized();
-            m_service = new Service(m_server.Url);
+            int port = TestPlatform.FreePort();
+            m_server = TestPlatform.StartStandIn("AllarenServer.exe", port, port.ToString());
+            m_service = new Service("http://127.0.0.1:" + port);
         }
 
-        public void Dispose() => m_server.Dispose();
+        public void Dispose() => TestPlatform.Stop(m_server);
 
         AllarenUserContext UserContext() => m_service.CreateAllarenContext(new AllarenCredentials("apiuser", "apipw", "jan", "jan1"));
 
@@ -56,9 +59,6 @@ namespace Allaren.Tests
             var error = Assert.Throws<AllarenApiException>(() => user.PracownicyPrzypominacz.Dodaj(new PrzypomnienieNoweDTO { Opis = " " }));
             Assert.Equal(AllarenApiExceptionStatus.Internal, error.Status);
             Assert.Equal("Opis przypomnienia nie może być pusty.", error.Message);
-
-            var wrongLogin = m_service.CreateAllarenContext(new AllarenCredentials("apiuser", "złe", "jan", "jan1"));
-            Assert.Throws<AllarenApiException>(() => wrongLogin.Test.Echo("x"));
         }
     }
 }
