@@ -51,6 +51,7 @@ namespace GarveNia
     public enum SingleApplicationInstanceLevel
     {
         Local,
+        PerUser,
         Global
     }
 
