@@ -70,7 +70,7 @@ namespace GarveNia
             get
             {
                 var currentIdentity = System.Security.Principal.WindowsIdentity.GetCurrent();
-                return string.Format(@"{0}\{1}\{2}", ApplicationInfo.ApplicationUserRegistryKey, "Session", currentIdentity.User?.Value ?? string.Empty);
+                return string.Format(@"{0}\{1}\{2}", ApplicationInfo.ApplicationUserRegistryKey, "Session", currentIdentity.Name); // Mono has no user SID
             }
         }
 
