@@ -96,6 +96,17 @@ namespace GarveNia.Forms.Pages.Configurator
             // TLP_Layout
             // 
             resources.ApplyResources(this.TLP_Layout, "TLP_Layout");
+            // Mono takes no TableLayoutSettings from resources, so the columns and rows are set here.
+            this.TLP_Layout.ColumnCount = 3;
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_Layout.RowCount = 5;
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Layout.Controls.Add(this.RB_NoImport, 0, 3);
             this.TLP_Layout.Controls.Add(this.RB_ImportFromRegister, 0, 2);
             this.TLP_Layout.Controls.Add(this.RB_NewProfile, 0, 1);

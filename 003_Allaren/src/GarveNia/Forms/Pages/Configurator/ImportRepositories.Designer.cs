@@ -61,6 +61,16 @@ namespace GarveNia.Forms.Pages.Configurator
             // TLP_Layout
             // 
             resources.ApplyResources(this.TLP_Layout, "TLP_Layout");
+            // Mono takes no TableLayoutSettings from resources, so the columns and rows are set here.
+            this.TLP_Layout.ColumnCount = 3;
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.TLP_Layout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+            this.TLP_Layout.RowCount = 4;
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.TLP_Layout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.TLP_Layout.Controls.Add(this.RB_CreateNewRepositorySet, 0, 0);
             this.TLP_Layout.Controls.Add(this.CB_AddLocalRepository, 0, 1);
             this.TLP_Layout.Controls.Add(this.CB_AddZENDELORRepository, 0, 2);
