@@ -108,23 +108,34 @@ namespace GarveNia.Services
 
         private bool GetIsWindowsService()
         {
-            return ServiceController.GetServices().FirstOrDefault(x => x.ServiceName == WindowsServiceName) != null;
+            return QueryWindowsService() != null;
         }
 
         private bool GetIsWindowsServiceRunning()
         {
-            var service = ServiceController.GetServices()
-                .FirstOrDefault(x => x.ServiceName == WindowsServiceName);
-            if (service != null)
+            var status = QueryWindowsService();
+            if (status != null)
             {
                 // Pending start or continue counts as running, so Unregister stops such a service
                 // before deleting it.
-                return (service.Status == ServiceControllerStatus.Running
-                    || service.Status == ServiceControllerStatus.StartPending
-                    || service.Status == ServiceControllerStatus.ContinuePending);
+                return (status == ServiceControllerStatus.Running
+                    || status == ServiceControllerStatus.StartPending
+                    || status == ServiceControllerStatus.ContinuePending);
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The service's state as `sc query` reports it, or null when it is not registered
+        /// (ServiceController cannot list services under Mono).
+        /// </summary>
+        private ServiceControllerStatus? QueryWindowsService()
+        {
+            var process = Process.Start(new ProcessStartInfo("sc", $"query {WindowsServiceName}") { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
+            var match = System.Text.RegularExpressions.Regex.Match(process.StandardOutput.ReadToEnd(), @"STATE\s*:\s*(\d+)");
+            process.WaitForExit();
+            return process.ExitCode == 0 && match.Success ? (ServiceControllerStatus)int.Parse(match.Groups[1].Value) : null;
         }
 
         public void StartWindowsService()

@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GarveNia;
+using GarveNia.Forms;
+using GarveNia.Forms.Controllers;
+using GarveNia.Forms.Pages;
+using GarveNia.Forms.Pages.Configurator;
+using GarveNia.Forms.Tools;
+using Xunit;
+
+namespace Allaren.Tests
+{
+    /// <summary>
+    /// The starter's window under Xvfb: controllers, pages and dialogs are created and shown.
+    /// </summary>
+    [Collection("Window")]
+    public class WindowTests
+    {
+        static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static MainForm Open(Controller controller)
+        {
+            ProgramCore.PrepareSettings();
+            var form = new MainForm();
+            MainForm.Instance = form;
+            form.Controller = controller;
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        [Fact]
+        public void SetupWizard_NextAndBackMoveThroughItsPages()
+        {
+            var controller = new InstalatorController();
+            using (var form = Open(controller))
+            {
+                Assert.IsType<HTMLPage>(form.CurrentPage);
+                controller.OnFoward(null, EventArgs.Empty);
+                Assert.IsType<DataPathConfigure>(form.CurrentPage);
+                controller.OnFoward(null, EventArgs.Empty);
+                Assert.IsType<ImportRepositories>(form.CurrentPage);
+                controller.OnFoward(null, EventArgs.Empty);
+                Assert.IsType<ImportProfiles>(form.CurrentPage);
+                ((ImportProfiles)form.CurrentPage).Settings.ProfileInitalize = GarveNia.Models.ConfiguratorData.ProfileInitalizeMode.CreateProfile;
+                controller.OnFoward(null, EventArgs.Empty);
+                Pump();
+                Assert.IsType<ProfileEditorPage>(form.CurrentPage);
+                controller.OnBack(null, EventArgs.Empty);
+                Assert.IsType<ImportProfiles>(form.CurrentPage);
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
+        public void StandardMenu_OpensEachPage()
+        {
+            var profiles = new GarveNia.Models.ProfileSet();
+            if (!profiles.Items.Any())
+            {
+                profiles.AddNew().Name = "Okno";
+                profiles.Commit();
+            }
+            var controller = new StandardController();
+            using (var form = Open(controller))
+            {
+                Assert.IsType<LoginPage>(form.CurrentPage);
+                var opened = controller.Menu.Select(item =>
+                {
+                    item.MouseClick(item, EventArgs.Empty);
+                    Pump();
+                    return form.CurrentPage.GetType();
+                }).ToArray();
+                Assert.Equal(new[] { typeof(LoginPage), typeof(AdministrationPage), typeof(SettingsPage), typeof(ToolsPage), typeof(HelpPage) }, opened);
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
+        public void Dialogs_Open()
+        {
+            Form[] dialogs =
+            {
+                new PasswordForm(),
+                new SelectAllarenVersion(new[] { new RepositoryPack("/repo/" + new RepositoryPackName(RepositoryPackType.AllarenApplication, "2024.1").PackNameWithExtension) }),
+                new SelectPostgreSqlVersion(new[] { new Version(15, 0) }),
+                new DeinstalPacksForm(),
+            };
+            foreach (var dialog in dialogs)
+                using (dialog)
+                {
+                    dialog.Show();
+                    Pump();
+                    Assert.True(dialog.Visible, dialog.GetType().Name);
+                }
+        }
+    }
+}
