@@ -38,7 +38,12 @@ namespace Allaren.Tests
         public static Process StartStandIn(string exeName, int port, params string[] args)
         {
             var exe = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName);
-            var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args)) { UseShellExecute = false });
+            return WaitForPort(Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args)) { UseShellExecute = false }), port);
+        }
+
+        /// <summary>Waits until the started process accepts connections on 127.0.0.1:port; stops it if it never does.</summary>
+        public static Process WaitForPort(Process process, int port)
+        {
             for (int i = 0; i < 200; i++)
             {
                 try
@@ -52,7 +57,7 @@ namespace Allaren.Tests
                 }
             }
             Stop(process);
-            throw new TimeoutException(exe + " does not listen on " + port);
+            throw new TimeoutException("Nothing listens on 127.0.0.1:" + port);
         }
 
         public static void Stop(Process process)

@@ -110,6 +110,7 @@ namespace GarveNia
                 sb.AppendLine(err.Message);
                 sb.AppendLine(err.StackTrace);
 
+                Directory.CreateDirectory(ApplicationInfo.LogDirectory);
                 File.WriteAllText(
                     Path.Combine(ApplicationInfo.LogDirectory, "CriticalError.txt"),
                     sb.ToString());

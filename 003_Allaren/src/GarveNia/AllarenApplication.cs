@@ -838,7 +838,7 @@ namespace GarveNia
 
             // With overrideContent false, the pack is extracted only into an empty directory, and
             // existing content is reused as it is.
-            if (overrideContent || Directory.GetFiles(directory).Length == 0)
+            if (overrideContent || !Directory.Exists(directory) || Directory.GetFiles(directory).Length == 0)
             {
                 LocalRepository.InstallPack(pack, directory);
             }

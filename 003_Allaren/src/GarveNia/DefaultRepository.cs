@@ -63,7 +63,7 @@ public static class DefaultRepository
         var repositoryFile = Directory.GetFiles(localDirectory, "*." + ApplicationInfo.RepositoryFileExtension).FirstOrDefault()
             ?? Path.Combine(localDirectory, "Repository." + ApplicationInfo.RepositoryFileExtension);
         var content = new RepositoryItemSet(repositoryFile);
-        content.AddNew().FullPath = pack.FullPath;
+        content.AddNew().FullPath = Path.GetFullPath(pack.FullPath);
         content.Commit();
     }
 
