@@ -190,11 +190,12 @@ namespace Allaren.Tests
         {
             // Without cmd on the PATH the failure is written to the log.
             m_readOutput = false;
+            m_env["PATH"] = "/usr/bin:/bin";
             Assert.Equal(0, Run("RESTART").Code);
             Assert.Contains("Process.Start", File.ReadAllText(Path.Combine(m_root, "home", ".config", "Allaren", "Log", "CriticalError.txt")));
 
             m_env["HOME"] = Path.Combine(m_root, "home2");
-            m_env["PATH"] = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "bin")) + ":" + Environment.GetEnvironmentVariable("PATH");
+            m_env["PATH"] = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "bin")) + ":/usr/bin:/bin";
             Assert.Equal(0, Run("RESTART").Code);
 
             // The relaunched starter records its process in the user's registry session key as it starts.
