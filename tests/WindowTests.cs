@@ -85,6 +85,20 @@ namespace Allaren.Tests
         }
 
         [Fact]
+        public void MessageMode_ShowsTheTextAsErrorStatusInsteadOfAutoLogin()
+        {
+            var program = typeof(GarveNia.Program);
+            program.GetProperty("Arguments").SetValue(null, new[] { "MESSAGE", "1", "Brak połączenia" });
+            using (var form = Open(new StandardController()))
+            {
+                Assert.True((bool)program.GetMethod("InitializeStartupMessage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null));
+                Assert.Equal("Brak połączenia", form.State.Text);
+                Assert.Equal(NavigatorState.CreateErrorState("x").ForeColor, form.State.ForeColor);
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
         public void Dialogs_Open()
         {
             Form[] dialogs =
