@@ -471,17 +471,17 @@ update pg_type set typreceive=(SELECT oid from pg_proc where proname='mpq_recv' 
 
             string q = string.Format("VACUUM FULL");
             NpgsqlCommand command = new NpgsqlCommand(q, m_connection);
-            command.CommandTimeout = Int32.MaxValue;
+            command.CommandTimeout = 0;
             command.ExecuteNonQuery();
 
             q = string.Format("VACUUM ANALYZE");
             command = new NpgsqlCommand(q, m_connection);
-            command.CommandTimeout = Int32.MaxValue;
+            command.CommandTimeout = 0;
             command.ExecuteNonQuery();
 
             q = string.Format("SELECT rebuildIndexes()");
             command = new NpgsqlCommand(q, m_connection);
-            command.CommandTimeout = Int32.MaxValue;
+            command.CommandTimeout = 0;
             command.ExecuteNonQuery();
         }
 
