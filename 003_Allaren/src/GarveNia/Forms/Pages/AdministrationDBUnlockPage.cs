@@ -111,7 +111,7 @@ namespace GarveNia.Forms.Pages
                                 { "error", sb.ToString() }
                             };
 
-                            w.UploadValues("http://reports.example/report", "POST", values);
+                            w.UploadValues(Environment.GetEnvironmentVariable("GARVENIA_REPORTS") ?? "http://reports.example/report", "POST", values);
                         }
                     }
                     catch
