@@ -1,0 +1,359 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarveNia;
+using GarveNia.Forms;
+using GarveNia.Forms.Controllers;
+using GarveNia.Forms.Pages;
+using GarveNia.Forms.Tools;
+using GarveNia.Models;
+using Npgsql;
+using Xunit;
+
+namespace Allaren.Tests
+{
+    /// <summary>
+    /// Administration of a profile's database (AdministrationPage and its DB-service pages) on PostgreSQL at
+    /// 127.0.0.1: a role and databases of its own, the stand-in application and psql_tools packs in a repository
+    /// of its own, each profile named after its database.
+    /// </summary>
+    [Collection("Window")]
+    public class AdministrationTests : IClassFixture<AdministrationTests.Setup>
+    {
+        const string Old = "2017-03-01 12:00:00", New = "2019-07-03 18:00:00";
+        static readonly AllarenUser Admin = new AllarenUser { Login = "admin", Password = "baza" };
+        readonly Setup m_setup;
+
+        public AdministrationTests(Setup setup) => m_setup = setup;
+
+        public class Setup : IDisposable
+        {
+            static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+            public readonly string Name = "adm" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            public readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string Password => "haslo_" + Name;
+            readonly string m_repositories;
+
+            public Setup()
+            {
+                Sql("postgres", $"CREATE ROLE {Name} LOGIN CREATEDB PASSWORD '{Password}';");
+                Sql("postgres", "SELECT 'CREATE DATABASE allaren_dbtools' WHERE NOT EXISTS (SELECT 1 FROM pg_database WHERE datname = 'allaren_dbtools')\\gexec");
+                Sql("allaren_dbtools", $"CREATE TABLE IF NOT EXISTS tb_scheduled_operations (sopr_operation text NOT NULL); GRANT SELECT, INSERT, DELETE ON tb_scheduled_operations TO {Name};");
+                // The password pg_dump and pg_restore ask for on their console.
+                Environment.SetEnvironmentVariable("PGPASSWORD", Password);
+                var repository = Path.Combine(Folder, "repository");
+                Run("bash", $"\"{Root}/stubs/AllarenApp/make-packs.sh\" \"{repository}\"");
+                Run("bash", $"\"{Root}/stubs/PgTools/make-pack.sh\" \"{repository}\"");
+                // Only this repository while the tests run: an unreachable one stops the starter's pack look-ups.
+                m_repositories = File.Exists(RepositorySet.DefaultDataFileLocation) ? File.ReadAllText(RepositorySet.DefaultDataFileLocation) : null;
+                var set = new RepositorySet();
+                foreach (var r in set.Items.ToList())
+                    set.Remove(r);
+                set.AddNew().FullPath = Path.Combine(repository, "Repository.vnorep");
+                set.Commit();
+            }
+
+            /// <summary>A profile of the role for the database name+suffix (created empty unless create is false).</summary>
+            public Profile Profile(string suffix, bool create = true)
+            {
+                if (create)
+                    Sql("postgres", $"CREATE DATABASE {Name}{suffix} OWNER {Name};");
+                var set = new ProfileSet();
+                var profile = set.AddNew();
+                profile.Name = profile.DatabaseName = Name + suffix;
+                profile.DatabaseAddress = "127.0.0.1:5432";
+                profile.DatabaseUser = Name;
+                profile.DatabasePassword = Password;
+                set.Commit();
+                return new ProfileSet().Items.Single(x => x.Name == Name + suffix);
+            }
+
+            public NpgsqlConnection Connect(string database, string application = "test")
+            {
+                var connection = new NpgsqlConnection($"Host=127.0.0.1;Username={Name};Password={Password};Database={database};Pooling=false;Application Name={application}");
+                connection.Open();
+                return connection;
+            }
+
+            /// <summary>psql as the local superuser; the result rows, one a line.</summary>
+            public static string Sql(string database, string sql) => Run("su", $"postgres -c \"psql -X -At -v ON_ERROR_STOP=1 -d {database}\"", sql);
+
+            static string Run(string program, string arguments, string input = null)
+            {
+                var psi = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = "/tmp" };
+                using (var process = Process.Start(psi))
+                {
+                    process.StandardInput.Write(input ?? "");
+                    process.StandardInput.Close();
+                    var output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    Assert.True(process.ExitCode == 0, $"{program} {arguments}: {process.ExitCode}\n{output}");
+                    return output.Trim();
+                }
+            }
+
+            public void Dispose()
+            {
+                var profiles = new ProfileSet();
+                foreach (var p in profiles.Items.Where(x => x.Name.StartsWith(Name)).ToList())
+                    profiles.Remove(p);
+                profiles.Commit();
+                if (m_repositories == null)
+                    File.Delete(RepositorySet.DefaultDataFileLocation);
+                else
+                    File.WriteAllText(RepositorySet.DefaultDataFileLocation, m_repositories);
+                Sql("postgres", $"SELECT format('DROP DATABASE %I WITH (FORCE)', datname) FROM pg_database WHERE datname LIKE '{Name}%'\\gexec");
+                Sql("allaren_dbtools", $"REVOKE ALL ON tb_scheduled_operations FROM {Name};");
+                Sql("postgres", $"DROP ROLE {Name};");
+                Directory.Delete(Folder, true);
+            }
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        static void WaitUntil(Func<bool> done, int seconds = 120)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timeout");
+                Pump();
+            }
+        }
+
+        /// <summary>Runs a page action and waits for its outcome: the new status text or the error page's.</summary>
+        static string Act(MainForm form, Action action)
+        {
+            var before = form.State;
+            action();
+            WaitUntil(() => form.State != before && form.State != null && !form.State.IsProgress || form.CurrentPage is ErrorPage);
+            return form.CurrentPage is ErrorPage ? "ErrorPage" : form.State?.Text;
+        }
+
+        static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+        static void Click(Control page, string handler)
+            => page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// Answers the dialogs a person would: the message boxes with Yes, SelectAllarenVersion with the version
+        /// (the versions offered go to offered).
+        /// </summary>
+        static Timer Answer(string version, System.Collections.Generic.List<string> offered)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible)
+                        dialog.DialogResult = DialogResult.Yes;
+                    else if (dialog is SelectAllarenVersion select && select.Visible && select.SelectedPack == null)
+                    {
+                        var list = Find<ListView>(select, "LV_VersionList");
+                        offered.AddRange(list.Items.Cast<ListViewItem>().Select(x => x.Text));
+                        list.Items.Cast<ListViewItem>().Single(x => x.Text == version).Selected = true;
+                        Find<Button>(select, "B_Ok").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static MainForm OpenAdministration()
+        {
+            ProgramCore.PrepareSettings();
+            var form = new MainForm();
+            MainForm.Instance = form;
+            form.Controller = new StandardController();
+            form.Show();
+            Pump();
+            form.Navigate<AdministrationPage>();
+            Pump();
+            return form;
+        }
+
+        static string Login(MainForm form, Profile profile, AllarenUser user)
+        {
+            var page = form.CurrentPage;
+            var profiles = Find<ComboBox>(page, "CB_Profiles");
+            profiles.SelectedItem = profiles.Items.Cast<Profile>().Single(x => x.Name == profile.Name);
+            Find<CheckBox>(page, "CB_LoginAsAllaren").Checked = user != null;
+            Find<Control>(page, "TB_Login").Text = user?.Login ?? "";
+            Find<Control>(page, "TB_Password").Text = user?.Password ?? "";
+            return Act(form, () => Click(page, "B_Login_Click"));
+        }
+
+        static string Label(MainForm form, string name) => Find<Label>(form.CurrentPage, name).Text;
+
+        [Fact]
+        public void Login_AsDatabaseUserOrAllarenUser_WrongPassword_Disconnect()
+        {
+            var profile = m_setup.Profile("_login", false);
+            var offered = new System.Collections.Generic.List<string>();
+            using (var form = OpenAdministration())
+            using (Answer(null, offered))
+            {
+                // The database does not exist yet: the page asks, and creates it.
+                Assert.Contains(profile.Name, Login(form, profile, null));
+                Assert.Equal("BRAK", Label(form, "L_AllarenVersion"));
+                Assert.Contains("PostgreSQL 15", Label(form, "L_PostgresqlVersion"));
+                Assert.Equal(profile.Name, Setup.Sql("postgres", $"SELECT datname FROM pg_database WHERE datname = '{profile.Name}'"));
+
+                AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, profile, null);
+                Assert.NotEqual("ErrorPage", Login(form, profile, new AllarenUser { Login = "admin", Password = "zle" }));
+                Assert.True(Find<Panel>(form.CurrentPage, "P_Authorize").Visible);
+
+                Assert.Contains(profile.Name, Login(form, profile, Admin));
+                Assert.Equal(Old, Label(form, "L_AllarenVersion"));
+                Assert.True(Find<Button>(form.CurrentPage, "B_DB_Backup").Enabled);
+
+                Assert.Contains(profile.Name, Act(form, () => Click(form.CurrentPage, "B_Disconnect_Click")));
+                Assert.True(Find<Panel>(form.CurrentPage, "P_Authorize").Visible);
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
+        public void CreateStructure_MobileStructure_UpdateToNewerOnly()
+        {
+            var profile = m_setup.Profile("_create");
+            var mobile = m_setup.Profile("_mobile");
+            var offered = new System.Collections.Generic.List<string>();
+            using (var form = OpenAdministration())
+            {
+                Login(form, profile, null);
+                using (Answer(Old, offered))
+                    Assert.NotEqual("ErrorPage", Act(form, () => Click(form.CurrentPage, "B_DB_CreateProgramStructure_Click")));
+                Assert.Equal(new[] { New, Old }, offered.OrderByDescending(x => x));
+                Assert.Equal(Old + "|0", Setup.Sql(profile.DatabaseName, "SELECT vmax, patchmax FROM tc_version"));
+
+                Login(form, mobile, null);
+                using (Answer(New, offered))
+                    Assert.NotEqual("ErrorPage", Act(form, () => Click(form.CurrentPage, "B_DB_CreateMobileProgramStructure_Click")));
+                Assert.Equal(New + "|1", Setup.Sql(mobile.DatabaseName, "SELECT vmax, patchmax FROM tc_version"));
+
+                Login(form, profile, Admin);
+                offered.Clear();
+                using (Answer(New, offered))
+                    Assert.NotEqual("ErrorPage", Act(form, () => Click(form.CurrentPage, "B_DB_Update_Click")));
+                Assert.Equal(new[] { New }, offered);
+                Assert.Equal(New, Label(form, "L_AllarenVersion"));
+                Assert.Equal(New + "|1", Setup.Sql(profile.DatabaseName, "SELECT vmax, patchmax FROM tc_version"));
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
+        public void Backup_BackupWithVersion_RestoreOnlyIntoEmptyDatabase()
+        {
+            var source = m_setup.Profile("_backup");
+            var target = m_setup.Profile("_restore");
+            AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, source, null);
+            string dump = Path.Combine(m_setup.Folder, "kopia.backup"), script = Path.Combine(m_setup.Folder, "kopia.sql");
+            var connection = new AllarenDatabase.AllarenDatabaseConnectionData { Profile = source, User = Admin };
+
+            using (var db = new AllarenDatabase(connection))
+                db.Backup(dump);
+            Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(dump), 0, 5));
+
+            var version = AllarenDatabase.GetAvailablePostgreSQLTools().Single(x => x.Major == 15);
+            using (var db = new AllarenDatabase(connection))
+                db.Backup(script, AllarenDatabase.GetOrInstalPostgreSQLTools(version));
+            Assert.Contains("CREATE TABLE public.tc_version", File.ReadAllText(script));
+
+            using (var db = new AllarenDatabase(new AllarenDatabase.AllarenDatabaseConnectionData { Profile = target }))
+                db.Restore(dump);
+            Assert.Equal(Old, Setup.Sql(target.DatabaseName, "SELECT vmax FROM tc_version"));
+
+            using (var db = new AllarenDatabase(new AllarenDatabase.AllarenDatabaseConnectionData { Profile = source }))
+                Assert.Throws<UserException>(() => db.Restore(dump));
+        }
+
+        [Fact]
+        public void Reindex_StopServiceMode()
+        {
+            var old = m_setup.Profile("_reindex");
+            var current = m_setup.Profile("_service");
+            AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, old, null);
+            AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, New).RunDatabaseCreator(false, current, null);
+            using (var form = OpenAdministration())
+            {
+                Login(form, old, Admin);
+                Assert.Equal(GarveNia.Resources.Names.ReindexationDatabaseSucceed, Act(form, () => Click(form.CurrentPage, "B_DB_ReindexationOrKillServiceMode_Click")));
+                Assert.Equal("t", Setup.Sql(old.DatabaseName, "SELECT last_analyze IS NOT NULL FROM pg_stat_user_tables WHERE relname = 'tc_version'"));
+
+                using (var service = m_setup.Connect(current.DatabaseName, "Service"))
+                {
+                    Login(form, current, Admin);
+                    Assert.Equal(GarveNia.Resources.Names.TerminateServiceModeSucceed, Act(form, () => Click(form.CurrentPage, "B_DB_ReindexationOrKillServiceMode_Click")));
+                    Assert.Equal("0", Setup.Sql("postgres", $"SELECT count(*) FROM pg_stat_activity WHERE pid = {service.ProcessID}"));
+                }
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
+        public void UnlockAndRestartPages_WrongPasswordDoesNothing_UnlockAndRestartRun()
+        {
+            var profile = m_setup.Profile("_unlock");
+            AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, New).RunDatabaseCreator(false, profile, null);
+            var reports = new HttpListener();
+            var port = TestPlatform.FreePort();
+            reports.Prefixes.Add($"http://127.0.0.1:{port}/");
+            reports.Start();
+            var report = reports.GetContextAsync();
+            Environment.SetEnvironmentVariable("GARVENIA_REPORTS", $"http://127.0.0.1:{port}/report");
+            string Scheduled() => Setup.Sql("allaren_dbtools", "SELECT count(*) FROM tb_scheduled_operations WHERE sopr_operation = 'RESTART'");
+
+            using (var holder = m_setup.Connect(profile.DatabaseName))
+            using (var waiter = m_setup.Connect(profile.DatabaseName))
+            using (var form = OpenAdministration())
+            {
+                new NpgsqlCommand("BEGIN; LOCK TABLE tc_version IN ACCESS EXCLUSIVE MODE", holder).ExecuteNonQuery();
+                var blocked = Task.Run(() => new NpgsqlCommand("SELECT count(*) FROM tc_version", waiter).ExecuteScalar());
+                WaitUntil(() => AllarenDatabase.GetLockInfo(profile).Count == 1, 20);
+
+                var unlock = new AdministrationDBUnlockPage(profile);
+                form.Navigate(unlock);
+                WaitUntil(() => Find<DataGridView>(unlock, "DGV_Info").Rows.Count == 1, 20);
+                Find<Control>(unlock, "TB_Password").Text = "zle";
+                Click(unlock, "B_Unlock_Click");
+                Pump();
+                Assert.False(blocked.IsCompleted);
+                Assert.False(report.Wait(1000));
+
+                var locks = AllarenDatabase.GetLockInfo(profile);
+                Assert.Equal(holder.ProcessID, locks.Single().PID);
+                AllarenDatabase.Unlock(profile, locks);
+                Assert.Equal(1L, blocked.Result);
+
+                var before = Scheduled();
+                var restart = new AdministrationDBRestartPage(profile);
+                form.Navigate(restart);
+                Pump();
+                Find<Control>(restart, "TB_Password").Text = "zle";
+                Click(restart, "B_Yes_Click");
+                Pump();
+                Assert.Equal(before, Scheduled());
+                AllarenDatabase.Restart(profile);
+                Assert.Equal(int.Parse(before) + 1, int.Parse(Scheduled()));
+                Setup.Sql("allaren_dbtools", "DELETE FROM tb_scheduled_operations WHERE ctid = (SELECT max(ctid) FROM tb_scheduled_operations WHERE sopr_operation = 'RESTART')");
+                MainForm.Instance = null;
+            }
+            reports.Stop();
+        }
+    }
+}
