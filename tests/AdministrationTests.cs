@@ -24,7 +24,7 @@ namespace Allaren.Tests
     [Collection("Window")]
     public class AdministrationTests : IClassFixture<AdministrationTests.Setup>
     {
-        const string Old = "2017-03-01 12:00:00", New = "2019-07-03 18:00:00";
+        const string Old = "2017-03-01 12:00:00", New = "2019-07-03 18:00:00", Beta = "2020-01-01 00:00:00";
         static readonly AllarenUser Admin = new AllarenUser { Login = "admin", Password = "baza" };
         readonly Setup m_setup;
 
@@ -48,6 +48,11 @@ namespace Allaren.Tests
                 var repository = Path.Combine(Folder, "repository");
                 Run("bash", $"\"{Root}/stubs/AllarenApp/make-packs.sh\" \"{repository}\"");
                 Run("bash", $"\"{Root}/stubs/PgTools/make-pack.sh\" \"{repository}\"");
+                var beta = Path.Combine(Folder, "beta");
+                LocalRepository.InstallPack(new RepositoryPack(Path.Combine(repository, "[allaren_app][2019-07-03__18..00..00].vnopack")), beta);
+                File.WriteAllText(Path.Combine(beta, "version.info"), Beta);
+                File.WriteAllLines(Path.Combine(beta, "package.info"), new[] { "allaren_app", Beta });
+                DefaultRepository.ExportPackageToLocal(beta, RepositoryPackFlags.Beta, repository);
                 // Only this repository while the tests run: an unreachable one stops the starter's pack look-ups.
                 m_repositories = File.Exists(RepositorySet.DefaultDataFileLocation) ? File.ReadAllText(RepositorySet.DefaultDataFileLocation) : null;
                 var set = new RepositorySet();
@@ -146,21 +151,29 @@ namespace Allaren.Tests
         static void Click(Control page, string handler)
             => page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 
+        int m_boxes;
+
         /// <summary>
-        /// Answers the dialogs a person would: the message boxes with Yes, SelectAllarenVersion with the version
-        /// (the versions offered go to offered).
+        /// Answers the dialogs a person would: the message boxes with the replies in turn (then Yes),
+        /// SelectAllarenVersion with the version, beta packs shown or not (the versions offered go to offered).
         /// </summary>
-        static Timer Answer(string version, System.Collections.Generic.List<string> offered)
+        Timer Answer(string version, System.Collections.Generic.List<string> offered, bool showBeta = false, params DialogResult[] replies)
         {
+            m_boxes = 0;
+            var answered = new System.Collections.Generic.HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible)
-                        dialog.DialogResult = DialogResult.Yes;
+                    if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible && answered.Add(dialog))
+                    {
+                        dialog.DialogResult = m_boxes < replies.Length ? replies[m_boxes] : DialogResult.Yes;
+                        m_boxes++;
+                    }
                     else if (dialog is SelectAllarenVersion select && select.Visible && select.SelectedPack == null)
                     {
+                        Find<CheckBox>(select, "CB_ShowBeta").Checked = showBeta;
                         var list = Find<ListView>(select, "LV_VersionList");
                         offered.AddRange(list.Items.Cast<ListViewItem>().Select(x => x.Text));
                         list.Items.Cast<ListViewItem>().Single(x => x.Text == version).Selected = true;
@@ -213,7 +226,7 @@ namespace Allaren.Tests
                 Assert.Equal(profile.Name, Setup.Sql("postgres", $"SELECT datname FROM pg_database WHERE datname = '{profile.Name}'"));
 
                 AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, profile, null);
-                Assert.NotEqual("ErrorPage", Login(form, profile, new AllarenUser { Login = "admin", Password = "zle" }));
+                Assert.Equal(GarveNia.Resources.ExceptionNames.AuthorizationException, Login(form, profile, new AllarenUser { Login = "admin", Password = "zle" }));
                 Assert.True(Find<Panel>(form.CurrentPage, "P_Authorize").Visible);
 
                 Assert.Contains(profile.Name, Login(form, profile, Admin));
@@ -246,6 +259,14 @@ namespace Allaren.Tests
                 Assert.Equal(New + "|1", Setup.Sql(mobile.DatabaseName, "SELECT vmax, patchmax FROM tc_version"));
 
                 Login(form, profile, Admin);
+                using (Answer(Beta + " [beta]", offered, true, DialogResult.Yes, DialogResult.No))
+                {
+                    offered.Clear();
+                    Click(form.CurrentPage, "B_DB_Update_Click");
+                    WaitUntil(() => m_boxes == 2);
+                }
+                Assert.Equal(new[] { Beta + " [beta]", New }, offered.OrderByDescending(x => x));
+                Assert.Equal(Old, Setup.Sql(profile.DatabaseName, "SELECT vmax FROM tc_version"));
                 offered.Clear();
                 using (Answer(New, offered))
                     Assert.NotEqual("ErrorPage", Act(form, () => Click(form.CurrentPage, "B_DB_Update_Click")));
