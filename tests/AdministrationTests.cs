@@ -171,13 +171,17 @@ namespace Allaren.Tests
                         dialog.DialogResult = m_boxes < replies.Length ? replies[m_boxes] : DialogResult.Yes;
                         m_boxes++;
                     }
-                    else if (dialog is SelectAllarenVersion select && select.Visible && select.SelectedPack == null)
+                    else if (dialog is SelectAllarenVersion select && select.Visible && select.DialogResult == DialogResult.None)
                     {
-                        Find<CheckBox>(select, "CB_ShowBeta").Checked = showBeta;
-                        var list = Find<ListView>(select, "LV_VersionList");
-                        offered.AddRange(list.Items.Cast<ListViewItem>().Select(x => x.Text));
-                        list.Items.Cast<ListViewItem>().Single(x => x.Text == version).Selected = true;
-                        Find<Button>(select, "B_Ok").PerformClick();
+                        if (answered.Add(select))
+                        {
+                            Find<CheckBox>(select, "CB_ShowBeta").Checked = showBeta;
+                            var list = Find<ListView>(select, "LV_VersionList");
+                            offered.AddRange(list.Items.Cast<ListViewItem>().Select(x => x.Text));
+                            list.Items.Cast<ListViewItem>().Single(x => x.Text == version).Selected = true;
+                        }
+                        if (select.SelectedPack != null)
+                            Click(select, "B_Ok_Click");
                     }
                 }
             };
