@@ -36,7 +36,7 @@ namespace Allaren.Tests
             public readonly string Name = "adm" + Guid.NewGuid().ToString("N").Substring(0, 8);
             public readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             string Password => "haslo_" + Name;
-            readonly string m_repositories;
+            readonly System.Collections.Generic.List<Repository> m_repositories;
 
             public Setup()
             {
@@ -54,9 +54,9 @@ namespace Allaren.Tests
                 File.WriteAllLines(Path.Combine(beta, "package.info"), new[] { "allaren_app", Beta });
                 DefaultRepository.ExportPackageToLocal(beta, RepositoryPackFlags.Beta, repository);
                 // Only this repository while the tests run: an unreachable one stops the starter's pack look-ups.
-                m_repositories = File.Exists(RepositorySet.DefaultDataFileLocation) ? File.ReadAllText(RepositorySet.DefaultDataFileLocation) : null;
                 var set = new RepositorySet();
-                foreach (var r in set.Items.ToList())
+                m_repositories = set.Items.ToList();
+                foreach (var r in m_repositories)
                     set.Remove(r);
                 set.AddNew().FullPath = Path.Combine(repository, "Repository.vnorep");
                 set.Commit();
@@ -107,10 +107,16 @@ namespace Allaren.Tests
                 foreach (var p in profiles.Items.Where(x => x.Name.StartsWith(Name)).ToList())
                     profiles.Remove(p);
                 profiles.Commit();
-                if (m_repositories == null)
-                    File.Delete(RepositorySet.DefaultDataFileLocation);
-                else
-                    File.WriteAllText(RepositorySet.DefaultDataFileLocation, m_repositories);
+                var set = new RepositorySet();
+                foreach (var r in set.Items.Where(x => x.FullPath.StartsWith(Folder)).ToList())
+                    set.Remove(r);
+                foreach (var r in m_repositories.Where(x => !set.Items.Any(y => y.FullPath == x.FullPath)))
+                {
+                    var item = set.AddNew();
+                    item.FullPath = r.FullPath;
+                    item.Priority = r.Priority;
+                }
+                set.Commit();
                 Sql("postgres", $"SELECT format('DROP DATABASE %I WITH (FORCE)', datname) FROM pg_database WHERE datname LIKE '{Name}%'\\gexec");
                 Sql("allaren_dbtools", $"REVOKE ALL ON tb_scheduled_operations FROM {Name};");
                 Sql("postgres", $"DROP ROLE {Name};");
