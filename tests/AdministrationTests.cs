@@ -28,7 +28,11 @@ namespace Allaren.Tests
         static readonly AllarenUser Admin = new AllarenUser { Login = "admin", Password = "baza" };
         readonly Setup m_setup;
 
-        public AdministrationTests(Setup setup) => m_setup = setup;
+        public AdministrationTests(Setup setup)
+        {
+            m_setup = setup;
+            m_setup.OwnRepository();
+        }
 
         public class Setup : IDisposable
         {
@@ -36,7 +40,8 @@ namespace Allaren.Tests
             public readonly string Name = "adm" + Guid.NewGuid().ToString("N").Substring(0, 8);
             public readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             string Password => "haslo_" + Name;
-            readonly System.Collections.Generic.List<Repository> m_repositories;
+            readonly System.Collections.Generic.List<Repository> m_repositories = new System.Collections.Generic.List<Repository>();
+            readonly string m_repository;
 
             public Setup()
             {
@@ -53,12 +58,24 @@ namespace Allaren.Tests
                 File.WriteAllText(Path.Combine(beta, "version.info"), Beta);
                 File.WriteAllLines(Path.Combine(beta, "package.info"), new[] { "allaren_app", Beta });
                 DefaultRepository.ExportPackageToLocal(beta, RepositoryPackFlags.Beta, repository);
-                // Only this repository while the tests run: an unreachable one stops the starter's pack look-ups.
+                m_repository = Path.Combine(repository, "Repository.vnorep");
+                OwnRepository();
+            }
+
+            /// <summary>
+            /// Only this repository while the tests run (an unreachable one stops the starter's pack look-ups);
+            /// the others come back in Dispose.
+            /// </summary>
+            public void OwnRepository()
+            {
                 var set = new RepositorySet();
-                m_repositories = set.Items.ToList();
-                foreach (var r in m_repositories)
+                foreach (var r in set.Items.Where(x => x.FullPath != m_repository).ToList())
+                {
+                    m_repositories.Add(r);
                     set.Remove(r);
-                set.AddNew().FullPath = Path.Combine(repository, "Repository.vnorep");
+                }
+                if (!set.Items.Any(x => x.FullPath == m_repository))
+                    set.AddNew().FullPath = m_repository;
                 set.Commit();
             }
 
@@ -108,7 +125,7 @@ namespace Allaren.Tests
                     profiles.Remove(p);
                 profiles.Commit();
                 var set = new RepositorySet();
-                foreach (var r in set.Items.Where(x => x.FullPath.StartsWith(Folder)).ToList())
+                foreach (var r in set.Items.Where(x => x.FullPath == m_repository).ToList())
                     set.Remove(r);
                 foreach (var r in m_repositories.Where(x => !set.Items.Any(y => y.FullPath == x.FullPath)))
                 {
