@@ -249,7 +249,7 @@ namespace Allaren.Tests
                 // The database does not exist yet: the page asks, and creates it.
                 Assert.Contains(profile.Name, Login(form, profile, null));
                 Assert.Equal("BRAK", Label(form, "L_AllarenVersion"));
-                Assert.Contains("PostgreSQL 15", Label(form, "L_PostgresqlVersion"));
+                Assert.StartsWith("PostgreSQL ", Label(form, "L_PostgresqlVersion"));
                 Assert.Equal(profile.Name, Setup.Sql("postgres", $"SELECT datname FROM pg_database WHERE datname = '{profile.Name}'"));
 
                 AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, profile, null);
@@ -317,7 +317,8 @@ namespace Allaren.Tests
                 db.Backup(dump);
             Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(dump), 0, 5));
 
-            var version = AllarenDatabase.GetAvailablePostgreSQLTools().Single(x => x.Major == 15);
+            var major = int.Parse(Setup.Sql("postgres", "SHOW server_version_num")) / 10000;
+            var version = AllarenDatabase.GetAvailablePostgreSQLTools().Single(x => x.Major == major);
             using (var db = new AllarenDatabase(connection))
                 db.Backup(script, AllarenDatabase.GetOrInstalPostgreSQLTools(version));
             Assert.Contains("CREATE TABLE public.tc_version", File.ReadAllText(script));
