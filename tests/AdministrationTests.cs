@@ -184,15 +184,18 @@ namespace Allaren.Tests
         {
             m_boxes = 0;
             var answered = new System.Collections.Generic.HashSet<Form>();
+            var boxes = new System.Collections.Generic.Dictionary<Form, int>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible && answered.Add(dialog))
+                    if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible && dialog.DialogResult == DialogResult.None)
                     {
-                        dialog.DialogResult = m_boxes < replies.Length ? replies[m_boxes] : DialogResult.Yes;
-                        m_boxes++;
+                        // Answered again until the box takes it: a box can clear its result as it starts.
+                        if (!boxes.TryGetValue(dialog, out var reply))
+                            boxes[dialog] = reply = m_boxes++;
+                        dialog.DialogResult = reply < replies.Length ? replies[reply] : DialogResult.Yes;
                     }
                     else if (dialog is SelectAllarenVersion select && select.Visible && select.DialogResult == DialogResult.None)
                     {
@@ -234,6 +237,19 @@ namespace Allaren.Tests
             Find<Control>(page, "TB_Login").Text = user?.Login ?? "";
             Find<Control>(page, "TB_Password").Text = user?.Password ?? "";
             return Act(form, () => Click(page, "B_Login_Click"));
+        }
+
+        /// <summary>The DB-service panel (shown in DB-service mode, read as the page loads): a button for the profile.</summary>
+        static Page ServicePanel(MainForm form, Profile profile, string button)
+        {
+            form.Navigate<AdministrationPage>();
+            Pump();
+            var profiles = Find<ComboBox>(form.CurrentPage, "CB_Profiles");
+            profiles.SelectedItem = profiles.Items.Cast<Profile>().Single(x => x.Name == profile.Name);
+            Assert.True(Find<Control>(form.CurrentPage, "P_DBService").Visible);
+            Click(form.CurrentPage, button);
+            Pump();
+            return form.CurrentPage;
         }
 
         static string Label(MainForm form, string name) => Find<Label>(form.CurrentPage, name).Text;
@@ -367,6 +383,7 @@ namespace Allaren.Tests
             Environment.SetEnvironmentVariable("GARVENIA_REPORTS", $"http://127.0.0.1:{port}/report");
             string Scheduled() => Setup.Sql("allaren_dbtools", "SELECT count(*) FROM tb_scheduled_operations WHERE sopr_operation = 'RESTART'");
 
+            ApplicationInfo.IsDBServiceMode = true;
             using (var holder = m_setup.Connect(profile.DatabaseName))
             using (var waiter = m_setup.Connect(profile.DatabaseName))
             using (var form = OpenAdministration())
@@ -375,8 +392,7 @@ namespace Allaren.Tests
                 var blocked = Task.Run(() => new NpgsqlCommand("SELECT count(*) FROM tc_version", waiter).ExecuteScalar());
                 WaitUntil(() => AllarenDatabase.GetLockInfo(profile).Count == 1, 20);
 
-                var unlock = new AdministrationDBUnlockPage(profile);
-                form.Navigate(unlock);
+                var unlock = (AdministrationDBUnlockPage)ServicePanel(form, profile, "B_Unlock_Click");
                 WaitUntil(() => Find<DataGridView>(unlock, "DGV_Info").Rows.Count == 1, 20);
                 Find<Control>(unlock, "TB_Password").Text = "zle";
                 Click(unlock, "B_Unlock_Click");
@@ -390,8 +406,7 @@ namespace Allaren.Tests
                 Assert.Equal(1L, blocked.Result);
 
                 var before = Scheduled();
-                var restart = new AdministrationDBRestartPage(profile);
-                form.Navigate(restart);
+                var restart = (AdministrationDBRestartPage)ServicePanel(form, profile, "B_Restart_Click");
                 Pump();
                 Find<Control>(restart, "TB_Password").Text = "zle";
                 Click(restart, "B_Yes_Click");
@@ -401,6 +416,7 @@ namespace Allaren.Tests
                 Assert.Equal(int.Parse(before) + 1, int.Parse(Scheduled()));
                 Setup.Sql("allaren_dbtools", "DELETE FROM tb_scheduled_operations WHERE ctid = (SELECT max(ctid) FROM tb_scheduled_operations WHERE sopr_operation = 'RESTART')");
                 MainForm.Instance = null;
+                ApplicationInfo.IsDBServiceMode = false;
             }
             reports.Stop();
         }
