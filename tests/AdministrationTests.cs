@@ -150,12 +150,12 @@ namespace Allaren.Tests
             }
         }
 
-        static void WaitUntil(Func<bool> done, int seconds = 120)
+        static void WaitUntil(Func<bool> done, int seconds = 120, Func<string> state = null)
         {
             var watch = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timeout");
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timeout " + state?.Invoke());
                 Pump();
             }
         }
@@ -301,12 +301,13 @@ namespace Allaren.Tests
                     Assert.NotEqual("ErrorPage", Act(form, () => Click(form.CurrentPage, "B_DB_CreateMobileProgramStructure_Click")));
                 Assert.Equal(New + "|1", Setup.Sql(mobile.DatabaseName, "SELECT vmax, patchmax FROM tc_version"));
 
-                Login(form, profile, Admin);
+                Assert.Contains(profile.Name, Login(form, profile, Admin));
                 using (Answer(Beta + " [beta]", offered, true, DialogResult.Yes, DialogResult.No))
                 {
                     offered.Clear();
                     Click(form.CurrentPage, "B_DB_Update_Click");
-                    WaitUntil(() => m_boxes == 2);
+                    WaitUntil(() => m_boxes == 2, 120, () => $"{m_boxes} [{string.Join(", ", offered)}] {form.State?.Text} {form.CurrentPage} "
+                        + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => $"{x.GetType().Name} {x.Visible} {x.DialogResult}")));
                 }
                 Assert.Equal(new[] { Beta + " [beta]", New }, offered.OrderByDescending(x => x));
                 Assert.Equal(Old, Setup.Sql(profile.DatabaseName, "SELECT vmax FROM tc_version"));
