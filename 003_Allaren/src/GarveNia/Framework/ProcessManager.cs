@@ -49,7 +49,27 @@ namespace GarveNia
         public static List<Process> GetProcessesForThisSession(string processName)
         {
             int sessionId = Process.GetCurrentProcess().SessionId;
-            return Process.GetProcessesByName(processName).Where(x => IsInSession(x, sessionId)).ToList();
+            return Process.GetProcesses().Where(x => HasName(x, processName) && IsInSession(x, sessionId)).ToList();
+        }
+
+        /// <summary>
+        /// Pod Mono program .NET działa jako proces "mono"/"mono-sgen": jego nazwą jest wtedy plik .exe
+        /// z wiersza poleceń (/proc/&lt;pid&gt;/cmdline).
+        /// </summary>
+        private static bool HasName(Process process, string processName)
+        {
+            if (string.Equals(process.ProcessName, processName, StringComparison.OrdinalIgnoreCase))
+                return true;
+            try
+            {
+                var exe = System.IO.File.ReadAllText($"/proc/{process.Id}/cmdline").Split('\0')
+                    .FirstOrDefault(x => x.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+                return exe != null && string.Equals(exe.Substring(exe.LastIndexOfAny(new[] { '/', '\\' }) + 1), processName + ".exe", StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+            {
+                return false;
+            }
         }
 
         public static bool IsRunning(Process process)

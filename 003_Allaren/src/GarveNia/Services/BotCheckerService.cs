@@ -219,6 +219,12 @@ namespace GarveNia.Services
 
         private static void TestOldApiInner(int port, string clientLogin, string clientPassword, string userLogin, string userPassword)
         {
+            StarterPlatform.EnsureInitialized();
+            var context = new Allaren.API.Service("http://127.0.0.1:" + port)
+                .CreateSecureContext(new Allaren.API.SecureCredentials(null, null, clientLogin, clientPassword, userLogin, userPassword));
+            var t = Guid.NewGuid().ToString("N");
+            if (context.Test.Echo(t) != t)
+                throw new Exception("Test/Echo nie zwrócił wysłanego tekstu.");
         }
 
         /// <summary>

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Allaren.API;
+using GarveNia;
+using GarveNia.Forms;
+using GarveNia.Forms.Controllers;
+using GarveNia.Forms.Pages;
+using GarveNia.Models;
+using GarveNia.Services;
+using Xunit;
+
+namespace Allaren.Tests
+{
+    /// <summary>
+    /// The two background services on data made here: repository synchronization and BotChecker started and stopped
+    /// from Tools → Services with their settings pages, and BotChecker as a service (TeldaNix.exe under mono-service
+    /// through the sc stand-in, which must be on PATH).
+    /// </summary>
+    [Collection("Window")]
+    public class ServicesTests : IDisposable
+    {
+        const string BotVersion = "2019-07-03 18:00:00";
+        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", ".."));
+        static readonly string StarterDir = Path.Combine(Root, "002_GarveNia", "bin", Path.GetFileName(Path.GetDirectoryName(Bin.TrimEnd('/'))), "net48");
+
+        readonly string m_root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        readonly string m_name = "i9svc" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly List<Action> m_cleanup = new List<Action>();
+
+        public void Dispose()
+        {
+            MainForm.Instance = null;
+            foreach (var action in Enumerable.Reverse(m_cleanup))
+                action();
+            Directory.Delete(m_root, true);
+        }
+
+        static string Run(string file, string args, string input = null, string home = null)
+        {
+            var psi = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = input != null, WorkingDirectory = "/tmp" };
+            if (home != null)
+                psi.EnvironmentVariables["HOME"] = home;
+            using (var process = Process.Start(psi))
+            {
+                if (input != null)
+                {
+                    process.StandardInput.Write(input);
+                    process.StandardInput.Close();
+                }
+                var output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(300000));
+                Assert.True(process.ExitCode == 0, $"{file} {args}: {output}");
+                return output;
+            }
+        }
+
+        static string Sql(string database, string sql) => Run("su", $"postgres -c \"psql -qAt -v ON_ERROR_STOP=1 -d {database}\"", sql);
+
+        static void Pump(Func<bool> done, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            Assert.True(done(), "Nie doczekano się w " + seconds + " s.");
+        }
+
+        static MainForm OpenToolsPage()
+        {
+            ProgramCore.PrepareSettings();
+            var controller = new StandardController();
+            var form = new MainForm { Controller = controller };
+            MainForm.Instance = form;
+            form.Show();
+            controller.Menu.ElementAt(3).MouseClick(null, EventArgs.Empty);
+            Pump(() => form.CurrentPage is ToolsPage, 10);
+            return form;
+        }
+
+        /// <summary>The play/stop button beside the service's link on the Tools page.</summary>
+        static Button ServiceButton(MainForm form, TeldaNix service)
+            => AllControls(form.CurrentPage).OfType<LinkLabel>().Single(x => x.Text == service.DisplayName + " (app)").Parent.Controls.OfType<Button>().Single();
+
+        static IEnumerable<Control> AllControls(Control control)
+            => control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+        /// <summary>Types the values into the settings page's controls (as leaving each field does) and saves.</summary>
+        static void Save(Page page, params (string Name, object Value)[] values)
+        {
+            foreach (var (name, value) in values)
+            {
+                var control = page.Controls.Find(name, true).Single();
+                if (control is NumericUpDown number)
+                    number.Value = Convert.ToDecimal(value);
+                else
+                    control.Text = (string)value;
+                foreach (Binding binding in control.DataBindings)
+                    binding.WriteValue();
+            }
+            ((Button)page.Controls.Find("B_Save", true).Single()).PerformClick();
+        }
+
+        /// <summary>Packs a folder with package.info (and one file) into a local repository: mono Allaren.exe PACK_LOCAL.</summary>
+        void Pack(string repository, params string[] packageInfo)
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(m_root, Path.GetRandomFileName())).FullName;
+            File.WriteAllLines(Path.Combine(folder, "package.info"), packageInfo);
+            File.WriteAllText(Path.Combine(folder, "readme.txt"), string.Join(" ", packageInfo));
+            Run("mono", $"\"{Path.Combine(Bin, "Allaren.exe")}\" PACK_LOCAL \"{folder}\" \"{repository}\"", home: Path.Combine(m_root, "home"));
+        }
+
+        /// <summary>Puts a repository ahead of the configured ones; removed afterwards.</summary>
+        void AddRepository(string file)
+        {
+            var set = new RepositorySet();
+            var priority = set.Items.Select(x => x.Priority).DefaultIfEmpty(0).Min() - 1;
+            var repository = set.AddNew();
+            repository.FullPath = file;
+            repository.Priority = priority;
+            set.Commit();
+            m_cleanup.Add(() =>
+            {
+                var s = new RepositorySet();
+                s.Remove(s.Items.Single(x => x.FullPath == file));
+                s.Commit();
+            });
+        }
+
+        /// <summary>
+        /// An auto-login (admin/baza) Bot profile on a new database with the stand-in application's structure, its .cfg
+        /// with both APIs on free ports, and a local repository with the application (make-packs.sh); removed afterwards.
+        /// </summary>
+        (Profile Profile, string Cfg, int OldApiPort) BotProfile()
+        {
+            Sql("postgres", $"CREATE ROLE {m_name} LOGIN PASSWORD '{m_name}'; CREATE DATABASE {m_name} OWNER {m_name};");
+            m_cleanup.Add(() => Sql("postgres", $"DROP DATABASE {m_name} WITH (FORCE); DROP ROLE {m_name};"));
+            Sql(m_name, $"SET ROLE {m_name};\n" + File.ReadAllText(Path.Combine(Root, "stubs", "AllarenApp", "schema.sql"))
+                + $"\nINSERT INTO tc_version (vmax, patchmax) VALUES ('{BotVersion}', 1);"
+                + "\nINSERT INTO tb_pracownicy (p_login, p_zablokowany) VALUES ('admin', 268435456);"
+                + "\nINSERT INTO tm_hasla (tm_login, tm_haslo) VALUES ('admin', upper(md5('baza')));");
+
+            var repository = Path.Combine(m_root, "packs");
+            Run("bash", $"\"{Path.Combine(Root, "stubs", "AllarenApp", "make-packs.sh")}\" \"{repository}\" \"{BotVersion}\"");
+            AddRepository(Path.Combine(repository, "Repository.vnorep"));
+
+            int apiPort = TestPlatform.FreePort(), oldApiPort = TestPlatform.FreePort();
+            var cfg = Path.Combine(m_root, "bot.cfg");
+            File.WriteAllLines(cfg, new[]
+            {
+                "[ApiService]", "Host=127.0.0.1", "Port=" + apiPort,
+                "[OldApiService] ; stare API", "Port=" + oldApiPort, "ClientLogin=klient", "ClientPassword=klient1", "WorkerLogin=admin", "WorkerPassword=baza",
+            });
+
+            var profiles = new ProfileSet();
+            var profile = profiles.AddNew();
+            profile.Name = m_name;
+            profile.DatabaseAddress = "127.0.0.1";
+            profile.DatabaseName = m_name;
+            profile.DatabaseUser = m_name;
+            profile.DatabasePassword = m_name;
+            profile.AllarenApplicationType = AllarenApplicationType.Bot;
+            profile.AutoLogin = true;
+            profile.AutoLoginUserName = "admin";
+            profile.AutoLoginUserPassword = "baza";
+            profile.CfgFileLocation = cfg;
+            profiles.Commit();
+            m_cleanup.Add(() =>
+            {
+                var set = new ProfileSet();
+                set.Remove(set.Items.Single(x => x.Name == m_name));
+                set.Commit();
+            });
+            return (profile, cfg, oldApiPort);
+        }
+
+        string[] LogRows() => Sql(m_name, "SELECT lg_txt FROM tg_log ORDER BY 1").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+
+        /// <summary>The running stand-in applications of the profile (mono processes with its name on the command line).</summary>
+        int[] BotProcesses() => Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(x => x.All(char.IsDigit))
+            .Where(x => { try { return File.ReadAllText($"/proc/{x}/cmdline").Split('\0').Contains(m_name) && File.ReadAllText($"/proc/{x}/cmdline").Contains("Zalledor.App.exe"); } catch (IOException) { return false; } })
+            .Select(int.Parse).ToArray();
+
+        [Fact]
+        public void RepositorySynchronization_FromToolsPage_CopiesMissingApplicationNewerPatchAndCriticalPatchesFile()
+        {
+            const string version = "2020-02-02 10:00:00";
+            string source = Path.Combine(m_root, "source"), target = Path.Combine(m_root, "target");
+            string Pack(int? patch) => (patch == null ? new RepositoryPackName(RepositoryPackType.AllarenApplication, version)
+                : new RepositoryPackName(RepositoryPackType.AllarenApplicationPatch, version, patch.ToString())).PackNameWithExtension;
+            this.Pack(source, "allaren_app", version);
+            this.Pack(source, "allaren_app", version, "1");
+            this.Pack(source, "allaren_app", version, "2");
+            this.Pack(target, "allaren_app", version, "1");
+            File.WriteAllText(Path.Combine(source, DefaultRepository.GetAllarenCriticalPatchesInfoFileName(version)), "2");
+            AddRepository(Path.Combine(source, "Repository.vnorep"));
+            var critical = Path.Combine(target, DefaultRepository.GetAllarenCriticalPatchesInfoFileName(version));
+
+            var service = ApplicationInfo.Services.RepositorySynchronizationService;
+            using (var form = OpenToolsPage())
+            {
+                var button = ServiceButton(form, service);
+                form.CurrentPage.Navigator.Navigate<Page>(service.CreateConfigurationPage());
+                m_cleanup.Add(() => { service.Config.Rollback(); service.Config.RepositoryPath = service.Config.RepositoryStorageDirectory = service.Config.SynchronizeAllarenVersions = null; service.Config.Commit(); });
+                Save(form.CurrentPage, ("TB_LocalRepositoryPath", Path.Combine(target, "Repository.vnorep")), ("TB_RepositoryStorageDirectory", target), ("TB_AllarenVersions", version));
+                Assert.Equal(target, service.Config.RepositoryStorageDirectory);
+
+                button.PerformClick();
+                Assert.True(service.IsRunning);
+                Pump(() => File.Exists(Path.Combine(target, Pack(2))) && File.Exists(critical), 60);
+                button.PerformClick();
+                Pump(() => !service.IsRunning, 30);
+            }
+
+            Assert.Equal(new[] { Pack(null), Pack(1), Pack(2) }.OrderBy(x => x), Directory.GetFiles(target, "*.vnopack").Select(Path.GetFileName).OrderBy(x => x));
+            Assert.Equal(new[] { Pack(1), Pack(null) }.Select(x => Path.Combine(target, x)).OrderBy(x => x),
+                new RepositoryItemSet(Path.Combine(target, "Repository.vnorep")).Items.Select(x => x.FullPath).OrderBy(x => x));
+            Assert.Equal("2", File.ReadAllText(critical).Trim());
+        }
+
+        [Fact]
+        public void BotChecker_FromToolsPage_StartsBotProfile_AndRestartsItWhenItsOldApiFails()
+        {
+            var (profile, cfg, oldApiPort) = BotProfile();
+            var service = ApplicationInfo.Services.BotCheckerService;
+            using (var form = OpenToolsPage())
+            {
+                var button = ServiceButton(form, service);
+                form.CurrentPage.Navigator.Navigate<Page>(service.CreateConfigurationPage());
+                m_cleanup.Add(() => { service.Config.Rollback(); service.Config.SynchronizeIntervalInMinutes = 5; service.Config.Commit(); });
+                Save(form.CurrentPage, ("NUD_Interval", 1));
+                Assert.Equal(1, service.Config.SynchronizeIntervalInMinutes);
+
+                button.PerformClick();
+                m_cleanup.Add(() => { service.Stop(withException: true); BotProcesses().ToList().ForEach(x => Process.GetProcessById(x).Kill()); });
+                Pump(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120);
+                var first = BotProcesses().Single();
+
+                // The bot's old API as the BotChecker calls it: the library's SecureContext on 127.0.0.1:port.
+                TestPlatform.EnsureInitialized();
+                var credentials = new SecureCredentials(null, null, "klient", "klient1", "admin", "baza");
+                Assert.Equal("echo", new Service("http://127.0.0.1:" + oldApiPort).CreateSecureContext(credentials).Test.Echo("echo"));
+
+                // The bot keeps the worker password it read; the checker now logs in with another one and fails.
+                File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("WorkerPassword=baza", "WorkerPassword=inne"));
+                Pump(() => LogRows().Any(x => x.StartsWith("BotChecker B, " + m_name + ",")), 360);
+                Assert.DoesNotContain(first, BotProcesses());
+                Assert.Single(BotProcesses());
+
+                button.PerformClick();
+                Pump(() => !service.IsRunning, 30);
+            }
+        }
+
+        [Fact]
+        public void TeldaNixService_UnderMonoService_StartsBotProfile_AndStoppingKillsIt()
+        {
+            BotProfile();
+            var service = ApplicationInfo.Services.BotCheckerService;
+            var sc = Environment.GetEnvironmentVariable("SC_STANDIN_DIR");
+            Environment.SetEnvironmentVariable("SC_STANDIN_DIR", Path.Combine(m_root, "sc"));
+            m_cleanup.Add(() => Environment.SetEnvironmentVariable("SC_STANDIN_DIR", sc));
+            Run("sc", $"create {service.WindowsServiceName} binpath= \"{Path.Combine(StarterDir, "TeldaNix.exe")} -s:{service.CodeName}\"");
+
+            service.StartWindowsService();
+            Assert.True(service.IsWindowsServiceRunning);
+            m_cleanup.Add(() => { if (service.IsWindowsServiceRunning) service.StopWindowsService(); service.UnregisterFromWindowsServices(); });
+            Pump(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120);
+            var bot = BotProcesses().Single();
+
+            service.StopWindowsService();
+            Assert.False(service.IsWindowsServiceRunning);
+            Assert.DoesNotContain(bot, BotProcesses());
+            var log = Directory.GetFiles(Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName))
+                .Select(File.ReadAllText).Single(x => x.Contains($"App started PID={bot}"));
+            Assert.Contains($"Terminating process {bot} ...", log);
+            Assert.Contains("Closed", log);
+
+            service.UnregisterFromWindowsServices();
+            Assert.False(service.IsWindowsService);
+        }
+    }
+}
