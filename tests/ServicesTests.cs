@@ -24,20 +24,30 @@ namespace Allaren.Tests
     [Collection("Window")]
     public class ServicesTests : IDisposable
     {
-        const string BotVersion = "2019-07-03 18:00:00";
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", ".."));
         static readonly string StarterDir = Path.Combine(Root, "002_GarveNia", "bin", Path.GetFileName(Path.GetDirectoryName(Bin.TrimEnd('/'))), "net48");
 
         readonly string m_root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
         readonly string m_name = "i9svc" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        /// <summary>The bot's application version, new in every test, so the starter installs this build of the stand-in.</summary>
+        readonly string m_version = new DateTime(2019, 8, 1).AddSeconds(new Random().Next(86400 * 365)).ToString("yyyy-MM-dd HH:mm:ss");
         readonly List<Action> m_cleanup = new List<Action>();
+
+        readonly string m_configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+        /// <summary>
+        /// The starter's data folder (~/.config/Allaren: profiles, repositories, sessions, service logs) is this test's
+        /// own: Mono reads XDG_CONFIG_HOME at every call, and the service started through sc inherits it.
+        /// </summary>
+        public ServicesTests() => Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(m_root, "config"));
 
         public void Dispose()
         {
             MainForm.Instance = null;
             foreach (var action in Enumerable.Reverse(m_cleanup))
                 action();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_configHome);
             Directory.Delete(m_root, true);
         }
 
@@ -117,38 +127,30 @@ namespace Allaren.Tests
             Run("mono", $"\"{Path.Combine(Bin, "Allaren.exe")}\" PACK_LOCAL \"{folder}\" \"{repository}\"", home: Path.Combine(m_root, "home"));
         }
 
-        /// <summary>Puts a repository ahead of the configured ones; removed afterwards.</summary>
-        void AddRepository(string file)
+        static void AddRepository(string file)
         {
             var set = new RepositorySet();
-            var priority = set.Items.Select(x => x.Priority).DefaultIfEmpty(0).Min() - 1;
-            var repository = set.AddNew();
-            repository.FullPath = file;
-            repository.Priority = priority;
+            set.AddNew().FullPath = file;
             set.Commit();
-            m_cleanup.Add(() =>
-            {
-                var s = new RepositorySet();
-                s.Remove(s.Items.Single(x => x.FullPath == file));
-                s.Commit();
-            });
         }
 
         /// <summary>
         /// An auto-login (admin/baza) Bot profile on a new database with the stand-in application's structure, its .cfg
-        /// with both APIs on free ports, and a local repository with the application (make-packs.sh); removed afterwards.
+        /// with both APIs on free ports, and a local repository with the application (make-packs.sh).
         /// </summary>
         (Profile Profile, string Cfg, int OldApiPort) BotProfile()
         {
             Sql("postgres", $"CREATE ROLE {m_name} LOGIN PASSWORD '{m_name}'; CREATE DATABASE {m_name} OWNER {m_name};");
             m_cleanup.Add(() => Sql("postgres", $"DROP DATABASE {m_name} WITH (FORCE); DROP ROLE {m_name};"));
             Sql(m_name, $"SET ROLE {m_name};\n" + File.ReadAllText(Path.Combine(Root, "stubs", "AllarenApp", "schema.sql"))
-                + $"\nINSERT INTO tc_version (vmax, patchmax) VALUES ('{BotVersion}', 1);"
+                + $"\nINSERT INTO tc_version (vmax, patchmax) VALUES ('{m_version}', 1);"
                 + "\nINSERT INTO tb_pracownicy (p_login, p_zablokowany) VALUES ('admin', 268435456);"
                 + "\nINSERT INTO tm_hasla (tm_login, tm_haslo) VALUES ('admin', upper(md5('baza')));");
 
             var repository = Path.Combine(m_root, "packs");
-            Run("bash", $"\"{Path.Combine(Root, "stubs", "AllarenApp", "make-packs.sh")}\" \"{repository}\" \"{BotVersion}\"");
+            Run("bash", $"\"{Path.Combine(Root, "stubs", "AllarenApp", "make-packs.sh")}\" \"{repository}\" \"{m_version}\"");
+            var installed = Path.Combine(LocalRepositoryManager.Default.Directory, new RepositoryPackName(RepositoryPackType.AllarenApplication, m_version).PackName);
+            m_cleanup.Add(() => { if (Directory.Exists(installed)) Directory.Delete(installed, true); });
             AddRepository(Path.Combine(repository, "Repository.vnorep"));
 
             int apiPort = TestPlatform.FreePort(), oldApiPort = TestPlatform.FreePort();
@@ -172,12 +174,6 @@ namespace Allaren.Tests
             profile.AutoLoginUserPassword = "baza";
             profile.CfgFileLocation = cfg;
             profiles.Commit();
-            m_cleanup.Add(() =>
-            {
-                var set = new ProfileSet();
-                set.Remove(set.Items.Single(x => x.Name == m_name));
-                set.Commit();
-            });
             return (profile, cfg, oldApiPort);
         }
 
@@ -185,7 +181,7 @@ namespace Allaren.Tests
 
         /// <summary>The running stand-in applications of the profile (mono processes with its name on the command line).</summary>
         int[] BotProcesses() => Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(x => x.All(char.IsDigit))
-            .Where(x => { try { return File.ReadAllText($"/proc/{x}/cmdline").Split('\0').Contains(m_name) && File.ReadAllText($"/proc/{x}/cmdline").Contains("Zalledor.App.exe"); } catch (IOException) { return false; } })
+            .Where(x => { try { var args = File.ReadAllText($"/proc/{x}/cmdline").Split('\0'); return args.Contains(m_name) && args.Contains("bot"); } catch (IOException) { return false; } })
             .Select(int.Parse).ToArray();
 
         [Fact]

@@ -54,19 +54,19 @@ namespace GarveNia
 
         /// <summary>
         /// Pod Mono program .NET działa jako proces "mono"/"mono-sgen": jego nazwą jest wtedy plik .exe
-        /// z wiersza poleceń (/proc/&lt;pid&gt;/cmdline).
+        /// z wiersza poleceń (/proc/&lt;pid&gt;/cmdline). Proces zakończony w międzyczasie nie ma nazwy.
         /// </summary>
         private static bool HasName(Process process, string processName)
         {
-            if (string.Equals(process.ProcessName, processName, StringComparison.OrdinalIgnoreCase))
-                return true;
             try
             {
+                if (string.Equals(process.ProcessName, processName, StringComparison.OrdinalIgnoreCase))
+                    return true;
                 var exe = System.IO.File.ReadAllText($"/proc/{process.Id}/cmdline").Split('\0')
                     .FirstOrDefault(x => x.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
                 return exe != null && string.Equals(exe.Substring(exe.LastIndexOfAny(new[] { '/', '\\' }) + 1), processName + ".exe", StringComparison.OrdinalIgnoreCase);
             }
-            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException || ex is InvalidOperationException)
             {
                 return false;
             }
