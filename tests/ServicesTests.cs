@@ -158,7 +158,7 @@ namespace Allaren.Tests
             File.WriteAllLines(cfg, new[]
             {
                 "[ApiService]", "Host=127.0.0.1", "Port=" + apiPort,
-                "[OldApiService] ; stare API", "Port=" + oldApiPort, "ClientLogin=klient", "ClientPassword=klient1", "WorkerLogin=admin", "WorkerPassword=baza",
+                "[OldApiService]", "Port=" + oldApiPort, "ClientLogin=klient", "ClientPassword=klient1", "WorkerLogin=admin", "WorkerPassword=baza",
             });
 
             var profiles = new ProfileSet();
@@ -241,6 +241,7 @@ namespace Allaren.Tests
 
                 // The bot's old API as the BotChecker calls it: the library's SecureContext on 127.0.0.1:port.
                 TestPlatform.EnsureInitialized();
+                Pump(() => { try { using (new System.Net.Sockets.TcpClient("127.0.0.1", oldApiPort)) return true; } catch (System.Net.Sockets.SocketException) { return false; } }, 30);
                 var credentials = new SecureCredentials(null, null, "klient", "klient1", "admin", "baza");
                 Assert.Equal("echo", new Service("http://127.0.0.1:" + oldApiPort).CreateSecureContext(credentials).Test.Echo("echo"));
 
