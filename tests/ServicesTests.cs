@@ -269,7 +269,8 @@ namespace Allaren.Tests
             service.StartWindowsService();
             Assert.True(service.IsWindowsServiceRunning);
             m_cleanup.Add(() => { if (service.IsWindowsServiceRunning) service.StopWindowsService(); service.UnregisterFromWindowsServices(); });
-            Pump(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120);
+            // No window here: a plain wait, without running the message loop.
+            Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000));
             var bot = BotProcesses().Single();
 
             service.StopWindowsService();
