@@ -275,11 +275,12 @@ namespace Allaren.Tests
 
             service.StopWindowsService();
             Assert.False(service.IsWindowsServiceRunning);
-            Assert.DoesNotContain(bot, BotProcesses());
-            var log = Directory.GetFiles(Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName))
+            // The service stops the loop, then kills what it started and ends (slower on a busy machine).
+            string Log() => Directory.GetFiles(Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName))
                 .Select(File.ReadAllText).Single(x => x.Contains($"App started PID={bot}"));
-            Assert.Contains($"Terminating process {bot} ...", log);
-            Assert.Contains("Closed", log);
+            Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000));
+            Assert.Contains($"Terminating process {bot} ...", Log());
+            Assert.DoesNotContain(bot, BotProcesses());
 
             service.UnregisterFromWindowsServices();
             Assert.False(service.IsWindowsService);
