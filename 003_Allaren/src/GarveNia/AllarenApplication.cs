@@ -308,7 +308,7 @@ namespace GarveNia
                 if (AllarenProcess == null)
                     return null;
                 // A phone process is recognised by its name, whatever type was stored.
-                if (AllarenProcess.ProcessName == VPhoneProcessName)
+                if (AllarenProcess.GetProgramName() == VPhoneProcessName)
                     return AllarenApplicationType.VPhone;
                 return _allarenProcessType;
             }
@@ -325,7 +325,7 @@ namespace GarveNia
             {
                 // Requires a non-null AllarenProcess. It is true only for the newer "Zalledor.App"
                 // executable.
-                return AllarenProcess.ProcessName == ApplicationNewProcessName;
+                return AllarenProcess.GetProgramName() == ApplicationNewProcessName;
             }
         }
 

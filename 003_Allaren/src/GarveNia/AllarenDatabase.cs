@@ -255,7 +255,7 @@ namespace GarveNia
                 {
                     try
                     {
-                        var licenseResultObject = this.ExecuteScalar("SELECT vns_upgradeuntil>now() FROM allaren.tm_numerseryjny WHERE vns_upgradeuntil IS NOT NULL ORDER BY vns_datadodania DESC LIMIT 1", m_connection);
+                        var licenseResultObject = this.ExecuteScalar("SELECT vns_upgradeuntil>now() FROM allaren.tm_numerseryjny WHERE vns_upgradeuntil IS NOT NULL ORDER BY vns_datadodania DESC LIMIT 1");
                         upgradeUntil = licenseResultObject.TryChangeTypeDefault(false);
                     }
                     catch

@@ -83,7 +83,7 @@ namespace GarveNia.Controls {
         private void Control_DoubleClick(Object sender, EventArgs e) {
             if (this.Allaren.IsAllarenRuning) {
                 // Only the vphone process also gets a window title passed.
-                if (this.Allaren.AllarenProcess.ProcessName == "vphone")
+                if (this.Allaren.AllarenProcess.GetProgramName() == "vphone")
                     ProcessManager.BringToForegroundWindow(this.Allaren.AllarenProcess, "Allaren Phone");
                 else
                     ProcessManager.BringToForegroundWindow(this.Allaren.AllarenProcess);

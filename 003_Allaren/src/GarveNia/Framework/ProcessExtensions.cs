@@ -27,6 +27,27 @@ namespace GarveNia
         }
 
         /// <summary>
+        /// Nazwa programu procesu; dla programu .NET uruchomionego pod Mono (proces mono-sgen) nazwa
+        /// jego pliku .exe z /proc/&lt;pid&gt;/cmdline.
+        /// </summary>
+        public static string GetProgramName(this Process process)
+        {
+            try
+            {
+                string name = process.ProcessName, cmdline = "/proc/" + process.Id + "/cmdline";
+                if (!name.StartsWith("mono") || !File.Exists(cmdline))
+                    return name;
+                string exe = File.ReadAllText(cmdline).Split('\0').Skip(1).FirstOrDefault(x => !x.StartsWith("-"));
+                return string.IsNullOrEmpty(exe) ? name : Path.GetFileNameWithoutExtension(exe);
+            }
+            catch (Exception e) when (e is IOException || e is InvalidOperationException)
+            {
+                // The process has ended.
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Czy proces jest 64-bitowy. Bitowość innych procesów przyjmowana jest po systemie.
         /// </summary>
         public static bool Is64Bit(this Process process)

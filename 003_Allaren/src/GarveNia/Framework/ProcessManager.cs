@@ -49,7 +49,7 @@ namespace GarveNia
         public static List<Process> GetProcessesForThisSession(string processName)
         {
             int sessionId = Process.GetCurrentProcess().SessionId;
-            return Process.GetProcessesByName(processName).Where(x => IsInSession(x, sessionId)).ToList();
+            return Process.GetProcesses().Where(x => x.GetProgramName() == processName && IsInSession(x, sessionId)).ToList();
         }
 
         public static bool IsRunning(Process process)
