@@ -1,0 +1,208 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GarveNia;
+using GarveNia.Forms;
+using GarveNia.Forms.Controllers;
+using GarveNia.Forms.Pages;
+using GarveNia.Models;
+using GarveNia.Resources;
+using Xunit;
+
+namespace Allaren.Tests
+{
+    /// <summary>
+    /// The login page and the jobs around it, in the window under Xvfb, against Debian's PostgreSQL on 127.0.0.1
+    /// (role allaren/allaren, made here when missing) and the stand-in application packed by
+    /// stubs/AllarenApp/make-packs.sh into the "Local Repository" beside the tests. Profiles and databases get
+    /// unique names and are removed afterwards.
+    /// </summary>
+    [Collection("Window")]
+    public class LoginTests : IDisposable
+    {
+        const string Version = "2019-07-03 18:00:00";
+        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly Lazy<string> s_packs = new Lazy<string>(MakePacks);
+
+        protected readonly string m_name = "i6_" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        protected readonly string m_temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        readonly Repository m_repository;
+        MainForm m_form;
+
+        public LoginTests()
+        {
+            var set = new RepositorySet();
+            (m_repository = set.AddNew()).FullPath = s_packs.Value;
+            set.Commit();
+        }
+
+        /// <summary>Packs of the stand-in application (one version and its patch) and the database role.</summary>
+        static string MakePacks()
+        {
+            var root = Bin;
+            while (!File.Exists(Path.Combine(root, "stubs/AllarenApp/make-packs.sh")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var repository = Path.Combine(Bin, "Local Repository");
+            var psi = new ProcessStartInfo("bash", $"\"{root}/stubs/AllarenApp/make-packs.sh\" \"{repository}\" \"{Version}\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["STARTER_DIR"] = Bin;
+            using (var process = Process.Start(psi))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+            Psql("DO $$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'allaren') THEN CREATE ROLE allaren LOGIN CREATEDB PASSWORD 'allaren'; END IF; END $$;");
+            return Path.Combine(repository, "Repository.vnorep");
+        }
+
+        /// <summary>SQL as the server's superuser (CI runs as root); the rows as text.</summary>
+        protected static string Psql(string sql, string database = "postgres")
+        {
+            var psi = new ProcessStartInfo("su", $"postgres -c \"psql -tAq -v ON_ERROR_STOP=1 -d {database}\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = "/" };
+            using (var process = Process.Start(psi))
+            {
+                process.StandardInput.WriteLine(sql);
+                process.StandardInput.Close();
+                var output = process.StandardOutput.ReadToEnd().Trim();
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+                return output;
+            }
+        }
+
+        protected Profile AddProfile(string database, AllarenApplicationType type = AllarenApplicationType.Normal)
+        {
+            var set = new ProfileSet();
+            var profile = set.AddNew();
+            profile.Name = m_name;
+            profile.DatabaseAddress = "127.0.0.1:5432";
+            profile.DatabaseName = database;
+            profile.DatabaseUser = "allaren";
+            profile.DatabasePassword = "allaren";
+            profile.AllarenApplicationType = type;
+            profile.UsePrivateRepository = true;
+            set.Commit();
+            return profile;
+        }
+
+        /// <summary>A database with the program structure made by the stand-in's create_db, from an installation outside the profile's repository.</summary>
+        protected Profile AddProfileWithDatabase(AllarenApplicationType type = AllarenApplicationType.Normal)
+        {
+            Psql($"CREATE DATABASE {m_name} OWNER allaren");
+            var profile = AddProfile(m_name, type);
+            AllarenApplication.InstalVersion(LocalRepositoryManager.GetProfileRepository(m_name), Version, Path.Combine(m_temp, "creator"))
+                .RunDatabaseCreator(false, profile, new AllarenUser { Login = "admin", Password = "baza" });
+            return profile;
+        }
+
+        protected static void Pump(Func<bool> until = null, int seconds = 120)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            while (until != null ? !until() && DateTime.Now < end : DateTime.Now < end);
+        }
+
+        protected MainForm Open(Controller controller)
+        {
+            ProgramCore.PrepareSettings();
+            m_form = new MainForm();
+            MainForm.Instance = m_form;
+            Assert.NotEqual(IntPtr.Zero, m_form.Handle);
+            m_form.Controller = controller;
+            m_form.Show();
+            Pump(seconds: 0);
+            return m_form;
+        }
+
+        protected static T Field<T>(object page, string name)
+            => (T)page.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+
+        /// <summary>The login page with our profile, the typed user and password, and the button pressed.</summary>
+        protected LoginPage Login(string login, string password, string button = "B_Login")
+        {
+            var page = (LoginPage)Open(new StandardController()).CurrentPage;
+            var profiles = Field<ComboBox>(page, "CB_Profiles");
+            profiles.SelectedItem = profiles.Items.Cast<Profile>().First(x => x.Name == m_name);
+            Field<Control>(page, "TB_Login").Text = login;
+            Field<Control>(page, "TB_Password").Text = password;
+            Field<Button>(page, button).PerformClick();
+            return page;
+        }
+
+        protected AllarenApplication[] Started()
+            => AllarenApplication.ActiveApplications.Where(x => x.CurrentProfile?.Name == m_name).ToArray();
+
+        protected static string CommandLine(Process process)
+            => File.ReadAllText("/proc/" + process.Id + "/cmdline").Replace('\0', ' ');
+
+        [Fact]
+        public void Login_InstallsTheVersionWithItsPatchAndStartsTheApplication()
+        {
+            AddProfileWithDatabase();
+            Psql("INSERT INTO allaren.tm_numerseryjny (vns_upgradeuntil) VALUES (now() + interval '1 year')", m_name);
+            Login("admin", "baza");
+            Pump(() => Started().Any() && Psql("SELECT count(*) FROM allaren.tm_vusers", m_name) == "1");
+
+            var app = Started().Single();
+            Assert.Equal(AllarenApplicationType.Normal, app.AllarenProcessType);
+            var installed = Path.Combine(LocalRepositoryManager.GetProfileRepository(m_name).Directory, "[allaren_app][2019-07-03__18..00..00]");
+            Assert.Equal(Path.GetFullPath(installed), Path.GetFullPath(app.Location));
+            Assert.Equal("1", File.ReadAllText(Path.Combine(installed, "patch.info")).Trim());
+            var command = CommandLine(app.AllarenProcess);
+            Assert.Contains("a-mag.exe garvenia", command);
+            Assert.Contains($" start  {m_name} 127.0.0.1:5432 {m_name} allaren ", command);
+            Assert.Contains(" admin ", command);
+        }
+
+        [Fact]
+        public void Login_WithAWrongPasswordShowsTheErrorAndStartsNothing()
+        {
+            AddProfileWithDatabase();
+            Login("admin", "zle");
+            Pump(() => m_form.State?.Text == ExceptionNames.AuthorizationException, 60);
+            Assert.Equal(ExceptionNames.AuthorizationException, m_form.State.Text);
+            Assert.Empty(Started());
+        }
+
+        [Fact]
+        public void Login_ToAnUnknownDatabaseShowsTheErrorAndStartsNothing()
+        {
+            AddProfile(m_name + "_brak");
+            Login("admin", "baza");
+            Pump(() => m_form.CurrentPage is ErrorPage, 60);
+            Assert.Contains(ExceptionNames.DatabaseNotExistsException, ((ErrorPage)m_form.CurrentPage).Controls.Cast<Control>().Aggregate("", (s, c) => s + Texts(c)));
+            Assert.Empty(Started());
+        }
+
+        static string Texts(Control control) => control.Text + " " + string.Concat(control.Controls.Cast<Control>().Select(Texts));
+
+        public virtual void Dispose()
+        {
+            if (m_form != null)
+            {
+                foreach (var app in Started())
+                    TestPlatform.Stop(app.AllarenProcess);
+                MainForm.Instance = null;
+                m_form.Dispose();
+            }
+            var profiles = new ProfileSet();
+            foreach (var profile in profiles.Items.Where(x => x.Name == m_name).ToArray())
+                profiles.Remove(profile);
+            profiles.Commit();
+            var repositories = new RepositorySet();
+            foreach (var repository in repositories.Items.Where(x => x.FullPath == m_repository.FullPath).ToArray())
+                repositories.Remove(repository);
+            repositories.Commit();
+            Psql($"DROP DATABASE IF EXISTS {m_name} WITH (FORCE)");
+            foreach (var folder in new[] { m_temp, LocalRepositoryManager.GetProfileRepository(m_name).Directory })
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+        }
+    }
+}
