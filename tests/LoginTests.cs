@@ -180,6 +180,72 @@ namespace Allaren.Tests
             Assert.Empty(Started());
         }
 
+        [Fact]
+        public void Licence_ExpiredKeepsUpdatesOut()
+        {
+            var profile = AddProfileWithDatabase();
+            Psql("INSERT INTO allaren.tm_numerseryjny (vns_upgradeuntil) VALUES (now() - interval '1 day')", m_name);
+            using (var db = new AllarenDatabase(new AllarenDatabase.AllarenDatabaseConnectionData { Profile = profile }))
+            {
+                Assert.Equal(Version, db.AllarenVersion);
+                Assert.False(db.HasLicenseForUpdate);
+            }
+        }
+
+        [Fact]
+        public void Console_DeveloperRoleTypedAtLoginShowsTheDeveloperTools()
+        {
+            AddProfile(m_name);
+            var page = (LoginPage)Open(new StandardController()).CurrentPage;
+            void Type(string login, string password)
+            {
+                Field<Control>(page, "TB_Login").Text = login;
+                Field<Control>(page, "TB_Password").Text = password;
+                page.GetType().GetMethod("TB_Password_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(page, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            }
+            Type("@CFI_DEV", "on");
+            Assert.True(ApplicationInfo.IsDeveloperMode);
+            Assert.True(Field<Panel>(page, "P_DeveloperTools").Visible);
+            Assert.Contains("@CFI_DEV", GarveNia.Settings.ApplicationUserConfig.Config.UserRole);
+            Type("@CFI_DEV", "off");
+            Assert.False(ApplicationInfo.IsDeveloperMode);
+            Assert.False(Field<Panel>(page, "P_DeveloperTools").Visible);
+        }
+
+        [Fact]
+        public void Settings_SavedAndReadBack()
+        {
+            var config = GarveNia.Settings.ApplicationUserConfig.Config;
+            var before = new SettingsData();
+            var boxes = new[] { "CB_AutoPatchInstal", "CB_CheckForUpdate", "CB_News", "CB_InstallAllarenLanguagePackOnlyWithAllarenVersion", "CB_AllarenApplicationMonitor", "CB_TrayMode", "CB_ForceToUseLocalDotNet" };
+            try
+            {
+                var controller = new StandardController();
+                Open(controller);
+                controller.Menu[2].MouseClick(controller.Menu[2], EventArgs.Empty);
+                var page = (SettingsPage)m_form.CurrentPage;
+                Field<Control>(page, "TB_ProgramDataLocation").Text = m_temp;
+                foreach (var box in boxes)
+                    Field<CheckBox>(page, box).Checked ^= true;
+                // Leaving each field (validation) writes its value to the page's data.
+                foreach (var name in boxes.Concat(new[] { "TB_ProgramDataLocation" }))
+                    foreach (Binding binding in Field<Control>(page, name).DataBindings)
+                        binding.WriteValue();
+                Field<Button>(page, "B_Save").PerformClick();
+
+                config.Rollback();
+                var after = new SettingsData();
+                Assert.Equal(m_temp, after.RepositoryDataPath);
+                Assert.Equal(new[] { !before.AutoPatchInstal, !before.AutoCheckForUpdate, !before.AutoCheckForNews, !before.InstallAllarenLanguagePackOnlyWithAllarenVersion, !before.AllarenApplicationMonitor, !before.TrayMode, !before.ForceToUseLocalDotNet },
+                    new[] { after.AutoPatchInstal, after.AutoCheckForUpdate, after.AutoCheckForNews, after.InstallAllarenLanguagePackOnlyWithAllarenVersion, after.AllarenApplicationMonitor, after.TrayMode, after.ForceToUseLocalDotNet });
+            }
+            finally
+            {
+                before.SaveToCfg();
+            }
+        }
+
         static string Texts(Control control) => control.Text + " " + string.Concat(control.Controls.Cast<Control>().Select(Texts));
 
         public virtual void Dispose()
