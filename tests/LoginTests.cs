@@ -19,19 +19,18 @@ namespace Allaren.Tests
     /// stubs/AllarenApp/make-packs.sh into the "Local Repository" beside the tests. Profiles and databases get
     /// unique names and are removed afterwards.
     /// </summary>
-    [Collection("Window")]
-    public class LoginTests : IDisposable
+    public abstract class StarterTestBase : IDisposable
     {
-        const string Version = "2019-07-03 18:00:00";
+        protected const string Version = "2019-07-03 18:00:00";
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly Lazy<string> s_packs = new Lazy<string>(MakePacks);
 
         protected readonly string m_name = "i6_" + Guid.NewGuid().ToString("N").Substring(0, 10);
         protected readonly string m_temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
         readonly Repository m_repository;
-        MainForm m_form;
+        protected MainForm m_form;
 
-        public LoginTests()
+        protected StarterTestBase()
         {
             var set = new RepositorySet();
             (m_repository = set.AddNew()).FullPath = s_packs.Value;
@@ -60,14 +59,15 @@ namespace Allaren.Tests
         protected static string Psql(string sql, string database = "postgres")
         {
             var psi = new ProcessStartInfo("su", $"postgres -c \"psql -tAq -v ON_ERROR_STOP=1 -d {database}\"")
-            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = "/" };
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = "/" };
             using (var process = Process.Start(psi))
             {
                 process.StandardInput.WriteLine(sql);
                 process.StandardInput.Close();
                 var output = process.StandardOutput.ReadToEnd().Trim();
+                var error = process.StandardError.ReadToEnd();
                 process.WaitForExit();
-                Assert.Equal(0, process.ExitCode);
+                Assert.True(process.ExitCode == 0, error);
                 return output;
             }
         }
@@ -141,6 +141,35 @@ namespace Allaren.Tests
         protected static string CommandLine(Process process)
             => File.ReadAllText("/proc/" + process.Id + "/cmdline").Replace('\0', ' ');
 
+        protected static string Texts(Control control) => control.Text + " " + string.Concat(control.Controls.Cast<Control>().Select(Texts));
+
+        public virtual void Dispose()
+        {
+            if (m_form != null)
+            {
+                foreach (var app in Started())
+                    TestPlatform.Stop(app.AllarenProcess);
+                MainForm.Instance = null;
+                m_form.Dispose();
+            }
+            var profiles = new ProfileSet();
+            foreach (var profile in profiles.Items.Where(x => x.Name == m_name).ToArray())
+                profiles.Remove(profile);
+            profiles.Commit();
+            var repositories = new RepositorySet();
+            foreach (var repository in repositories.Items.Where(x => x.FullPath == m_repository.FullPath).ToArray())
+                repositories.Remove(repository);
+            repositories.Commit();
+            Psql($"DROP DATABASE IF EXISTS {m_name} WITH (FORCE)");
+            foreach (var folder in new[] { m_temp, LocalRepositoryManager.GetProfileRepository(m_name).Directory })
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+        }
+    }
+
+    [Collection("Window")]
+    public class LoginTests : StarterTestBase
+    {
         [Fact]
         public void Login_InstallsTheVersionWithItsPatchAndStartsTheApplication()
         {
@@ -244,31 +273,6 @@ namespace Allaren.Tests
             {
                 before.SaveToCfg();
             }
-        }
-
-        static string Texts(Control control) => control.Text + " " + string.Concat(control.Controls.Cast<Control>().Select(Texts));
-
-        public virtual void Dispose()
-        {
-            if (m_form != null)
-            {
-                foreach (var app in Started())
-                    TestPlatform.Stop(app.AllarenProcess);
-                MainForm.Instance = null;
-                m_form.Dispose();
-            }
-            var profiles = new ProfileSet();
-            foreach (var profile in profiles.Items.Where(x => x.Name == m_name).ToArray())
-                profiles.Remove(profile);
-            profiles.Commit();
-            var repositories = new RepositorySet();
-            foreach (var repository in repositories.Items.Where(x => x.FullPath == m_repository.FullPath).ToArray())
-                repositories.Remove(repository);
-            repositories.Commit();
-            Psql($"DROP DATABASE IF EXISTS {m_name} WITH (FORCE)");
-            foreach (var folder in new[] { m_temp, LocalRepositoryManager.GetProfileRepository(m_name).Directory })
-                if (Directory.Exists(folder))
-                    Directory.Delete(folder, true);
         }
     }
 }
