@@ -58,10 +58,10 @@ namespace Allaren.Tests
             var form = Open(controller);
             controller.OnFoward(null, EventArgs.Empty);
             var data = ((DataPathConfigure)form.CurrentPage).Settings;
-            data.ProgramDataLocation = Path.Combine(m_temp, "data");
+            Enter(Field<Control>(form.CurrentPage, "TB_ProgramDataLocation"), Path.Combine(m_temp, "data"));
             controller.OnFoward(null, EventArgs.Empty);
-            data.AddLocalRepository = true;
-            data.AddZENDELORRepository = false;
+            Field<CheckBox>(form.CurrentPage, "CB_AddLocalRepository").Checked = true;
+            Field<CheckBox>(form.CurrentPage, "CB_AddZENDELORRepository").Checked = false;
             controller.OnFoward(null, EventArgs.Empty);
             data.ProfileInitalize = ConfiguratorData.ProfileInitalizeMode.CreateProfileAndInitalizeDatabase;
             controller.OnFoward(null, EventArgs.Empty);
