@@ -148,7 +148,14 @@ namespace Allaren.Tests
             if (m_form != null)
             {
                 foreach (var app in Started())
-                    TestPlatform.Stop(app.AllarenProcess);
+                    try
+                    {
+                        app.AllarenProcess.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // Already ended.
+                    }
                 MainForm.Instance = null;
                 m_form.Dispose();
             }
@@ -207,6 +214,60 @@ namespace Allaren.Tests
             Pump(() => m_form.CurrentPage is ErrorPage, 60);
             Assert.Contains(ExceptionNames.DatabaseNotExistsException, ((ErrorPage)m_form.CurrentPage).Controls.Cast<Control>().Aggregate("", (s, c) => s + Texts(c)));
             Assert.Empty(Started());
+        }
+
+        [Fact]
+        public void StartVoip_StartsOnlyThePhone()
+        {
+            AddProfileWithDatabase();
+            Login("admin", "baza", "B_StartVoip");
+            Pump(() => Started().Any(x => x.AllarenProcessType == AllarenApplicationType.VPhone) && Psql("SELECT count(*) FROM allaren.tm_vusers", m_name) == "1");
+            var phone = Started().Single();
+            Assert.Equal(AllarenApplicationType.VPhone, phone.AllarenProcessType);
+            var command = CommandLine(phone.AllarenProcess);
+            Assert.True(command.Contains("vphone.exe -vprofile:" + m_name + " -vuser:admin "), command);
+            Assert.Contains("-dbname:" + m_name, command);
+        }
+
+        [Fact]
+        public void ActiveApplicationMenu_KillsTheProcessAfterTheQuestion()
+        {
+            AddProfileWithDatabase();
+            var page = Login("admin", "baza");
+            Pump(() => Started().Any() || m_form.CurrentPage is ErrorPage);
+            var app = Assert.Single(Started());
+            Field<Control>(page, "VAAL_ActiveAllarenProcesses").GetType().GetMethod("RefreshList", Type.EmptyTypes).Invoke(Field<Control>(page, "VAAL_ActiveAllarenProcesses"), null);
+            var control = All(page).OfType<GarveNia.Controls.AllarenActiveControl>().Single(x => x.Allaren == app);
+            using (var answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal)?.Invoke(new Action<Form>(x => x.DialogResult = DialogResult.Yes), Application.OpenForms.Cast<Form>().First(x => x.Modal));
+                answer.Start();
+                control.GetType().GetMethod("TSMI_AbortProcess_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+            }
+            Assert.True(app.AllarenProcess.WaitForExit(10000));
+            Pump(() => !Started().Any(), 10);
+            Assert.Empty(Started());
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control control)
+            => control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        [Fact]
+        public void AutoLogin_AtStartStartsTheProfilesApplication()
+        {
+            var profile = AddProfileWithDatabase();
+            var set = new ProfileSet();
+            var saved = set.Items.Single(x => x.Name == m_name);
+            saved.AutoLogin = true;
+            saved.AutoLoginUserName = "admin";
+            saved.AutoLoginUserPassword = "baza";
+            set.Commit();
+            var program = typeof(GarveNia.Program);
+            program.GetProperty("Arguments").SetValue(null, new string[0]);
+            Open(new StandardController());
+            program.GetMethod("MainForm_Load_AutoLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { m_form, EventArgs.Empty });
+            Pump(() => Started().Any());
+            Assert.Contains(" start  " + m_name + " ", CommandLine(Started().Single().AllarenProcess));
         }
 
         [Fact]
