@@ -141,6 +141,9 @@ namespace Allaren.Tests
         protected static string CommandLine(Process process)
             => File.ReadAllText("/proc/" + process.Id + "/cmdline").Replace('\0', ' ');
 
+        protected static System.Collections.Generic.IEnumerable<Control> All(Control control)
+            => control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         protected static string Texts(Control control) => control.Text + " " + string.Concat(control.Controls.Cast<Control>().Select(Texts));
 
         public virtual void Dispose()
@@ -248,9 +251,6 @@ namespace Allaren.Tests
             Pump(() => !Started().Any(), 10);
             Assert.Empty(Started());
         }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control control)
-            => control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         [Fact]
         public void AutoLogin_AtStartStartsTheProfilesApplication()
