@@ -22,7 +22,7 @@ namespace Allaren.Tests
     public abstract class StarterTestBase : IDisposable
     {
         protected const string Version = "2019-07-03 18:00:00";
-        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        protected static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly Lazy<string> s_packs = new Lazy<string>(MakePacks);
 
         protected readonly string m_name = "i6_" + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -268,6 +268,29 @@ namespace Allaren.Tests
             program.GetMethod("MainForm_Load_AutoLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { m_form, EventArgs.Empty });
             Pump(() => Started().Any());
             Assert.Contains(" start  " + m_name + " ", CommandLine(Started().Single().AllarenProcess));
+        }
+
+        [Fact]
+        public void SingleInstance_SecondStartEndsWhileTheFirstRuns()
+        {
+            Process Start()
+            {
+                var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "Allaren.exe") + "\"") { UseShellExecute = false, WorkingDirectory = m_temp };
+                psi.EnvironmentVariables["HOME"] = psi.EnvironmentVariables["TMPDIR"] = m_temp;
+                return Process.Start(psi);
+            }
+            using (var first = Start())
+                try
+                {
+                    Pump(() => Directory.GetFiles(m_temp, "Allaren_*.lock").Any(), 60);
+                    using (var second = Start())
+                        Assert.True(second.WaitForExit(60000));
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    first.Kill();
+                }
         }
 
         [Fact]
