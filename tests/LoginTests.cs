@@ -232,24 +232,44 @@ namespace Allaren.Tests
             Assert.Contains("-dbname:" + m_name, command);
         }
 
-        [Fact]
-        public void ActiveApplicationMenu_KillsTheProcessAfterTheQuestion()
+        /// <summary>Chooses an item of the active application's menu; the question it asks is answered Yes.</summary>
+        AllarenApplication Menu(string item, out int processId)
         {
-            AddProfileWithDatabase();
             var page = Login("admin", "baza");
             Pump(() => Started().Any() || m_form.CurrentPage is ErrorPage);
             var app = Assert.Single(Started());
-            Field<Control>(page, "VAAL_ActiveAllarenProcesses").GetType().GetMethod("RefreshList", Type.EmptyTypes).Invoke(Field<Control>(page, "VAAL_ActiveAllarenProcesses"), null);
+            var list = Field<Control>(page, "VAAL_ActiveAllarenProcesses");
+            list.GetType().GetMethod("RefreshList", Type.EmptyTypes).Invoke(list, null);
             var control = All(page).OfType<GarveNia.Controls.AllarenActiveControl>().Single(x => x.Allaren == app);
+            processId = app.AllarenProcess.Id;
             using (var answer = new Timer { Interval = 100 })
             {
                 answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal)?.Invoke(new Action<Form>(x => x.DialogResult = DialogResult.Yes), Application.OpenForms.Cast<Form>().First(x => x.Modal));
                 answer.Start();
-                control.GetType().GetMethod("TSMI_AbortProcess_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+                control.GetType().GetMethod(item, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
             }
+            return app;
+        }
+
+        [Fact]
+        public void ActiveApplicationMenu_KillsTheProcessAfterTheQuestion()
+        {
+            AddProfileWithDatabase();
+            var app = Menu("TSMI_AbortProcess_Click", out _);
             Assert.True(app.AllarenProcess.WaitForExit(10000));
             Pump(() => !Started().Any(), 10);
             Assert.Empty(Started());
+        }
+
+        [Fact]
+        public void ActiveApplicationMenu_RestartsTheProcessWithItsCommandLine()
+        {
+            AddProfileWithDatabase();
+            var app = Menu("TSMI_RestartProcess_Click", out var first);
+            Assert.NotEqual(first, app.AllarenProcess.Id);
+            Pump(() => Process.GetProcesses().All(x => x.Id != first), 30);
+            Assert.Contains(" start  " + m_name + " ", CommandLine(app.AllarenProcess));
+            Assert.Same(app, Assert.Single(Started()));
         }
 
         [Fact]

@@ -219,19 +219,7 @@ namespace GarveNia.Controls {
         /// unquoted path stays inside the arguments.
         /// </summary>
         private static (String exe, String args) GetCommandLine(Process p) {
-            String cmdLine = null;
-            using (var searcher = new System.Management.ManagementObjectSearcher($"SELECT CommandLine FROM Win32_Process WHERE ProcessId = {p.Id}")) {
-                foreach (ManagementBaseObject item in searcher.Get()) {
-                    // Each WMI object is disposed, and the first non-null CommandLine wins.
-                    using (item) {
-                        string commandLineString = item["CommandLine"]?.ToString();
-                        if (commandLineString != null) {
-                            cmdLine = commandLineString;
-                            break;
-                        }
-                    }
-                }
-            }
+            String cmdLine = p.GetCommandLine();
             if (cmdLine == null) {
                 return (null, null);
             }

@@ -27,20 +27,33 @@ namespace GarveNia
         }
 
         /// <summary>
-        /// Nazwa programu procesu; dla programu .NET uruchomionego pod Mono (proces mono-sgen) nazwa
-        /// jego pliku .exe z /proc/&lt;pid&gt;/cmdline.
+        /// Plik programu procesu z /proc/&lt;pid&gt;/cmdline; dla programu .NET uruchomionego pod Mono
+        /// (proces mono-sgen) jego plik .exe. Null, gdy proces się zakończył.
+        /// </summary>
+        public static string GetProgramFile(int processId)
+        {
+            try
+            {
+                string[] args = File.ReadAllText("/proc/" + processId + "/cmdline").Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+                return Path.GetFileName(args[0]).StartsWith("mono") ? args.Skip(1).FirstOrDefault(x => !x.StartsWith("-")) ?? args[0] : args[0];
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is IndexOutOfRangeException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Nazwa programu procesu; dla programu .NET uruchomionego pod Mono nazwa jego pliku .exe.
         /// </summary>
         public static string GetProgramName(this Process process)
         {
             try
             {
-                string name = process.ProcessName, cmdline = "/proc/" + process.Id + "/cmdline";
-                if (!name.StartsWith("mono") || !File.Exists(cmdline))
-                    return name;
-                string exe = File.ReadAllText(cmdline).Split('\0').Skip(1).FirstOrDefault(x => !x.StartsWith("-"));
-                return string.IsNullOrEmpty(exe) ? name : Path.GetFileNameWithoutExtension(exe);
+                string file = process.ProcessName.StartsWith("mono") ? GetProgramFile(process.Id) : null;
+                return file == null ? process.ProcessName : Path.GetFileNameWithoutExtension(file);
             }
-            catch (Exception e) when (e is IOException || e is InvalidOperationException)
+            catch (InvalidOperationException)
             {
                 // The process has ended.
                 return null;
