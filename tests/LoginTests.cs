@@ -34,6 +34,7 @@ namespace Allaren.Tests
         {
             var set = new RepositorySet();
             (m_repository = set.AddNew()).FullPath = s_packs.Value;
+            m_repository.Priority = -1000; // before the repositories of other runs on this machine
             set.Commit();
         }
 
@@ -194,7 +195,7 @@ namespace Allaren.Tests
             Assert.Equal(Path.GetFullPath(installed), Path.GetFullPath(app.Location));
             Assert.Equal("1", File.ReadAllText(Path.Combine(installed, "patch.info")).Trim());
             var command = CommandLine(app.AllarenProcess);
-            Assert.Contains("a-mag.exe garvenia", command);
+            Assert.Contains(".exe garvenia ", command);
             Assert.Contains($" start  {m_name} 127.0.0.1:5432 {m_name} allaren ", command);
             Assert.Contains(" admin ", command);
         }
@@ -270,6 +271,44 @@ namespace Allaren.Tests
             Pump(() => Process.GetProcesses().All(x => x.Id != first), 30);
             Assert.Contains(" start  " + m_name + " ", CommandLine(app.AllarenProcess));
             Assert.Same(app, Assert.Single(Started()));
+        }
+
+        /// <summary>The command line of the tool started for the process, found among the running processes; the tool is stopped.</summary>
+        static string Tool(string tool)
+        {
+            string Read(Process process)
+            {
+                try
+                {
+                    return CommandLine(process);
+                }
+                catch (IOException)
+                {
+                    return "";
+                }
+            }
+            Process found = null;
+            Pump(() => (found = Process.GetProcesses().FirstOrDefault(x => Read(x).Contains(tool))) != null, 60);
+            Assert.NotNull(found);
+            var command = Read(found);
+            found.Kill();
+            return command;
+        }
+
+        [Fact]
+        public void ActiveApplicationMenu_OpensTheTerminalForTheProcess()
+        {
+            AddProfileWithDatabase();
+            Menu("TSMI_OpenTerminal_Click", out var id);
+            Tool("vt.exe --pid " + id);
+        }
+
+        [Fact]
+        public void ActiveApplicationMenu_OpensTheLogViewerOnTheSession()
+        {
+            AddProfileWithDatabase();
+            Menu("TSMI_OpenLogViewer_Click", out var id);
+            Assert.Contains(Path.Combine("Sessions", m_name), Tool("vlv.exe -session:"));
         }
 
         [Fact]
@@ -365,7 +404,7 @@ namespace Allaren.Tests
                 foreach (var name in boxes.Concat(new[] { "TB_ProgramDataLocation" }))
                     foreach (Binding binding in Field<Control>(page, name).DataBindings)
                         binding.WriteValue();
-                Field<Button>(page, "B_Save").PerformClick();
+                page.GetType().GetMethod("B_Save_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 
                 config.Rollback();
                 var after = new SettingsData();

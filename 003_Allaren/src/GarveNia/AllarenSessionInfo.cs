@@ -187,9 +187,9 @@ namespace GarveNia
 
         private static ICollection<string> GetSessionsWithOpenPipe()
         {
-            var a1 = Directory.GetFiles(@"\\.\pipe\", "allaren_terminal_*");
+            var a1 = Directory.GetFiles(Path.GetTempPath(), "CoreFxPipe_allaren_terminal_*"); // Mono: the pipes are sockets in TEMP.
             // Keeps only the suffix after "allaren_terminal_", i.e. the session GUID in "N" format.
-            var a2 = a1.Select(x => x[@"\\.\pipe\allaren_terminal_".Length..]).ToHashSet();
+            var a2 = a1.Select(x => Path.GetFileName(x)["CoreFxPipe_allaren_terminal_".Length..]).ToHashSet();
             return a2;
         }
 
