@@ -27,6 +27,40 @@ namespace GarveNia
         }
 
         /// <summary>
+        /// Plik programu procesu z /proc/&lt;pid&gt;/cmdline; dla programu .NET uruchomionego pod Mono
+        /// (proces mono-sgen) jego plik .exe. Null, gdy proces się zakończył.
+        /// </summary>
+        public static string GetProgramFile(int processId)
+        {
+            try
+            {
+                string[] args = File.ReadAllText("/proc/" + processId + "/cmdline").Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+                return Path.GetFileName(args[0]).StartsWith("mono") ? args.Skip(1).FirstOrDefault(x => !x.StartsWith("-")) ?? args[0] : args[0];
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is IndexOutOfRangeException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Nazwa programu procesu; dla programu .NET uruchomionego pod Mono nazwa jego pliku .exe.
+        /// </summary>
+        public static string GetProgramName(this Process process)
+        {
+            try
+            {
+                string file = process.ProcessName.StartsWith("mono") ? GetProgramFile(process.Id) : null;
+                return file == null ? process.ProcessName : Path.GetFileNameWithoutExtension(file);
+            }
+            catch (InvalidOperationException)
+            {
+                // The process has ended.
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Czy proces jest 64-bitowy. Bitowość innych procesów przyjmowana jest po systemie.
         /// </summary>
         public static bool Is64Bit(this Process process)
