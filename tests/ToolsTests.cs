@@ -46,7 +46,7 @@ namespace Allaren.Tests
             foreach (var pack in new RepositoryItemSet(LocalIndex).Items)
             {
                 var item = index.AddNew();
-                item.FullPath = Http + "/" + Uri.EscapeDataString(Path.GetFileName(pack.FullPath));
+                item.FullPath = Http + "/" + Path.GetFileName(pack.FullPath);
                 item.AddedDateTime = pack.AddedDateTime;
             }
             index.Commit();
@@ -90,7 +90,7 @@ namespace Allaren.Tests
 
         public ToolsTests(ToolsFixture fixture) => f = fixture;
 
-        static void Pump(Func<bool> until = null, int seconds = 60)
+        static void Pump(Func<bool> until = null, int seconds = 30)
         {
             var end = DateTime.Now.AddSeconds(until == null ? 0.4 : seconds);
             do
@@ -98,7 +98,8 @@ namespace Allaren.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             } while (DateTime.Now < end && (until == null || !until()));
-            Assert.True(until == null || until(), "timeout");
+            var page = MainForm.Instance?.CurrentPage;
+            Assert.True(until == null || until(), $"timeout: {page?.GetType().Name} {(page as ErrorPage)?.Exception} {MainForm.Instance?.State?.Text}");
         }
 
         MainForm Open(Controller controller = null)
@@ -153,8 +154,8 @@ namespace Allaren.Tests
         [Fact]
         public void Repositories_AddNewExistingHttpAndDefault_MovePriorityAndSave()
         {
-            f.Repositories();
             var form = Open();
+            f.Repositories();
             var page = new RepositoriesPage();
             form.Navigate(page);
             Pump();
@@ -175,6 +176,140 @@ namespace Allaren.Tests
             Assert.Equal(new[] { f.LocalIndex, created, f.Http + "/Repository.vnorep", DefaultRepository.Address },
                 new RepositorySet().ItemsByPriority.Select(x => x.FullPath));
             Close(form);
+        }
+
+        [Fact]
+        public void RepositoryTest_ShowsOkForServedRepositoryAndErrorForDeadOne()
+        {
+            var form = Open();
+            var served = new RepositoryControl(new RepositoriesPage(), new Repository { FullPath = DefaultRepository.Address });
+            var dead = new RepositoryControl(new RepositoriesPage(), new Repository { FullPath = "http://127.0.0.1:" + TestPlatform.FreePort() + "/default.vnorep" });
+            Call(served, "LL_Test_LinkClicked");
+            Call(dead, "LL_Test_LinkClicked");
+            Pump(() => Field<LinkLabel>(served, "LL_Test").Text != "Test" && Field<LinkLabel>(dead, "LL_Test").Text != "Test");
+            Assert.Equal("Test (ok)", Field<LinkLabel>(served, "LL_Test").Text);
+            Assert.Equal("Test (error)", Field<LinkLabel>(dead, "LL_Test").Text);
+            Close(form);
+        }
+
+        [Fact]
+        public void Repositories_ExportThenImport()
+        {
+            var form = Open();
+            f.Repositories(f.LocalIndex, DefaultRepository.Address);
+            var file = Path.Combine(f.Root, "eksport.xml");
+            Answer(file);
+            ApplicationInfo.ExportRepositories();
+            f.Repositories();
+            Answer(file);
+            ApplicationInfo.ImportRepositories();
+            Assert.Equal(new[] { f.LocalIndex, DefaultRepository.Address }, new RepositorySet().ItemsByPriority.Select(x => x.FullPath));
+            Close(form);
+        }
+
+        [Fact]
+        public void RepositoryContent_AddsAndDeletesItemsOfLocalRepository()
+        {
+            var index = Path.Combine(f.Root, "tresc.vnorep");
+            File.Copy(f.LocalIndex, index, true);
+            var form = Open();
+            var page = new RepositoryContentPage(new RepositoryItemSet(index));
+            form.Navigate(page);
+            Pump();
+            var controls = Field<List<RepositoryItemControl>>(page, "m_controls");
+            var first = controls[0].RepositoryItem.FullPath;
+            controls[0].Selected = true;
+            Call(page, "B_Delete_Click");
+            Call(page, "B_Add_Click");
+            Field<TextBox>(controls.Last(), "TB_Location").Text = Path.Combine(f.Repository, "[nowa][1.0.0].vnopack");
+            Call(page, "B_Save_Click");
+            var saved = new RepositoryItemSet(index).Items.Select(x => x.FullPath).ToList();
+            Assert.DoesNotContain(first, saved);
+            Assert.Equal(Path.Combine(f.Repository, "[nowa][1.0.0].vnopack"), saved.Last());
+            Close(form);
+        }
+
+        [Fact]
+        public void RepositoryBrowse_DownloadsApplicationPackAndItsPatch()
+        {
+            var form = Open();
+            var repositories = new RepositoriesPage();
+            form.Navigate(repositories);
+            Call(new RepositoryControl(repositories, new Repository { FullPath = DefaultRepository.Address }), "LL_Browse_LinkClicked");
+            Pump(() => form.CurrentPage is RepositoryContentPreviewPage);
+            Pump();
+            var item = Field<List<RepositoryItemPreviewControl>>(form.CurrentPage, "m_controls").Single(x => x.RepositoryItem.FullPath.Contains("allaren_app][2019"));
+            var target = Directory.CreateDirectory(Path.Combine(f.Root, "pobrane")).FullName;
+            Answer(target);
+            Call(item, "B_Download_Click");
+            try { Pump(() => Directory.GetFiles(target).Length == 2 && !FileTransferStatus.ActiveStatuses.Any()); }
+            catch (Exception e) { throw new Exception(string.Join(",", Directory.GetFiles(target)) + FileTransferStatus.ActiveStatuses.Count(), e); }
+            Assert.Equal(new[] { "[allaren_app][2019-07-03__18..00..00].vnopack", "[allaren_app_patch][2019-07-03__18..00..00][1].vnopack" },
+                Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(x => x));
+            Close(form);
+        }
+
+        [Fact]
+        public void UninstallPacks_DeletesTheCheckedPack()
+        {
+            var form = Open();
+            f.Repositories(f.LocalIndex);
+            var directory = LocalRepositoryManager.Default.GetOrInstalLatest(RepositoryPackType.AllarenTerminal, false, true);
+            Assert.True(Directory.Exists(directory));
+            var page = new ToolsPage();
+            form.Navigate(page);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<GarveNia.Forms.Tools.DeinstalPacksForm>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                var list = Field<CheckedListBox>(dialog, "CLB_List");
+                list.SetItemChecked(list.Items.Cast<LocalRepositoryPack>().ToList().FindIndex(x => x.Name.Type == RepositoryPackType.AllarenTerminal && x.Repository == LocalRepositoryManager.Default), true);
+                Call(dialog, "B_Ok_Click");
+            };
+            timer.Start();
+            Call(page, "B_DeinstalPack_Click");
+            Pump(() => !Directory.Exists(directory));
+            Close(form);
+        }
+
+        /// <summary>The processes whose command line names the program, killed after the check.</summary>
+        static List<int> Started(string program)
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(x => x.All(char.IsDigit))
+                .Where(x => { try { return File.ReadAllText($"/proc/{x}/cmdline").Split('\0').Any(a => a.EndsWith("/" + program)); } catch (IOException) { return false; } })
+                .Select(int.Parse).ToList();
+        }
+
+        static void Kill(IEnumerable<int> ids)
+        {
+            foreach (var id in ids)
+                try { Process.GetProcessById(id).Kill(); } catch (ArgumentException) { }
+        }
+
+        [Fact]
+        public void TerminalAndLogViewer_InstallTheirPacksAndStart()
+        {
+            Kill(Started("vt.exe").Concat(Started("vlv.exe")));
+            var form = Open();
+            f.Repositories(f.LocalIndex);
+            var page = new ToolsPage();
+            form.Navigate(page);
+            try
+            {
+                Call(page, "OnTerminal");
+                Pump(() => Started("vt.exe").Any());
+                Call(page, "OnLogViewer");
+                Pump(() => Started("vlv.exe").Any());
+                Assert.NotEmpty(Directory.GetFiles(Path.Combine(f.Root, "data"), "vt.exe", SearchOption.AllDirectories));
+            }
+            finally
+            {
+                Kill(Started("vt.exe").Concat(Started("vlv.exe")));
+                Close(form);
+            }
         }
     }
 }
