@@ -65,6 +65,37 @@ namespace Allaren.Tests
             GarveNia.Settings.ApplicationUserConfig.Config.RepositoryDataPath = Path.Combine(Root, "data");
         }
 
+        string m_starterIndex;
+
+        /// <summary>
+        /// A local repository holding a newer starter: a copy of the built starter with a marker file, package.info
+        /// written by its VERSION mode with the major version raised, packed by PACK_LOCAL.
+        /// </summary>
+        public string StarterIndex()
+        {
+            if (m_starterIndex != null)
+                return m_starterIndex;
+            var starter = Directory.CreateDirectory(Path.Combine(Root, "starter")).FullName;
+            foreach (var file in Directory.GetFiles(Path.Combine(Bin, "../../../../002_GarveNia/bin/Debug/net48")))
+                File.Copy(file, Path.Combine(starter, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(starter, "aktualizacja.txt"), "nowy starter");
+            Run(starter, "VERSION");
+            var info = File.ReadAllLines(Path.Combine(starter, "package.info"));
+            var version = new Version(info[1]);
+            info[1] = new Version(version.Major + 1, version.Minor, Math.Max(0, version.Build)).ToString();
+            File.WriteAllLines(Path.Combine(starter, "package.info"), info);
+            Run(starter, "PACK_LOCAL", starter, Path.Combine(Root, "starter-repo"));
+            return m_starterIndex = Path.Combine(Root, "starter-repo", "Repository.vnorep");
+        }
+
+        static void Run(string folder, params string[] args)
+        {
+            var psi = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(folder, "Allaren.exe") }.Concat(args).Select(x => "\"" + x + "\"")))
+                { UseShellExecute = false, WorkingDirectory = folder };
+            using (var process = Process.Start(psi))
+                Assert.True(process.WaitForExit(120000) && process.ExitCode == 0, string.Join(" ", args));
+        }
+
         public void Dispose()
         {
             TestPlatform.Stop(m_server);
@@ -122,6 +153,11 @@ namespace Allaren.Tests
         static void Call(object target, string handler)
         {
             var method = target.GetType().GetMethod(handler, Private);
+            if (method.GetParameters().Length == 0)
+            {
+                method.Invoke(target, null);
+                return;
+            }
             var args = method.GetParameters()[1].ParameterType == typeof(LinkLabelLinkClickedEventArgs) ? new LinkLabelLinkClickedEventArgs(null) : EventArgs.Empty;
             method.Invoke(target, new object[] { null, args });
         }
@@ -309,6 +345,134 @@ namespace Allaren.Tests
             {
                 Kill(Started("vt.exe").Concat(Started("vlv.exe")));
                 Close(form);
+            }
+        }
+
+        [Fact]
+        public void NewVersionCheck_ShowsItsButtonForNewerStarterInRepositories()
+        {
+            f.Repositories(f.StarterIndex());
+            var form = Open();
+            Pump(() => Field<Button>(form, "B_NewVersion").Visible);
+            Assert.Equal(RepositoryPackType.GarveNia, ApplicationInfo.CheckForUpdate().PackName.Type);
+            Close(form);
+        }
+
+        [Fact]
+        public void News_ShowsUnreadPacksOfDefaultRepositoryUntilMarkedAsRead()
+        {
+            var readed = File.Exists(ReadedNewsSet.DefaultDataFileLocation) ? File.ReadAllText(ReadedNewsSet.DefaultDataFileLocation) : null;
+            File.Delete(ReadedNewsSet.DefaultDataFileLocation);
+            f.Repositories(DefaultRepository.Address);
+            try
+            {
+                var form = Open();
+                Pump(() => Field<Button>(form, "B_ChangesInDefaultRepository").Visible);
+                Call(form, "B_ChangesInDefaultRepository_Click");
+                var page = Assert.IsType<NewsPage>(form.CurrentPage);
+                Assert.Equal(new RepositoryItemSet(f.LocalIndex).Items.Count(), page.Items.Count());
+                Call(page, "B_MarkAsReaded_Click");
+                Assert.Null(form.News);
+                Close(form);
+                form = Open();
+                Pump();
+                Pump(() => !Field<bool>(form, "m_lockNews"));
+                Assert.False(Field<Button>(form, "B_ChangesInDefaultRepository").Visible);
+                Close(form);
+            }
+            finally
+            {
+                if (readed != null)
+                    File.WriteAllText(ReadedNewsSet.DefaultDataFileLocation, readed);
+                else
+                    File.Delete(ReadedNewsSet.DefaultDataFileLocation);
+            }
+        }
+
+        [Fact]
+        public void Help_ShowsVersionStartsRemoteHelpAndSendsErrorByMailto()
+        {
+            var form = Open();
+            var page = new HelpPage();
+            form.Navigate(page);
+            Assert.Contains(ApplicationInfo.ProductVersion, Field<Label>(page, "L_Product").Text);
+            Kill(Started("TeamViewer.exe"));
+            Call(page, "B_RemoteHelp_Click");
+            try { Pump(() => Started("TeamViewer.exe").Any()); }
+            finally { Kill(Started("TeamViewer.exe")); }
+            // mailto: goes to Process.Start's shell execution; Mono hands it to xdg-open, and without one it fails.
+            var error = Record.Exception(() => Call(page, "TSMI_SendError_Click"));
+            Assert.True(error == null || error.InnerException is System.ComponentModel.Win32Exception, error?.ToString());
+            Close(form);
+        }
+
+        [Fact]
+        public void Chrome_LogOnF1_ProgressAbort_Tray_ErrorPage()
+        {
+            var form = Open();
+            var key = typeof(MainForm).GetMethod("ProcessCmdKey", Private);
+            key.Invoke(form, new object[] { new Message(), Keys.F1 });
+            Assert.IsType<LogViewerPage>(form.CurrentPage);
+            key.Invoke(form, new object[] { new Message(), Keys.Escape });
+            Assert.IsType<LoginPage>(form.CurrentPage);
+
+            ProgressState progress = null;
+            var worker = new System.Threading.Thread(() =>
+            {
+                using (progress = new ProgressState(-1, "Pobieranie", true))
+                    while (!progress.CancellationPending)
+                        System.Threading.Thread.Sleep(20);
+            });
+            worker.Start();
+            Pump(() => Field<Button>(form, "B_ProcessAbort").Visible);
+            Call(form, "B_ProcessAbort_Click");
+            Assert.True(worker.Join(10000));
+            Pump(() => !Field<Button>(form, "B_ProcessAbort").Visible);
+
+            GarveNia.Settings.ApplicationUserConfig.Config.NotUseTrayMode = false;
+            Call(form, "RefreshTray");
+            Assert.True(Field<NotifyIcon>(form, "NI_NotifyIcon").Visible);
+            form.Hide();
+            Call(form, "TSMI_ShowApplication_Click");
+            Assert.True(form.Visible);
+
+            var program = typeof(GarveNia.Program).GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            program.Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(new InvalidOperationException("Błąd testowy")) });
+            var page = Assert.IsType<ErrorPage>(form.CurrentPage);
+            Assert.True(Field<Button>(page, "B_SendError").Visible);
+            Close(form);
+        }
+
+        [Fact]
+        public void DynDNS_ShowsAddressesAndUnlocksAndLocksThroughTheService()
+        {
+            int port = TestPlatform.FreePort();
+            var server = TestPlatform.WaitForPort(Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                $"\"{Path.GetFullPath(Path.Combine(ToolsFixture.Bin, "../../../../stubs/DynDNS/dyndns.py"))}\" {port}") { UseShellExecute = false }), port);
+            Environment.SetEnvironmentVariable("GARVENIA_IPECHO", $"http://127.0.0.1:{port}/plain");
+            // DynDNS.Instance reads GARVENIA_DYNDNS once; other tests may have read it unset already.
+            var dyndns = typeof(DynDNS).GetConstructor(Private, null, new[] { typeof(string) }, null)
+                .Invoke(new object[] { $"http://user:pass@127.0.0.1:{port}/nic/update?hostname=localhost" });
+            typeof(DynDNS).GetField("<Instance>k__BackingField", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, dyndns);
+            var record = $"http://127.0.0.1:{port}/nic/record?hostname=localhost";
+            try
+            {
+                var form = Open();
+                var page = new DynDNSPage();
+                form.Navigate(page);
+                Pump(() => Field<TextBox>(page, "TB_MyIP").Text != "");
+                Assert.Equal("127.0.0.1", Field<TextBox>(page, "TB_MyIP").Text);
+                Assert.Equal("127.0.0.1", Field<TextBox>(page, "TB_DynDNS").Text);
+                Call(page, "B_Unlock_Click");
+                Pump(() => new System.Net.WebClient().DownloadString(record) == "127.0.0.1");
+                Call(page, "B_Lock_Click");
+                Pump(() => new System.Net.WebClient().DownloadString(record) == "0.0.0.0");
+                Close(form);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GARVENIA_IPECHO", null);
+                TestPlatform.Stop(server);
             }
         }
     }

@@ -38,7 +38,7 @@ namespace GarveNia
                 return null;
             try
             {
-                var address = "http://ipecho.net/plain";
+                var address = System.Environment.GetEnvironmentVariable("GARVENIA_IPECHO") ?? "http://ipecho.net/plain";
                 using (var webClient = new TimeoutWebClient() { Timeout = timeoutInSeconds * 1000 })
                 {
 

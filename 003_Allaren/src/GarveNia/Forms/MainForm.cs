@@ -1367,6 +1367,32 @@ namespace GarveNia.Forms
             m_autoCheckUpdate.Interval = 3600000;
             m_autoCheckUpdate.Enabled = true;
             CheckUpdate(this, EventArgs.Empty);
+            m_autoCheckUpdate.Tick += CheckNews;
+            CheckNews(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Nowości: paczki domyślnego repozytorium jeszcze nie oznaczone jako przeczytane.
+        /// </summary>
+        private void CheckNews(object sender, EventArgs e)
+        {
+            if (ApplicationUserConfig.Config.NotUseAutoCheckForNews || m_lockNews)
+                return;
+            m_lockNews = true;
+            ThreadManager.RunAtBackground((s, bwe) =>
+            {
+                var readed = new ReadedNewsSet().Items.ToList();
+                bwe.Result = RepositoryManager.GetAllFromDefaultRepository()
+                    .Select(x => new Models.News { Type = NewsType.RepositoryPack, Name = x.ToString(), DateTime = x.AddedDateTime, Data = x })
+                    .Where(x => !readed.Any(r => r.Type == x.Type && r.Name == x.ToString())).ToArray();
+            }, (s, bwe) =>
+            {
+                m_lockNews = false;
+                if (bwe.Error != null)
+                    Logger.Log(bwe.Error);
+                else
+                    News = (News[])bwe.Result;
+            });
         }
 
         private void CheckUpdate(object sender, EventArgs e)
