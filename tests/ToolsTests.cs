@@ -426,7 +426,7 @@ namespace Allaren.Tests
             worker.Start();
             Pump(() => Field<Button>(form, "B_ProcessAbort").Visible);
             Call(form, "B_ProcessAbort_Click");
-            Assert.True(worker.Join(10000));
+            Pump(() => !worker.IsAlive);
             Pump(() => !Field<Button>(form, "B_ProcessAbort").Visible);
 
             GarveNia.Settings.ApplicationUserConfig.Config.NotUseTrayMode = false;
@@ -460,9 +460,9 @@ namespace Allaren.Tests
                 var form = Open();
                 var page = new DynDNSPage();
                 form.Navigate(page);
-                Pump(() => Field<TextBox>(page, "TB_MyIP").Text != "");
-                Assert.Equal("127.0.0.1", Field<TextBox>(page, "TB_MyIP").Text);
-                Assert.Equal("127.0.0.1", Field<TextBox>(page, "TB_DynDNS").Text);
+                Pump(() => Field<Control>(page, "TB_MyIP").Text != "");
+                Assert.Equal("127.0.0.1", Field<Control>(page, "TB_MyIP").Text);
+                Assert.Equal("127.0.0.1", Field<Control>(page, "TB_DynDNS").Text);
                 Call(page, "B_Unlock_Click");
                 Pump(() => new System.Net.WebClient().DownloadString(record) == "127.0.0.1");
                 Call(page, "B_Lock_Click");
