@@ -88,6 +88,31 @@ namespace Allaren.Tests
             return m_starterIndex = Path.Combine(Root, "starter-repo", "Repository.vnorep");
         }
 
+        /// <summary>
+        /// A fresh copy of the built starter with the tools (Apps) and tests/StarterDriver.cs compiled beside it;
+        /// returns the driver started with the arguments, its temp folder inside the copy.
+        /// </summary>
+        public Process Driver(string folder, params string[] args)
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "tmp"));
+            foreach (var file in Directory.GetFiles(Path.Combine(Bin, "../../../../002_GarveNia/bin/Debug/net48")))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
+            Directory.CreateDirectory(Path.Combine(folder, "Apps"));
+            foreach (var file in Directory.GetFiles(Path.Combine(Bin, "Apps")))
+                File.Copy(file, Path.Combine(folder, "Apps", Path.GetFileName(file)), true);
+            var mcs = Process.Start(new ProcessStartInfo("mcs", $"-out:\"{folder}/driver.exe\" -r:\"{folder}/Allaren.exe\" -r:System.Windows.Forms \"{Path.Combine(Bin, "../../../StarterDriver.cs")}\"") { UseShellExecute = false });
+            Assert.True(mcs.WaitForExit(60000) && mcs.ExitCode == 0, "mcs");
+            var psi = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(folder, "driver.exe") }.Concat(args).Select(x => "\"" + x + "\"")))
+                { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = true };
+            psi.EnvironmentVariables["TMPDIR"] = Path.Combine(folder, "tmp");
+            var driver = Process.Start(psi);
+            driver.OutputDataReceived += (s, e) => DriverOutput.AppendLine(e.Data);
+            driver.BeginOutputReadLine();
+            return driver;
+        }
+
+        public readonly System.Text.StringBuilder DriverOutput = new System.Text.StringBuilder();
+
         static void Run(string folder, params string[] args)
         {
             var psi = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(folder, "Allaren.exe") }.Concat(args).Select(x => "\"" + x + "\"")))
@@ -396,14 +421,39 @@ namespace Allaren.Tests
             var page = new HelpPage();
             form.Navigate(page);
             Assert.Contains(ApplicationInfo.ProductVersion, Field<Label>(page, "L_Product").Text);
-            Kill(Started("TeamViewer.exe"));
-            Call(page, "B_RemoteHelp_Click");
-            try { Pump(() => Started("TeamViewer.exe").Any()); }
-            finally { Kill(Started("TeamViewer.exe")); }
             // mailto: goes to Process.Start's shell execution; Mono hands it to xdg-open, and without one it fails.
             var error = Record.Exception(() => Call(page, "TSMI_SendError_Click"));
             Assert.True(error == null || error.InnerException is System.ComponentModel.Win32Exception, error?.ToString());
             Close(form);
+
+            var folder = Path.Combine(f.Root, "pomoc");
+            var driver = f.Driver(folder, typeof(HelpPage).FullName, "B_RemoteHelp_Click");
+            try { Pump(() => Started("TeamViewer.exe").Any(id => File.ReadAllText($"/proc/{id}/cmdline").Contains(folder))); }
+            finally
+            {
+                Kill(Started("TeamViewer.exe"));
+                TestPlatform.Stop(driver);
+            }
+        }
+
+        [Fact]
+        public void Update_ExtractsNewerStarterAndLanlaRoMovesItIntoPlace()
+        {
+            f.Repositories(f.StarterIndex());
+            var folder = Path.Combine(f.Root, "stary");
+            var driver = f.Driver(folder, typeof(HelpPage).FullName, "B_Update_Click", Path.Combine(f.Root, "data"));
+            try
+            {
+                try { Pump(() => File.Exists(Path.Combine(folder, "aktualizacja.txt")), 60); }
+                catch (Exception e) { throw new Exception(f.DriverOutput.ToString(), e); }
+                Assert.True(driver.WaitForExit(10000), "the starter exits for the update");
+                Assert.Equal(File.ReadAllLines(Path.Combine(f.Root, "starter", "package.info")), File.ReadAllLines(Path.Combine(folder, "package.info")));
+            }
+            finally
+            {
+                Kill(Started("LanlaRo.exe"));
+                TestPlatform.Stop(driver);
+            }
         }
 
         [Fact]

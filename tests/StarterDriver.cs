@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveNia.Forms;
+
+namespace Allaren.Tests
+{
+    /// <summary>
+    /// Compiled by the tests (mcs) into a copied starter folder and run there: opens the main window, goes to a page
+    /// and runs one of its button handlers as a click would. The starter then has that folder as its StartupPath
+    /// (Apps\, the update target); in the test host StartupPath is the SDK's test-host folder.
+    /// Usage: driver.exe &lt;page type&gt; &lt;handler&gt; [data path]
+    /// </summary>
+    static class StarterDriver
+    {
+        static int Main(string[] args)
+        {
+            GarveNia.ProgramCore.PrepareDefaultRepositoryAddresses();
+            GarveNia.ProgramCore.PrepareSettings();
+            if (args.Length > 2)
+                GarveNia.Settings.ApplicationUserConfig.Config.RepositoryDataPath = args[2];
+            GarveNia.Logger.OnMessage += x => Console.WriteLine(x);
+            var form = new MainForm { Controller = new GarveNia.Forms.Controllers.StandardController() };
+            MainForm.Instance = form;
+            form.Shown += (s, e) =>
+            {
+                var page = (Page)Activator.CreateInstance(typeof(MainForm).Assembly.GetType(args[0], true));
+                form.Navigate(page);
+                page.GetType().GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                Console.WriteLine("clicked " + args[1]);
+            };
+            Application.Run(form);
+            return 0;
+        }
+    }
+}
