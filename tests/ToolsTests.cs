@@ -206,7 +206,7 @@ namespace Allaren.Tests
                     Field<Button>(folder, "okButton").PerformClick();
                     return;
                 }
-                typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog).GetType().GetProperty("Text").SetValue(typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog), path);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
             };
             timer.Start();
@@ -466,17 +466,13 @@ namespace Allaren.Tests
             key.Invoke(form, new object[] { new Message(), Keys.Escape });
             Assert.IsType<LoginPage>(form.CurrentPage);
 
-            ProgressState progress = null;
-            var worker = new System.Threading.Thread(() =>
+            // The job's progress, made on the window's thread so its events need no cross-thread Invoke.
+            using (var progress = new ProgressState(-1, "Pobieranie", true))
             {
-                using (progress = new ProgressState(-1, "Pobieranie", true))
-                    while (!progress.CancellationPending)
-                        System.Threading.Thread.Sleep(20);
-            });
-            worker.Start();
-            Pump(() => Field<Button>(form, "B_ProcessAbort").Visible);
-            Call(form, "B_ProcessAbort_Click");
-            Pump(() => !worker.IsAlive);
+                Pump(() => Field<Button>(form, "B_ProcessAbort").Visible && form.State?.Text == "Pobieranie");
+                Call(form, "B_ProcessAbort_Click");
+                Assert.True(progress.CancellationPending);
+            }
             Pump(() => !Field<Button>(form, "B_ProcessAbort").Visible);
 
             GarveNia.Settings.ApplicationUserConfig.Config.NotUseTrayMode = false;
