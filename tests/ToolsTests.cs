@@ -170,6 +170,8 @@ namespace Allaren.Tests
 
         static void Close(MainForm form)
         {
+            // A job's progress ends through the window (Invoke) before the window goes.
+            Pump(() => Field<ProgressState>(form, "m_currentProgress") == null);
             MainForm.Instance = null;
             form.Dispose();
         }
@@ -513,8 +515,6 @@ namespace Allaren.Tests
                 Pump(() => new System.Net.WebClient().DownloadString(record) == "127.0.0.1");
                 Call(page, "B_Lock_Click");
                 Pump(() => new System.Net.WebClient().DownloadString(record) == "0.0.0.0");
-                // The job's progress ends through the window before it closes.
-                Pump(() => Field<ProgressState>(form, "m_currentProgress") == null);
                 Close(form);
             }
             finally
