@@ -194,13 +194,19 @@ namespace Allaren.Tests
         /// <summary>Answers the next file or folder dialog (Mono's own dialog forms) with the path, as a person would.</summary>
         static void Answer(string path)
         {
-            var timer = new Timer { Interval = 200 };
+            var timer = new Timer { Interval = 300 };
+            var seen = false;
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                // Tried again on every tick until the dialog has closed.
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
                 if (form == null)
+                {
+                    if (seen)
+                        timer.Dispose();
                     return;
-                timer.Dispose();
+                }
+                seen = true;
                 var dialog = form.GetType().GetField("owner", Private).GetValue(form);
                 if (dialog is FolderBrowserDialog folder)
                 {
