@@ -195,18 +195,19 @@ namespace Allaren.Tests
         static void Answer(string path)
         {
             var timer = new Timer { Interval = 300 };
-            var seen = false;
+            Form answered = null;
             timer.Tick += (s, e) =>
             {
-                // Tried again on every tick until the dialog has closed.
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
+                // The same dialog is answered again on every tick until it has closed.
+                var form = answered ?? Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
                 if (form == null)
+                    return;
+                if (answered != null && !form.Visible)
                 {
-                    if (seen)
-                        timer.Dispose();
+                    timer.Dispose();
                     return;
                 }
-                seen = true;
+                answered = form;
                 var dialog = form.GetType().GetField("owner", Private).GetValue(form);
                 if (dialog is FolderBrowserDialog folder)
                 {
