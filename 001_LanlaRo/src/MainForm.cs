@@ -94,7 +94,7 @@ namespace LanlaRo
             do
             {
                 Thread.Sleep(100);
-                Process[] procs = Process.GetProcessesByName("Allaren");
+                Process[] procs = Process.GetProcesses().Where(IsAllaren).ToArray();
                 isRunning = (procs != null && procs.Length != 0);
                 if ( isRunning == true )
                 {
@@ -129,6 +129,23 @@ namespace LanlaRo
                 MessageBox.Show(this, err.Message);
             }
             e.Result = false;
+        }
+
+        /// <summary>
+        /// Under Mono a .NET program runs as "mono": its name is then the .exe on its command line.
+        /// </summary>
+        private static bool IsAllaren(Process process)
+        {
+            try
+            {
+                return process.ProcessName == "Allaren"
+                    || File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0').Any(x => Path.GetFileName(x) == "Allaren.exe");
+            }
+            catch (Exception)
+            {
+                // Ended meanwhile, or no /proc (Windows).
+                return false;
+            }
         }
 
         private void BW_Background_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
