@@ -453,7 +453,7 @@ namespace Allaren.Tests
             var driver = f.Driver(folder, typeof(HelpPage).FullName, "B_Update_Click", Path.Combine(f.Root, "data"));
             try
             {
-                try { Pump(() => File.Exists(Path.Combine(folder, "aktualizacja.txt")), 60); }
+                try { Pump(() => File.Exists(Path.Combine(folder, "aktualizacja.txt")) && File.Exists(Path.Combine(folder, "package.info")), 60); }
                 catch (Exception e) { throw new Exception(f.DriverOutput.ToString(), e); }
                 Assert.True(driver.WaitForExit(10000), "the starter exits for the update");
                 Assert.Equal(File.ReadAllLines(Path.Combine(f.Root, "starter", "package.info")), File.ReadAllLines(Path.Combine(folder, "package.info")));
