@@ -139,7 +139,7 @@ namespace LanlaRo
             try
             {
                 return process.ProcessName == "Allaren"
-                    || File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0').Any(x => Path.GetFileName(x) == "Allaren.exe");
+                    || Path.GetFileName(File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0').FirstOrDefault(x => x.EndsWith(".exe"))) == "Allaren.exe";
             }
             catch (Exception)
             {
