@@ -218,8 +218,9 @@ namespace Allaren.Tests
         static MainForm OpenAdministration()
         {
             ProgramCore.PrepareSettings();
-            var form = new MainForm();
+            var form = WindowCollection.Opened(new MainForm());
             MainForm.Instance = form;
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
             form.Controller = new StandardController();
             form.Show();
             Pump();

@@ -112,7 +112,7 @@ namespace Allaren.Tests
         protected MainForm Open(Controller controller)
         {
             ProgramCore.PrepareSettings();
-            m_form = new MainForm();
+            m_form = WindowCollection.Opened(new MainForm());
             MainForm.Instance = m_form;
             Assert.NotEqual(IntPtr.Zero, m_form.Handle);
             m_form.Controller = controller;
@@ -181,7 +181,7 @@ namespace Allaren.Tests
     [Collection("Window")]
     public class LoginTests : StarterTestBase
     {
-        [Fact(Skip = "Fails in CI: no application process found after login (Sequence contains no elements); under investigation")]
+        [Fact]
         public void Login_InstallsTheVersionWithItsPatchAndStartsTheApplication()
         {
             AddProfileWithDatabase();
@@ -239,6 +239,8 @@ namespace Allaren.Tests
             var page = Login("admin", "baza");
             Pump(() => Started().Any() || m_form.CurrentPage is ErrorPage);
             var app = Assert.Single(Started());
+            // The application writes its session as it starts; the menu acts on it.
+            Pump(() => AllarenSessionInfo.GetSessions().Any(x => x.ProcessId == app.AllarenProcess.Id), 60);
             var list = Field<Control>(page, "VAAL_ActiveAllarenProcesses");
             list.GetType().GetMethod("RefreshList", Type.EmptyTypes).Invoke(list, null);
             var control = All(page).OfType<GarveNia.Controls.AllarenActiveControl>().Single(x => x.Allaren == app);
@@ -311,7 +313,7 @@ namespace Allaren.Tests
             Assert.Contains(Path.Combine("Sessions", m_name), Tool("vlv.exe -session:"));
         }
 
-        [Fact(Skip = "Fails in CI after the login test: sharing violation on the pack in Local Repository; under investigation")]
+        [Fact]
         public void AutoLogin_AtStartStartsTheProfilesApplication()
         {
             var profile = AddProfileWithDatabase();

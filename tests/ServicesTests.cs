@@ -87,8 +87,10 @@ namespace Allaren.Tests
         {
             ProgramCore.PrepareSettings();
             var controller = new StandardController();
-            var form = new MainForm { Controller = controller };
+            var form = WindowCollection.Opened(new MainForm());
             MainForm.Instance = form;
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            form.Controller = controller;
             form.Show();
             controller.Menu.ElementAt(3).MouseClick(null, EventArgs.Empty);
             Pump(() => form.CurrentPage is ToolsPage, 10);
@@ -256,7 +258,7 @@ namespace Allaren.Tests
             }
         }
 
-        [Fact(Skip = "Fails in CI: the service under mono-service does not log Stopped after sc stop (SIGTERM not handled when started from the test host); under investigation")]
+        [Fact]
         public void TeldaNixService_UnderMonoService_StartsBotProfile_AndStoppingKillsIt()
         {
             BotProfile();

@@ -42,7 +42,7 @@ namespace Allaren.Tests
                 File.WriteAllText(file, text);
         }
 
-        [Fact(Skip = "Fails in a full CI run (the wizard stays on the login page); passes alone; under investigation")]
+        [Fact]
         public void NewDatabase_IsCreatedWithTheProgramStructure()
         {
             // The wizard takes the local repository beside the running program (here the test host); its index

@@ -161,8 +161,10 @@ namespace Allaren.Tests
         MainForm Open(Controller controller = null)
         {
             ProgramCore.PrepareSettings();
-            var form = new MainForm { Controller = controller ?? new StandardController() };
+            var form = WindowCollection.Opened(new MainForm());
             MainForm.Instance = form;
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            form.Controller = controller ?? new StandardController();
             form.Show();
             Pump();
             return form;
@@ -445,7 +447,7 @@ namespace Allaren.Tests
             }
         }
 
-        [Fact(Skip = "Times out in CI since LanlaRo waits for Allaren.exe processes; under investigation")]
+        [Fact]
         public void Update_ExtractsNewerStarterAndLanlaRoMovesItIntoPlace()
         {
             f.Repositories(f.StarterIndex());

@@ -29,7 +29,7 @@ namespace Allaren.Tests
         static MainForm Open(Controller controller)
         {
             ProgramCore.PrepareSettings();
-            var form = new MainForm();
+            var form = WindowCollection.Opened(new MainForm());
             MainForm.Instance = form;
             form.Controller = controller;
             form.Show();

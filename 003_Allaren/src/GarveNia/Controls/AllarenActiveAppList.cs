@@ -166,6 +166,9 @@ namespace GarveNia.Controls
             {
                 this.components.Dispose();
             }
+            // The timer is not among the components: a disposed list stops polling the processes.
+            if (disposing)
+                m_timer.Dispose();
 
             base.Dispose(disposing);
         }
