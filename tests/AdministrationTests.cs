@@ -217,12 +217,7 @@ namespace Allaren.Tests
 
         static MainForm OpenAdministration()
         {
-            ProgramCore.PrepareSettings();
-            var form = WindowCollection.Opened(new MainForm());
-            MainForm.Instance = form;
-            Assert.NotEqual(IntPtr.Zero, form.Handle);
-            form.Controller = new StandardController();
-            form.Show();
+            var form = WindowCollection.Open(new StandardController());
             Pump();
             form.Navigate<AdministrationPage>();
             Pump();

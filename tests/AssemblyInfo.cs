@@ -18,10 +18,19 @@ namespace Allaren.Tests
     {
         static readonly List<MainForm> s_windows = new List<MainForm>();
 
-        /// <summary>The test's window, remembered so that its pages go with the test.</summary>
-        public static MainForm Opened(MainForm form)
+        /// <summary>
+        /// The main window as the program opens it, on the controller's home page; its pages go with the test.
+        /// The handle comes first: a page load that brings the window forward (BeginInvoke) needs it.
+        /// </summary>
+        public static MainForm Open(Controller controller)
         {
+            GarveNia.ProgramCore.PrepareSettings();
+            var form = new MainForm();
             s_windows.Add(form);
+            MainForm.Instance = form;
+            Xunit.Assert.NotEqual(System.IntPtr.Zero, form.Handle);
+            form.Controller = controller;
+            form.Show();
             return form;
         }
 

@@ -111,12 +111,7 @@ namespace Allaren.Tests
 
         protected MainForm Open(Controller controller)
         {
-            ProgramCore.PrepareSettings();
-            m_form = WindowCollection.Opened(new MainForm());
-            MainForm.Instance = m_form;
-            Assert.NotEqual(IntPtr.Zero, m_form.Handle);
-            m_form.Controller = controller;
-            m_form.Show();
+            m_form = WindowCollection.Open(controller);
             Pump(seconds: 0);
             return m_form;
         }

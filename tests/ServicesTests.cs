@@ -85,13 +85,8 @@ namespace Allaren.Tests
 
         static MainForm OpenToolsPage()
         {
-            ProgramCore.PrepareSettings();
             var controller = new StandardController();
-            var form = WindowCollection.Opened(new MainForm());
-            MainForm.Instance = form;
-            Assert.NotEqual(IntPtr.Zero, form.Handle);
-            form.Controller = controller;
-            form.Show();
+            var form = WindowCollection.Open(controller);
             controller.Menu.ElementAt(3).MouseClick(null, EventArgs.Empty);
             Pump(() => form.CurrentPage is ToolsPage, 10);
             return form;

@@ -160,12 +160,7 @@ namespace Allaren.Tests
 
         MainForm Open(Controller controller = null)
         {
-            ProgramCore.PrepareSettings();
-            var form = WindowCollection.Opened(new MainForm());
-            MainForm.Instance = form;
-            Assert.NotEqual(IntPtr.Zero, form.Handle);
-            form.Controller = controller ?? new StandardController();
-            form.Show();
+            var form = WindowCollection.Open(controller ?? new StandardController());
             Pump();
             return form;
         }

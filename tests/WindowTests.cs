@@ -28,11 +28,7 @@ namespace Allaren.Tests
 
         static MainForm Open(Controller controller)
         {
-            ProgramCore.PrepareSettings();
-            var form = WindowCollection.Opened(new MainForm());
-            MainForm.Instance = form;
-            form.Controller = controller;
-            form.Show();
+            var form = WindowCollection.Open(controller);
             Pump();
             return form;
         }
