@@ -324,21 +324,36 @@ namespace Allaren.Tests
             var target = m_setup.Profile("_restore");
             AllarenApplication.GetOrInstallVersion(LocalRepositoryManager.Default, Old).RunDatabaseCreator(false, source, null);
             string dump = Path.Combine(m_setup.Folder, "kopia.backup"), script = Path.Combine(m_setup.Folder, "kopia.sql");
-            var connection = new AllarenDatabase.AllarenDatabaseConnectionData { Profile = source, User = Admin };
-
-            using (var db = new AllarenDatabase(connection))
-                db.Backup(dump);
-            Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(dump), 0, 5));
-
             var major = int.Parse(Setup.Sql("postgres", "SHOW server_version_num")) / 10000;
-            var version = AllarenDatabase.GetAvailablePostgreSQLTools().Single(x => x.Major == major);
-            using (var db = new AllarenDatabase(connection))
-                db.Backup(script, AllarenDatabase.GetOrInstalPostgreSQLTools(version));
-            Assert.Contains("CREATE TABLE public.tc_version", File.ReadAllText(script));
+            using (var form = OpenAdministration())
+            {
+                Login(form, source, Admin);
+                WindowCollection.AnswerFileDialog(dump);
+                Assert.Equal(GarveNia.Resources.Names.CreatingDatabaseBackupSucceed, Act(form, () => Click(form.CurrentPage, "B_DB_Backup_Click")));
+                Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(dump), 0, 5));
 
-            using (var db = new AllarenDatabase(new AllarenDatabase.AllarenDatabaseConnectionData { Profile = target }))
-                db.Restore(dump);
-            Assert.Equal(Old, Setup.Sql(target.DatabaseName, "SELECT vmax FROM tc_version"));
+                // The server's tools version chosen in SelectPostgreSqlVersion, then the file.
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var select = Application.OpenForms.OfType<SelectPostgreSqlVersion>().SingleOrDefault(x => x.Visible);
+                    if (select == null)
+                        return;
+                    timer.Dispose();
+                    Find<ListView>(select, "LV_VersionList").Items.Cast<ListViewItem>().Single(x => ((Version)x.Tag).Major == major).Selected = true;
+                    Click(select, "B_Ok_Click");
+                    WindowCollection.AnswerFileDialog(script);
+                };
+                timer.Start();
+                Assert.Equal(GarveNia.Resources.Names.CreatingDatabaseBackupSucceed, Act(form, () => Click(form.CurrentPage, "B_DB_BackupWithVersion_Click")));
+                Assert.Contains("CREATE TABLE public.tc_version", File.ReadAllText(script));
+
+                Login(form, target, null);
+                WindowCollection.AnswerFileDialog(dump);
+                Assert.Equal(NavigatorState.OperationSucceeded.Text, Act(form, () => Click(form.CurrentPage, "B_DB_Restore_Click")));
+                Assert.Equal(Old, Setup.Sql(target.DatabaseName, "SELECT vmax FROM tc_version"));
+                MainForm.Instance = null;
+            }
 
             using (var db = new AllarenDatabase(new AllarenDatabase.AllarenDatabaseConnectionData { Profile = source }))
                 Assert.Throws<UserException>(() => db.Restore(dump));

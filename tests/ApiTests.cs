@@ -16,7 +16,7 @@ namespace Allaren.Tests
 
         public ApiTests()
         {
-            TestPlatform.EnsureInitialized();
+            GarveNia.Services.StarterPlatform.EnsureInitialized();
             int port = TestPlatform.FreePort();
             m_server = TestPlatform.StartStandIn("AllarenServer.exe", port, port.ToString());
             m_service = new Service("http://127.0.0.1:" + port);

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using GarveNia.Forms;
 
 // The starter's classes share one user profile (registry, data folder) and WinForms state: tests run one at a time.
@@ -32,6 +34,39 @@ namespace Allaren.Tests
             form.Controller = controller;
             form.Show();
             return form;
+        }
+
+        /// <summary>Answers the next file or folder dialog (Mono's own dialog forms) with the path, as a person would.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            // Mono's dialog starts in the desktop folder when given none, and refuses any name while it is missing.
+            System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory));
+            var timer = new Timer { Interval = 300 };
+            Form answered = null;
+            timer.Tick += (s, e) =>
+            {
+                // The same dialog is answered again on every tick until it has closed.
+                var form = answered ?? Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
+                if (form == null)
+                    return;
+                if (answered != null && !form.Visible)
+                {
+                    timer.Dispose();
+                    return;
+                }
+                answered = form;
+                var dialog = form.GetType().GetField("owner", Private).GetValue(form);
+                if (dialog is FolderBrowserDialog folder)
+                {
+                    folder.SelectedPath = path;
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", Private).GetValue(folder)).PerformClick();
+                    return;
+                }
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
         }
 
         class CloseWindowsAttribute : Xunit.Sdk.BeforeAfterTestAttribute

@@ -234,8 +234,9 @@ namespace Allaren.Tests
             var page = Login("admin", "baza");
             Pump(() => Started().Any() || m_form.CurrentPage is ErrorPage);
             var app = Assert.Single(Started());
-            // The application writes its session as it starts; the menu acts on it.
-            Pump(() => AllarenSessionInfo.GetSessions().Any(x => x.ProcessId == app.AllarenProcess.Id), 60);
+            // The application writes its session as it starts (the first one makes the sessions folder); the menu acts on it.
+            var sessions = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Allaren", "Sessions");
+            Pump(() => Directory.Exists(sessions) && AllarenSessionInfo.GetSessions().Any(x => x.ProcessId == app.AllarenProcess.Id), 60);
             var list = Field<Control>(page, "VAAL_ActiveAllarenProcesses");
             list.GetType().GetMethod("RefreshList", Type.EmptyTypes).Invoke(list, null);
             var control = All(page).OfType<GarveNia.Controls.AllarenActiveControl>().Single(x => x.Allaren == app);

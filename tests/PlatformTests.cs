@@ -22,7 +22,7 @@ namespace Allaren.Tests
             var server = TestPlatform.StartStandIn("AllarenServer.exe", port, port.ToString());
             try
             {
-                TestPlatform.EnsureInitialized();
+                GarveNia.Services.StarterPlatform.EnsureInitialized();
                 test(port);
             }
             finally

@@ -10,6 +10,7 @@ using GarveNia;
 using GarveNia.Forms;
 using GarveNia.Forms.Controllers;
 using GarveNia.Forms.Pages;
+using GarveNia.Forms.Pages.Services;
 using GarveNia.Models;
 using GarveNia.Services;
 using Xunit;
@@ -237,7 +238,7 @@ namespace Allaren.Tests
                 var first = BotProcesses().Single();
 
                 // The bot's old API as the BotChecker calls it: the library's SecureContext on 127.0.0.1:port.
-                TestPlatform.EnsureInitialized();
+                GarveNia.Services.StarterPlatform.EnsureInitialized();
                 Pump(() => { try { using (new System.Net.Sockets.TcpClient("127.0.0.1", oldApiPort)) return true; } catch (System.Net.Sockets.SocketException) { return false; } }, 30);
                 var credentials = new SecureCredentials(null, null, "klient", "klient1", "admin", "baza");
                 Assert.Equal("echo", new Service("http://127.0.0.1:" + oldApiPort).CreateSecureContext(credentials).Test.Echo("echo"));
@@ -253,34 +254,47 @@ namespace Allaren.Tests
             }
         }
 
-        [Fact(Skip = "Passes when dotnet test writes to a file; under .ci/run (output piped through tee) the service started through sc is not running a minute later; under investigation")]
-        public void TeldaNixService_UnderMonoService_StartsBotProfile_AndStoppingKillsIt()
+        [Fact]
+        public void TeldaNixService_RegisteredFromItsPage_RunsUnderMonoService_AndUnregisteringKillsWhatItStarted()
         {
             BotProfile();
             var service = ApplicationInfo.Services.BotCheckerService;
             var sc = Environment.GetEnvironmentVariable("SC_STANDIN_DIR");
             Environment.SetEnvironmentVariable("SC_STANDIN_DIR", Path.Combine(m_root, "sc"));
             m_cleanup.Add(() => Environment.SetEnvironmentVariable("SC_STANDIN_DIR", sc));
-            Run("sc", $"create {service.WindowsServiceName} binpath= \"{Path.Combine(StarterDir, "TeldaNix.exe")} -s:{service.CodeName}\"");
+            // The service's state as sc reports it: the service object keeps what it read first.
+            string Sc(string command)
+            {
+                using (var process = Process.Start(new ProcessStartInfo("sc", command + " " + service.WindowsServiceName) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    var output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    return output;
+                }
+            }
+            m_cleanup.Add(() => { Sc("stop"); Sc("delete"); });
 
-            service.StartWindowsService();
-            Assert.True(service.IsWindowsServiceRunning);
-            m_cleanup.Add(() => { if (service.IsWindowsServiceRunning) service.StopWindowsService(); service.UnregisterFromWindowsServices(); });
+            // The settings page's register button in a copy of the starter (TeldaNix.exe beside it): the password,
+            // then sc create and start. Unregistering from a second copy leaves the service's files alone.
+            void ClickRegisterUnregister(string copy, Func<bool> done)
+            {
+                var driver = ToolsFixture.Driver(Path.Combine(m_root, copy), typeof(BotCheckerPage).FullName, "OnRegisterUnregisterButtonClick");
+                try { Assert.True(SpinWait.SpinUntil(done, 60000), ToolsFixture.DriverOutput.ToString()); }
+                finally { TestPlatform.Stop(driver); }
+            }
+            ClickRegisterUnregister("starter", () => Sc("query").Contains("RUNNING"));
+            Assert.Contains("TeldaNix.exe -s:BotChecker", File.ReadAllText(Path.Combine(m_root, "sc", service.WindowsServiceName, "binpath")));
             // No window here: a plain wait, without running the message loop.
             Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000));
             var bot = BotProcesses().Single();
 
-            service.StopWindowsService();
-            Assert.False(service.IsWindowsServiceRunning);
+            ClickRegisterUnregister("starter2", () => Sc("query").Contains("1060"));
             // The service stops the loop, then kills what it started and ends (slower on a busy machine).
             string Log() => Directory.GetFiles(Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName))
                 .Select(File.ReadAllText).Single(x => x.Contains($"App started PID={bot}"));
             Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000));
             Assert.Contains($"Terminating process {bot} ...", Log());
             Assert.DoesNotContain(bot, BotProcesses());
-
-            service.UnregisterFromWindowsServices();
-            Assert.False(service.IsWindowsService);
         }
     }
 }

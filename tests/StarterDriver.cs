@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GarveNia.Forms;
@@ -7,7 +8,7 @@ namespace Allaren.Tests
 {
     /// <summary>
     /// Compiled by the tests (mcs) into a copied starter folder and run there: opens the main window, goes to a page
-    /// and runs one of its button handlers as a click would. The starter then has that folder as its StartupPath
+    /// and runs one of its button handlers (its own or its base page's) as a click would. The starter then has that folder as its StartupPath
     /// (Apps\, the update target); in the test host StartupPath is the SDK's test-host folder.
     /// Usage: driver.exe &lt;page type&gt; &lt;handler&gt; [data path]
     /// </summary>
@@ -26,7 +27,21 @@ namespace Allaren.Tests
             {
                 var page = (Page)Activator.CreateInstance(typeof(MainForm).Assembly.GetType(args[0], true));
                 form.Navigate(page);
-                page.GetType().GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                // The password a service's registration asks for is typed and confirmed, as a person would.
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s2, e2) =>
+                {
+                    foreach (var dialog in Application.OpenForms.OfType<GarveNia.Forms.Tools.PasswordForm>().Where(x => x.Visible).ToList())
+                    {
+                        dialog.Controls.Find("TB_Password", true)[0].Text = "haslo";
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                var type = page.GetType();
+                while (type.GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                    type = type.BaseType;
+                type.GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
                 Console.WriteLine("clicked " + args[1]);
             };
             Application.Run(form);

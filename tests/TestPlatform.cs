@@ -3,25 +3,15 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using System.Threading.Tasks;
 
 namespace Allaren.Tests
 {
     /// <summary>
-    /// The platform a caller of the Allaren library hands in: plain HTTP, no UI. Initialize is one-shot per
-    /// process, so every test that needs the platform calls EnsureInitialized.
+    /// The stand-in servers the tests start. The library's platform is the starter's own
+    /// (GarveNia.Services.StarterPlatform.EnsureInitialized).
     /// </summary>
-    public class TestPlatform : AllarenAppPlatformCore
+    public static class TestPlatform
     {
-        private static readonly object s_lock = new object();
-
-        public static void EnsureInitialized()
-        {
-            lock (s_lock)
-                if (Current == null)
-                    Initialize(new TestPlatform());
-        }
-
         /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
         public static int FreePort()
         {
@@ -66,22 +56,5 @@ namespace Allaren.Tests
                 process.Kill();
             process.Dispose();
         }
-
-        protected override void OnInitializeFrameworks() { }
-        protected override void OnInitializeDatabase() { }
-        protected override void OnInitializeProviders() { }
-        protected override void OnInitializePlatform() { }
-
-        public override event EventHandler ActiveViewChanged { add { } remove { } }
-        public override object ActiveViewModel => null;
-        public override void NavigateToStartupPage() { }
-        public override bool ClearHistory() => false;
-        public override bool Close(object context, bool? result) => false;
-        public override object ImageFromBase64(string base64) => null;
-        public override object ImageFromFile(string fileName) => null;
-        public override HttpWebRequest CreateWebRequest(Uri address) => WebRequest.CreateHttp(address);
-        public override void LaunchApplication(params Tuple<string, string>[] extras) { }
-        public override void RestoreAppFromBackground() { }
-        public override Task<bool> ShowConfirmation(string title, string message) => Task.FromResult(false);
     }
 }

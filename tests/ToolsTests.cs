@@ -92,13 +92,13 @@ namespace Allaren.Tests
         /// A fresh copy of the built starter with the tools (Apps) and tests/StarterDriver.cs compiled beside it;
         /// returns the driver started with the arguments, its temp folder inside the copy.
         /// </summary>
-        public Process Driver(string folder, params string[] args)
+        public static Process Driver(string folder, params string[] args)
         {
             Directory.CreateDirectory(Path.Combine(folder, "tmp"));
             foreach (var file in Directory.GetFiles(Path.Combine(Bin, "../../../../002_GarveNia/bin/Debug/net48")))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
             Directory.CreateDirectory(Path.Combine(folder, "Apps"));
-            foreach (var file in Directory.GetFiles(Path.Combine(Bin, "Apps")))
+            foreach (var file in Directory.Exists(Path.Combine(Bin, "Apps")) ? Directory.GetFiles(Path.Combine(Bin, "Apps")) : new string[0])
                 File.Copy(file, Path.Combine(folder, "Apps", Path.GetFileName(file)), true);
             var mcs = Process.Start(new ProcessStartInfo("mcs", $"-out:\"{folder}/driver.exe\" -r:\"{folder}/Allaren.exe\" -r:System.Windows.Forms \"{Path.Combine(Bin, "../../../StarterDriver.cs")}\"") { UseShellExecute = false });
             Assert.True(mcs.WaitForExit(60000) && mcs.ExitCode == 0, "mcs");
@@ -111,7 +111,7 @@ namespace Allaren.Tests
             return driver;
         }
 
-        public readonly System.Text.StringBuilder DriverOutput = new System.Text.StringBuilder();
+        public static readonly System.Text.StringBuilder DriverOutput = new System.Text.StringBuilder();
 
         static void Run(string folder, params string[] args)
         {
@@ -188,36 +188,6 @@ namespace Allaren.Tests
 
         static T Field<T>(object target, string name) => (T)target.GetType().GetField(name, Private).GetValue(target);
 
-        /// <summary>Answers the next file or folder dialog (Mono's own dialog forms) with the path, as a person would.</summary>
-        static void Answer(string path)
-        {
-            var timer = new Timer { Interval = 300 };
-            Form answered = null;
-            timer.Tick += (s, e) =>
-            {
-                // The same dialog is answered again on every tick until it has closed.
-                var form = answered ?? Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
-                if (form == null)
-                    return;
-                if (answered != null && !form.Visible)
-                {
-                    timer.Dispose();
-                    return;
-                }
-                answered = form;
-                var dialog = form.GetType().GetField("owner", Private).GetValue(form);
-                if (dialog is FolderBrowserDialog folder)
-                {
-                    folder.SelectedPath = path;
-                    Field<Button>(folder, "okButton").PerformClick();
-                    return;
-                }
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void Repositories_AddNewExistingHttpAndDefault_MovePriorityAndSave()
         {
@@ -227,9 +197,9 @@ namespace Allaren.Tests
             form.Navigate(page);
             Pump();
             var created = Path.Combine(f.Root, "nowe.vnorep");
-            Answer(created);
+            WindowCollection.AnswerFileDialog(created);
             Call(page, "TMSI_NewRepository_Click");
-            Answer(f.LocalIndex);
+            WindowCollection.AnswerFileDialog(f.LocalIndex);
             Call(page, "TMSI_ExistingRepository_Click");
             Call(page, "TSMI_AddFromHttp_Click");
             var controls = Field<List<RepositoryControl>>(page, "m_controls");
@@ -265,10 +235,10 @@ namespace Allaren.Tests
             var form = Open();
             f.Repositories(f.LocalIndex, DefaultRepository.Address);
             var file = Path.Combine(f.Root, "eksport.xml");
-            Answer(file);
+            WindowCollection.AnswerFileDialog(file);
             ApplicationInfo.ExportRepositories();
             f.Repositories();
-            Answer(file);
+            WindowCollection.AnswerFileDialog(file);
             ApplicationInfo.ImportRepositories();
             Assert.Equal(new[] { f.LocalIndex, DefaultRepository.Address }, new RepositorySet().ItemsByPriority.Select(x => x.FullPath));
             Close(form);
@@ -307,7 +277,7 @@ namespace Allaren.Tests
             Pump();
             var item = Field<List<RepositoryItemPreviewControl>>(form.CurrentPage, "m_controls").Single(x => x.RepositoryItem.FullPath.Contains("allaren_app][2019"));
             var target = Directory.CreateDirectory(Path.Combine(f.Root, "pobrane")).FullName;
-            Answer(target);
+            WindowCollection.AnswerFileDialog(target);
             Call(item, "B_Download_Click");
             try { Pump(() => Directory.GetFiles(target).Length == 2 && !FileTransferStatus.ActiveStatuses.Any()); }
             catch (Exception e) { throw new Exception(string.Join(",", Directory.GetFiles(target)) + FileTransferStatus.ActiveStatuses.Count(), e); }
@@ -433,7 +403,7 @@ namespace Allaren.Tests
             Close(form);
 
             var folder = Path.Combine(f.Root, "pomoc");
-            var driver = f.Driver(folder, typeof(HelpPage).FullName, "B_RemoteHelp_Click");
+            var driver = ToolsFixture.Driver(folder, typeof(HelpPage).FullName, "B_RemoteHelp_Click");
             try { Pump(() => Started("TeamViewer.exe").Any(id => File.ReadAllText($"/proc/{id}/cmdline").Contains(folder))); }
             finally
             {
@@ -447,11 +417,11 @@ namespace Allaren.Tests
         {
             f.Repositories(f.StarterIndex());
             var folder = Path.Combine(f.Root, "stary");
-            var driver = f.Driver(folder, typeof(HelpPage).FullName, "B_Update_Click", Path.Combine(f.Root, "data"));
+            var driver = ToolsFixture.Driver(folder, typeof(HelpPage).FullName, "B_Update_Click", Path.Combine(f.Root, "data"));
             try
             {
                 try { Pump(() => File.Exists(Path.Combine(folder, "aktualizacja.txt")) && File.Exists(Path.Combine(folder, "package.info")), 60); }
-                catch (Exception e) { throw new Exception(f.DriverOutput.ToString(), e); }
+                catch (Exception e) { throw new Exception(ToolsFixture.DriverOutput.ToString(), e); }
                 Assert.True(driver.WaitForExit(10000), "the starter exits for the update");
                 Assert.Equal(File.ReadAllLines(Path.Combine(f.Root, "starter", "package.info")), File.ReadAllLines(Path.Combine(folder, "package.info")));
             }
