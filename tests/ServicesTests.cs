@@ -285,12 +285,14 @@ namespace Allaren.Tests
             ClickRegisterUnregister("starter", () => Sc("query").Contains("RUNNING"));
             Assert.Contains("TeldaNix.exe -s:BotChecker", File.ReadAllText(Path.Combine(m_root, "sc", service.WindowsServiceName, "binpath")));
             // No window here: a plain wait, without running the message loop.
-            Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000));
+            var logs = Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName);
+            Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000),
+                Sc("query") + string.Concat(Directory.Exists(logs) ? Directory.GetFiles(logs).Select(File.ReadAllText) : new string[0]));
             var bot = BotProcesses().Single();
 
             ClickRegisterUnregister("starter2", () => Sc("query").Contains("1060"));
             // The service stops the loop, then kills what it started and ends (slower on a busy machine).
-            string Log() => Directory.GetFiles(Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName))
+            string Log() => Directory.GetFiles(logs)
                 .Select(File.ReadAllText).Single(x => x.Contains($"App started PID={bot}"));
             Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000));
             Assert.Contains($"Terminating process {bot} ...", Log());
