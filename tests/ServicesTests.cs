@@ -27,7 +27,6 @@ namespace Allaren.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", ".."));
-        static readonly string StarterDir = Path.Combine(Root, "002_GarveNia", "bin", Path.GetFileName(Path.GetDirectoryName(Bin.TrimEnd('/'))), "net48");
 
         readonly string m_root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
         readonly string m_name = "i9svc" + Guid.NewGuid().ToString("N").Substring(0, 8);

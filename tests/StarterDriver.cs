@@ -8,8 +8,8 @@ namespace Allaren.Tests
 {
     /// <summary>
     /// Compiled by the tests (mcs) into a copied starter folder and run there: opens the main window, goes to a page
-    /// and runs one of its button handlers (its own or its base page's) as a click would. The starter then has that folder as its StartupPath
-    /// (Apps\, the update target); in the test host StartupPath is the SDK's test-host folder.
+    /// and runs one of its button handlers (its own or its base page's) as a click would. The starter then has that
+    /// folder as its StartupPath (Apps\, the update target); in the test host StartupPath is the SDK's test-host folder.
     /// Usage: driver.exe &lt;page type&gt; &lt;handler&gt; [data path]
     /// </summary>
     static class StarterDriver
@@ -38,10 +38,10 @@ namespace Allaren.Tests
                     }
                 };
                 answer.Start();
-                var type = page.GetType();
-                while (type.GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance) == null)
-                    type = type.BaseType;
-                type.GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                MethodInfo handler = null;
+                for (var type = page.GetType(); handler == null; type = type.BaseType)
+                    handler = type.GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Instance);
+                handler.Invoke(page, new object[] { null, EventArgs.Empty });
                 Console.WriteLine("clicked " + args[1]);
             };
             Application.Run(form);

@@ -98,7 +98,8 @@ namespace Allaren.Tests
             foreach (var file in Directory.GetFiles(Path.Combine(Bin, "../../../../002_GarveNia/bin/Debug/net48")))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
             Directory.CreateDirectory(Path.Combine(folder, "Apps"));
-            foreach (var file in Directory.Exists(Path.Combine(Bin, "Apps")) ? Directory.GetFiles(Path.Combine(Bin, "Apps")) : new string[0])
+            var apps = Path.Combine(Bin, "Apps");
+            foreach (var file in Directory.Exists(apps) ? Directory.GetFiles(apps) : new string[0])
                 File.Copy(file, Path.Combine(folder, "Apps", Path.GetFileName(file)), true);
             var mcs = Process.Start(new ProcessStartInfo("mcs", $"-out:\"{folder}/driver.exe\" -r:\"{folder}/Allaren.exe\" -r:System.Windows.Forms \"{Path.Combine(Bin, "../../../StarterDriver.cs")}\"") { UseShellExecute = false });
             Assert.True(mcs.WaitForExit(60000) && mcs.ExitCode == 0, "mcs");
