@@ -12,8 +12,9 @@ namespace Allaren.Tests
     /// <summary>
     /// The window tests. Each test runs on a thread of its own, and a window's pages left by navigation are not
     /// its controls: after each test the pages of its windows are disposed (the login page's process list polls
-    /// on a timer) and the log pages stop receiving the starter's log (Invoke on a finished test's thread would
-    /// block the next test's Logger.Log for ever).
+    /// on a timer), and the windows and log pages stop receiving the starter's static events: the log, new
+    /// progress and file transfers. Invoke on a finished test's thread would block the next test's Logger.Log or
+    /// ProgressState for ever; under Mono a window disposed from another thread keeps its handle.
     /// </summary>
     [Xunit.CollectionDefinition("Window"), CloseWindows]
     public class WindowCollection
@@ -23,9 +24,15 @@ namespace Allaren.Tests
         /// <summary>
         /// The main window as the program opens it, on the controller's home page; its pages go with the test.
         /// The handle comes first: a page load that brings the window forward (BeginInvoke) needs it.
+        /// Mono's WinForms posts every window's completions (BackgroundWorker, ThreadManager.RunAfter) to one control
+        /// made on the first thread that used it; a test on another thread would never see them, so that control is
+        /// made again on this test's thread.
         /// </summary>
         public static MainForm Open(Controller controller)
         {
+            var marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, marshal);
             GarveNia.ProgramCore.PrepareSettings();
             var form = new MainForm();
             s_windows.Add(form);
@@ -77,7 +84,9 @@ namespace Allaren.Tests
                     foreach (var page in (List<Page>)typeof(Navigator).GetField("m_pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
                         page.Dispose();
                 s_windows.Clear();
-                typeof(GarveNia.Logger).GetField("OnMessage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                foreach (var (type, name) in new[] { (typeof(GarveNia.Logger), "OnMessage"), (typeof(GarveNia.ProgressState), "ProcessCreated"),
+                    (typeof(GarveNia.FileTransferStatus), "BeginTransfer"), (typeof(GarveNia.FileTransferStatus), "FinishTransfer") })
+                    type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }
         }
     }

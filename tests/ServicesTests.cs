@@ -253,7 +253,7 @@ namespace Allaren.Tests
             }
         }
 
-        [Fact(Skip = "Passes in a built working tree; in a clean checkout under .ci/run the service runs and logs its start in the database, but its log file then holds no \"App started PID=\" line for the running bot; under investigation")]
+        [Fact]
         public void TeldaNixService_RegisteredFromItsPage_RunsUnderMonoService_AndUnregisteringKillsWhatItStarted()
         {
             BotProfile();
@@ -292,8 +292,8 @@ namespace Allaren.Tests
             ClickRegisterUnregister("starter2", () => Sc("query").Contains("1060"));
             // The service stops the loop, then kills what it started and ends (slower on a busy machine).
             string Log() => Directory.GetFiles(logs)
-                .Select(File.ReadAllText).Single(x => x.Contains($"App started PID={bot}"));
-            Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000));
+                .Select(File.ReadAllText).SingleOrDefault(x => x.Contains($"App started PID={bot}")) ?? "";
+            Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000), $"PID {bot}: " + string.Concat(Directory.GetFiles(logs).Select(File.ReadAllText)));
             Assert.Contains($"Terminating process {bot} ...", Log());
             Assert.DoesNotContain(bot, BotProcesses());
         }
