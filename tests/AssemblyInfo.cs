@@ -81,8 +81,12 @@ namespace Allaren.Tests
             public override void After(MethodInfo methodUnderTest)
             {
                 foreach (var form in s_windows)
+                {
                     foreach (var page in (List<Page>)typeof(Navigator).GetField("m_pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
                         page.Dispose();
+                    // Here, on the test's thread, the window gives up its handle: no later Invoke waits on this thread.
+                    form.Dispose();
+                }
                 s_windows.Clear();
                 foreach (var (type, name) in new[] { (typeof(GarveNia.Logger), "OnMessage"), (typeof(GarveNia.ProgressState), "ProcessCreated"),
                     (typeof(GarveNia.FileTransferStatus), "BeginTransfer"), (typeof(GarveNia.FileTransferStatus), "FinishTransfer") })
