@@ -12,9 +12,10 @@ namespace Allaren.Tests
     /// <summary>
     /// The window tests. Each test runs on a thread of its own, and a window's pages left by navigation are not
     /// its controls: after each test the pages of its windows are disposed (the login page's process list polls
-    /// on a timer), and the windows and log pages stop receiving the starter's static events: the log, new
-    /// progress and file transfers. Invoke on a finished test's thread would block the next test's Logger.Log or
-    /// ProgressState for ever; under Mono a window disposed from another thread keeps its handle.
+    /// on a timer), then the windows on the test's own thread (under Mono a window disposed from another thread
+    /// keeps its handle), and the starter's static events (the log, new progress, file transfers) lose their
+    /// subscribers: an Invoke on a finished test's thread would block the next test's Logger.Log or ProgressState
+    /// for ever.
     /// </summary>
     [Xunit.CollectionDefinition("Window"), CloseWindows]
     public class WindowCollection
@@ -84,7 +85,6 @@ namespace Allaren.Tests
                 {
                     foreach (var page in (List<Page>)typeof(Navigator).GetField("m_pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
                         page.Dispose();
-                    // Here, on the test's thread, the window gives up its handle: no later Invoke waits on this thread.
                     form.Dispose();
                 }
                 s_windows.Clear();

@@ -285,15 +285,14 @@ namespace Allaren.Tests
             Assert.Contains("TeldaNix.exe -s:BotChecker", File.ReadAllText(Path.Combine(m_root, "sc", service.WindowsServiceName, "binpath")));
             // No window here: a plain wait, without running the message loop.
             var logs = Path.Combine(ApplicationInfo.ServicesLogsDirectory, service.WindowsServiceName);
-            Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000),
-                Sc("query") + string.Concat(Directory.Exists(logs) ? Directory.GetFiles(logs).Select(File.ReadAllText) : new string[0]));
+            string[] Logs() => Directory.Exists(logs) ? Directory.GetFiles(logs).Select(File.ReadAllText).ToArray() : new string[0];
+            Assert.True(SpinWait.SpinUntil(() => LogRows().Any(x => x.StartsWith("BotChecker A, " + m_name + ",")), 120000), Sc("query") + string.Concat(Logs()));
             var bot = BotProcesses().Single();
 
             ClickRegisterUnregister("starter2", () => Sc("query").Contains("1060"));
             // The service stops the loop, then kills what it started and ends (slower on a busy machine).
-            string Log() => Directory.GetFiles(logs)
-                .Select(File.ReadAllText).SingleOrDefault(x => x.Contains($"App started PID={bot}")) ?? "";
-            Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000), $"PID {bot}: " + string.Concat(Directory.GetFiles(logs).Select(File.ReadAllText)));
+            string Log() => Logs().SingleOrDefault(x => x.Contains($"App started PID={bot}")) ?? "";
+            Assert.True(SpinWait.SpinUntil(() => Log().Contains("Closed"), 60000), $"PID {bot}: " + string.Concat(Logs()));
             Assert.Contains($"Terminating process {bot} ...", Log());
             Assert.DoesNotContain(bot, BotProcesses());
         }
