@@ -53,6 +53,26 @@ namespace Allaren.Tests
         }
 
         [Fact]
+        public void CallerTimeout_EndsInTimeoutStatus()
+        {
+            // Connections wait in the listener's backlog: nothing ever answers.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var silent = new Service("http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+                var watch = Stopwatch.StartNew();
+                using (var caller = new AllarenApiCaller<string>(() => silent.PublicContext.Test.Echo("hej"), 1000))
+                    Assert.Equal(AllarenApiExceptionStatus.Timeout, Assert.Throws<AllarenApiException>(() => caller.Execute()).Status);
+                Assert.True(watch.Elapsed.TotalSeconds < 20, watch.Elapsed.ToString());
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void ServerErrors_BecomeAllarenApiExceptionWithTheServerMessage()
         {
             var user = UserContext();

@@ -67,6 +67,9 @@ namespace Allaren
                 request.ServerCertificateValidationCallback = (object sender, System.Security.Cryptography.X509Certificates.X509Certificate cert, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
                 request.ContentType = "application/json";
                 request.Method = "POST";
+                // The caller's limit (AllarenApiCaller) or the default; past it GetResponse ends
+                // in WebExceptionStatus.Timeout.
+                request.Timeout = HttpWebRequestTimeout;
 
                 // The writer is disposed before GetResponse so the body is flushed and the request
                 // stream closed. StreamWriter writes UTF-8 by default.
