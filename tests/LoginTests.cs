@@ -322,9 +322,22 @@ namespace Allaren.Tests
             var program = typeof(GarveNia.Program);
             program.GetProperty("Arguments").SetValue(null, new string[0]);
             Open(new StandardController());
-            program.GetMethod("MainForm_Load_AutoLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { m_form, EventArgs.Empty });
+            var autoLogin = program.GetMethod("MainForm_Load_AutoLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            autoLogin.Invoke(null, new object[] { m_form, EventArgs.Empty });
             Pump(() => Started().Any());
             Assert.Contains(" start  " + m_name + " ", CommandLine(Started().Single().AllarenProcess));
+
+            // A second start of the starter: the running applications known only from the processes and the
+            // saved process info, as in a new process; its auto-login starts no second application.
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            ((System.Collections.IList)typeof(AllarenApplication).GetField("m_activeApplications", Static).GetValue(null)).Clear();
+            typeof(AllarenApplication).GetField("m_processes", Static).SetValue(null, new AllarenAppProcessInfoSet());
+            ProgressState second = null;
+            ProgressState.ProcessCreated += (s, e) => second = ((ProgressState)s).ProcessName == Names.AutoLogin ? (ProgressState)s : second;
+            Open(new StandardController());
+            autoLogin.Invoke(null, new object[] { m_form, EventArgs.Empty });
+            Pump(() => second?.Finished == true);
+            Assert.Equal("admin", Started().Single().CurrentUser.Login);
         }
 
         [Fact]

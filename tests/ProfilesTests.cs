@@ -33,6 +33,13 @@ namespace Allaren.Tests
             var controller = (StandardController)m_form.Controller;
             controller.Menu[3].MouseClick(controller.Menu[3], EventArgs.Empty);
             var label = All(m_form.CurrentPage).OfType<LinkLabel>().First(x => x.Text == link);
+            Answer(file, () => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) }));
+        }
+
+        /// <summary>Runs the click; an open or save dialog it shows gets the file name.</summary>
+        static void Answer(string file, Action click)
+        {
             using (var answer = new Timer { Interval = 200 })
             {
                 answer.Tick += (s, e) =>
@@ -45,8 +52,7 @@ namespace Allaren.Tests
                     All(dialog).OfType<Button>().First(x => x.Text == "Save" || x.Text == "Open").PerformClick();
                 };
                 answer.Start();
-                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+                click();
             }
         }
 
@@ -63,6 +69,10 @@ namespace Allaren.Tests
         [Fact]
         public void Profiles_AddEditExportRemoveImport()
         {
+            // Another profile before ours, which an export from the editor must leave as it is.
+            var set = new ProfileSet();
+            set.AddNew().Name = m_name + "_inny";
+            set.Commit();
             Open(new StandardController());
             Tool(Names.AddProfile);
             Edit(page =>
@@ -91,6 +101,20 @@ namespace Allaren.Tests
             Tool(Names.ImportProfiles, file);
             Assert.Equal(m_name + "_2", Saved().DatabaseName);
             Assert.Equal("allaren", Saved().DatabasePassword);
+
+            // Export from the editor, then Zapisz: the other profiles stay.
+            string[] Others() => new ProfileSet().Items.Where(x => x.Name != m_name).Select(x => x.Name).ToArray();
+            var others = Others();
+            m_form.Navigate(new ProfileEditorPage(Saved()));
+            Answer(Path.Combine(m_temp, "edited.xml"), () => Field<Button>(m_form.CurrentPage, "B_Export").PerformClick());
+            Edit(page => { }, "B_Save");
+            Assert.Equal(others, Others());
+            Assert.NotNull(Saved());
+            // The import brought back every exported profile, the other one too.
+            set = new ProfileSet();
+            foreach (var other in set.Items.Where(x => x.Name == m_name + "_inny").ToArray())
+                set.Remove(other);
+            set.Commit();
         }
     }
 }

@@ -242,7 +242,7 @@ namespace GarveNia
                                     Password = profile.AutoLoginUserPassword
                                 };
 
-                                AllarenApplication.Run(profile, user, null, true);
+                                AllarenApplication.Run(profile, user, null, autoStarted: true);
 
                                 ++autoRunCount;
                             }

@@ -263,7 +263,7 @@ namespace GarveNia
                 }
                 try
                 {
-                    _startTime = AllarenProcess.StartTime;
+                    _startTime = AllarenProcess.GetStartTime();
                 }
                 catch
                 {

@@ -131,7 +131,7 @@ namespace GarveNia
             builder.AppendLine();
             builder.AppendLine(GetSystemInfo());
 
-            Process.Start(String.Format("mailto:pomoc@support.example?BODY={0}&SUBJECT={1}", Uri.EscapeDataString(builder.ToString()), Uri.EscapeDataString(message)));
+            ProcessExtensions.OpenAddress(String.Format("mailto:pomoc@support.example?BODY={0}&SUBJECT={1}", Uri.EscapeDataString(builder.ToString()), Uri.EscapeDataString(message)));
         }
 
         public static void SendError(Exception e)
@@ -165,7 +165,7 @@ namespace GarveNia
                 builder.AppendLine();
             }
 
-            Process.Start(String.Format("mailto:pomoc@support.example?BODY={0}&SUBJECT={1}", Uri.EscapeDataString(builder.ToString()), Uri.EscapeDataString(message)));
+            ProcessExtensions.OpenAddress(String.Format("mailto:pomoc@support.example?BODY={0}&SUBJECT={1}", Uri.EscapeDataString(builder.ToString()), Uri.EscapeDataString(message)));
         }
 
         private static string GetSystemInfo()

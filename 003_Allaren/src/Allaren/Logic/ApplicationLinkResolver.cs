@@ -33,7 +33,10 @@ namespace Allaren.Logic
             {
                 try
                 {
-                    (action ?? (() => System.Diagnostics.Process.Start(uri.ToString())))();
+                    // On Linux through xdg-open: Mono no longer hands an address to the desktop's opener.
+                    (action ?? (() => System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                        ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + uri + "\"") { UseShellExecute = false }
+                        : new System.Diagnostics.ProcessStartInfo(uri.ToString()) { UseShellExecute = true })))();
                 }
                 catch (Exception e )
                 {

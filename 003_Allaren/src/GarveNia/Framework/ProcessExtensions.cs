@@ -44,6 +44,35 @@ namespace GarveNia
         }
 
         /// <summary>
+        /// Czas startu procesu, ten sam w każdym procesie, który go odczyta: na Linuksie z taktów startu
+        /// z /proc/&lt;pid&gt;/stat i btime z /proc/stat, gdzie indziej Process.StartTime.
+        /// </summary>
+        public static DateTime GetStartTime(this Process process)
+        {
+            string stat = "/proc/" + process.Id + "/stat";
+            if (!File.Exists(stat))
+                return process.StartTime;
+
+            // The fields after the program name in parentheses begin with the 3rd; the 22nd is the
+            // start in clock ticks (USER_HZ, 100 a second) after boot, btime the boot in Unix seconds.
+            string line = File.ReadAllText(stat);
+            long ticks = long.Parse(line.Substring(line.LastIndexOf(')') + 2).Split(' ')[19]);
+            long boot = long.Parse(File.ReadLines("/proc/stat").First(x => x.StartsWith("btime ")).Substring(6));
+            return DateTimeOffset.FromUnixTimeSeconds(boot).AddTicks(ticks * (TimeSpan.TicksPerSecond / 100)).LocalDateTime;
+        }
+
+        /// <summary>
+        /// Otwiera adres (strona, mailto:) w programie systemu; na Linuksie przez xdg-open, bo Mono
+        /// nie przekazuje już takiego adresu programowi pulpitu.
+        /// </summary>
+        public static void OpenAddress(string address)
+        {
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                ? new ProcessStartInfo("xdg-open", "\"" + address + "\"") { UseShellExecute = false }
+                : new ProcessStartInfo(address) { UseShellExecute = true });
+        }
+
+        /// <summary>
         /// Nazwa programu procesu; dla programu .NET uruchomionego pod Mono nazwa jego pliku .exe.
         /// </summary>
         public static string GetProgramName(this Process process)

@@ -17,9 +17,7 @@ namespace GarveNia.Forms.Pages
 
         private void LL_Website_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // UseShellExecute must be true on .NET 8 so the URL opens in the default browser.
-            // Otherwise Process.Start tries to run the text as an executable.
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(LL_Website.Text) { UseShellExecute = true });
+            ProcessExtensions.OpenAddress(LL_Website.Text);
         }
 
         private void B_RemoteHelp_Click(object sender, EventArgs e)

@@ -188,18 +188,19 @@ namespace GarveNia.Forms.Pages
 
             // create new, separate profile set (xml)
             ProfileSet s = new ProfileSet(fileName);
-            // The profile goes into the export set with ID -1. The original ID is put back right
-            // after SetItem, before Commit, so the profile being edited keeps its own ID.
+            // The profile goes into the export set with ID -1, and that set's Commit renumbers it.
+            // The original ID is put back after the Commit, so the profile being edited keeps its
+            // own ID.
             int id = Profile.ID;
             Profile.ID = -1;
 
             // add profile to newly created profile set
             s.SetItem(Profile);
 
-            Profile.ID = id;
-
             // commit changes to just-now created XML file
             s.Commit();
+
+            Profile.ID = id;
         }
     }
 }
