@@ -11,11 +11,13 @@ namespace Allaren.Tests
 {
     /// <summary>
     /// The window tests. Each test runs on a thread of its own, and a window's pages left by navigation are not
-    /// its controls: after each test the pages of its windows are disposed (the login page's process list polls
-    /// on a timer), then the windows on the test's own thread (under Mono a window disposed from another thread
-    /// keeps its handle), and the starter's static events (the log, new progress, file transfers) lose their
-    /// subscribers: an Invoke on a finished test's thread would block the next test's Logger.Log or ProgressState
-    /// for ever.
+    /// its controls: after each test every page its windows showed is disposed, then the windows on the test's own
+    /// thread (under Mono a window disposed from another thread keeps its handle), and the starter's static events
+    /// (the log, new progress, file transfers) lose their subscribers: an Invoke on a finished test's thread would
+    /// block the next test's Logger.Log or ProgressState for ever. The login page's process list polls on a timer,
+    /// on the thread that made it: a login page left alive by each test piled up timers that scanned /proc on the
+    /// next tests' threads (xunit reuses them) until a timer pass outlasted the interval and the posted
+    /// completions of a page never ran.
     /// </summary>
     [Xunit.CollectionDefinition("Window"), CloseWindows]
     public class WindowCollection
@@ -81,9 +83,14 @@ namespace Allaren.Tests
         {
             public override void After(MethodInfo methodUnderTest)
             {
+                const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
                 foreach (var form in s_windows)
                 {
-                    foreach (var page in (List<Page>)typeof(Navigator).GetField("m_pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
+                    // The cached pages and every page the window showed (its history holds the controller's login
+                    // page and the pages the tests made).
+                    var pages = (List<Page>)typeof(Navigator).GetField("m_pages", Private).GetValue(form);
+                    var history = (Stack<Page>)typeof(Navigator).GetField("m_history", Private).GetValue(form);
+                    foreach (var page in pages.Concat(history).Distinct().ToList())
                         page.Dispose();
                     form.Dispose();
                 }

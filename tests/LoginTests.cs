@@ -146,12 +146,15 @@ namespace Allaren.Tests
         {
             if (m_form != null)
             {
-                foreach (var app in Started())
+                // The profile's applications by their command lines: the starter's list, on a change, brings forward
+                // the window that the test's end has already disposed.
+                foreach (var process in Process.GetProcesses())
                     try
                     {
-                        app.AllarenProcess.Kill();
+                        if (CommandLine(process).Contains(" " + m_name + " "))
+                            process.Kill();
                     }
-                    catch (InvalidOperationException)
+                    catch (Exception e) when (e is IOException || e is InvalidOperationException)
                     {
                         // Already ended.
                     }
