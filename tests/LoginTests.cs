@@ -146,12 +146,13 @@ namespace Allaren.Tests
         {
             if (m_form != null)
             {
-                // The profile's applications by their command lines: the starter's list, on a change, brings forward
-                // the window that the test's end has already disposed.
+                // The profile's applications (mono processes with its name on their command lines), not through the
+                // starter's list: on a change it brings forward the window that the test's end has already disposed.
                 foreach (var process in Process.GetProcesses())
                     try
                     {
-                        if (CommandLine(process).Contains(" " + m_name + " "))
+                        var command = CommandLine(process);
+                        if (Path.GetFileName(command.Split(' ')[0]).StartsWith("mono") && command.Contains(m_name))
                             process.Kill();
                     }
                     catch (Exception e) when (e is IOException || e is InvalidOperationException)
