@@ -175,6 +175,8 @@ namespace Allaren.Tests
             => page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 
         int m_boxes;
+        /// <summary>A message box was made on another thread than the window's (a second UI thread under Mono).</summary>
+        bool m_boxOnOtherThread;
 
         /// <summary>
         /// Answers the dialogs a person would: the message boxes with the replies in turn (then Yes),
@@ -193,6 +195,7 @@ namespace Allaren.Tests
                     if (dialog.GetType().Name == "MessageBoxForm" && dialog.Visible && dialog.DialogResult == DialogResult.None)
                     {
                         // Answered again until the box takes it: a box can clear its result as it starts.
+                        m_boxOnOtherThread |= dialog.InvokeRequired;
                         if (!boxes.TryGetValue(dialog, out var reply))
                             boxes[dialog] = reply = m_boxes++;
                         dialog.DialogResult = reply < replies.Length ? replies[reply] : DialogResult.Yes;
@@ -258,8 +261,10 @@ namespace Allaren.Tests
             using (var form = OpenAdministration())
             using (Answer(null, offered))
             {
-                // The database does not exist yet: the page asks, and creates it.
+                // The database does not exist yet: the page asks, on the window's thread, and creates it.
                 Assert.Contains(profile.Name, Login(form, profile, null));
+                Assert.Equal(1, m_boxes);
+                Assert.False(m_boxOnOtherThread);
                 Assert.Equal("BRAK", Label(form, "L_AllarenVersion"));
                 Assert.StartsWith("PostgreSQL ", Label(form, "L_PostgresqlVersion"));
                 Assert.Equal(profile.Name, Setup.Sql("postgres", $"SELECT datname FROM pg_database WHERE datname = '{profile.Name}'"));

@@ -267,8 +267,10 @@ namespace GarveNia.Forms.Pages
                             throw;
 
                         // Any answer other than Yes rethrows the original connection error, so the
-                        // completion handler reports it and returns to the login view.
-                        if (MessageBox.Show(TranslationHelper.Format(Names.QuestionCreateDatabaseF, conData.Profile.DatabaseName), "Uwaga", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                        // completion handler reports it and returns to the login view. The question is
+                        // asked on the window's thread: under Mono a dialog on this worker thread is a
+                        // second UI thread, whose drawing beside the window's corrupts WinForms' state.
+                        if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(TranslationHelper.Format(Names.QuestionCreateDatabaseF, conData.Profile.DatabaseName), "Uwaga", MessageBoxButtons.YesNo))) != DialogResult.Yes)
                             throw;
 
                         // Connects to the "postgres" maintenance database with the same address
