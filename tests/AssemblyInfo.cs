@@ -30,8 +30,10 @@ namespace Allaren.Tests
         /// Mono's WinForms posts every window's completions (BackgroundWorker, ThreadManager.RunAfter) to one control
         /// made on the first thread that used it; a test on another thread would never see them, so that control is
         /// made again on this test's thread.
+        /// With a Load handler the window opens as the program opens it (Program.RunUI): the handler is on Load and Show
+        /// makes the handle, so under Mono the window learns its thread only after Load.
         /// </summary>
-        public static MainForm Open(Controller controller)
+        public static MainForm Open(Controller controller, System.EventHandler load = null)
         {
             var marshal = new Control();
             marshal.CreateControl();
@@ -40,7 +42,10 @@ namespace Allaren.Tests
             var form = new MainForm();
             s_windows.Add(form);
             MainForm.Instance = form;
-            Xunit.Assert.NotEqual(System.IntPtr.Zero, form.Handle);
+            if (load != null)
+                form.Load += load;
+            else
+                Xunit.Assert.NotEqual(System.IntPtr.Zero, form.Handle);
             form.Controller = controller;
             form.Show();
             return form;

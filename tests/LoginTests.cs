@@ -109,9 +109,9 @@ namespace Allaren.Tests
             while (until != null ? !until() && DateTime.Now < end : DateTime.Now < end);
         }
 
-        protected MainForm Open(Controller controller)
+        protected MainForm Open(Controller controller, EventHandler load = null)
         {
-            m_form = WindowCollection.Open(controller);
+            m_form = WindowCollection.Open(controller, load);
             Pump(seconds: 0);
             return m_form;
         }
@@ -121,8 +121,10 @@ namespace Allaren.Tests
 
         /// <summary>The login page with our profile, the typed user and password, and the button pressed.</summary>
         protected LoginPage Login(string login, string password, string button = "B_Login")
+            => Login((LoginPage)Open(new StandardController()).CurrentPage, login, password, button);
+
+        protected LoginPage Login(LoginPage page, string login, string password, string button = "B_Login")
         {
-            var page = (LoginPage)Open(new StandardController()).CurrentPage;
             var profiles = Field<ComboBox>(page, "CB_Profiles");
             profiles.SelectedItem = profiles.Items.Cast<Profile>().First(x => x.Name == m_name);
             Field<Control>(page, "TB_Login").Text = login;
@@ -325,22 +327,36 @@ namespace Allaren.Tests
             set.Commit();
             var program = typeof(GarveNia.Program);
             program.GetProperty("Arguments").SetValue(null, new string[0]);
-            Open(new StandardController());
             var autoLogin = program.GetMethod("MainForm_Load_AutoLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            autoLogin.Invoke(null, new object[] { m_form, EventArgs.Empty });
-            Pump(() => Started().Any());
+            ProgressState started = null;
+            ProgressState.ProcessCreated += (s, e) => started = ((ProgressState)s).ProcessName == Names.AutoLogin ? (ProgressState)s : started;
+            // Each start as in a new process: the running applications known only from the processes and the saved process info.
+            void NewProcess()
+            {
+                const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+                ((System.Collections.IList)typeof(AllarenApplication).GetField("m_activeApplications", Static).GetValue(null)).Clear();
+                typeof(AllarenApplication).GetField("m_processes", Static).SetValue(null, new AllarenAppProcessInfoSet());
+                started = null;
+            }
+            NewProcess();
+            // Auto-login on the window's Load, as the program starts; here Load ends a second later, as on a busy machine.
+            Open(new StandardController(), (s, e) => { autoLogin.Invoke(null, new[] { s, e }); System.Threading.Thread.Sleep(1000); });
+            Pump(() => started?.Finished == true);
             Assert.Contains(" start  " + m_name + " ", CommandLine(Started().Single().AllarenProcess));
 
-            // A second start of the starter: the running applications known only from the processes and the
-            // saved process info, as in a new process; its auto-login starts no second application.
-            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            ((System.Collections.IList)typeof(AllarenApplication).GetField("m_activeApplications", Static).GetValue(null)).Clear();
-            typeof(AllarenApplication).GetField("m_processes", Static).SetValue(null, new AllarenAppProcessInfoSet());
-            ProgressState second = null;
-            ProgressState.ProcessCreated += (s, e) => second = ((ProgressState)s).ProcessName == Names.AutoLogin ? (ProgressState)s : second;
+            // The window back from the tray and a failed login: the status strip is the window's, drawn by its thread.
+            ProcessManager.BringToForegroundWindow();
+            Login((LoginPage)m_form.CurrentPage, "admin", "zle");
+            Pump(() => m_form.State?.Text == ExceptionNames.AuthorizationException, 60);
+            var status = Field<Control>(m_form, "P_Status");
+            Assert.True(status.IsHandleCreated && !status.InvokeRequired);
+            Assert.Equal(ExceptionNames.AuthorizationException, Field<Control>(m_form, "L_Status").Text);
+
+            // A second start of the starter: its auto-login starts no second application.
+            NewProcess();
             Open(new StandardController());
             autoLogin.Invoke(null, new object[] { m_form, EventArgs.Empty });
-            Pump(() => second?.Finished == true);
+            Pump(() => started?.Finished == true);
             Assert.Equal("admin", Started().Single().CurrentUser.Login);
         }
 

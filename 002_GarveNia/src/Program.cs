@@ -191,7 +191,10 @@ namespace GarveNia
             // If there is start information about the error, abort
             if (InitializeStartupMessage()) return;
 
-            ThreadManager.RunAtBackground(
+            // The work starts from the window's message loop, after Load: under Mono the window
+            // learns its thread only once Load has ended, and an Invoke made before that runs on
+            // the calling thread, so the work's progress would make the status panel there.
+            ThreadManager.RunAfter(0, () => ThreadManager.RunAtBackground(
                 delegate (object s, DoWorkEventArgs bwe)
                 {
                     List<Profile> profilesAutoLogin
@@ -266,7 +269,7 @@ namespace GarveNia
                     {
                         MainForm.Instance.MinimizeOrHide();
                     }
-                });
+                }));
         }
 
         static void RunAsCmdAction(Action action)
