@@ -133,9 +133,10 @@ namespace Allaren.Tests
 
         /// <summary>
         /// An auto-login (admin/baza) Bot profile on a new database with the stand-in application's structure, its .cfg
-        /// with both APIs on free ports, and a local repository with the application (make-packs.sh).
+        /// with both APIs on free ports, and a local repository with the application (make-packs.sh), in its own folder
+        /// or the given one, listed under its path or the given entry.
         /// </summary>
-        (Profile Profile, string Cfg, int OldApiPort) BotProfile()
+        (Profile Profile, string Cfg, int OldApiPort) BotProfile(string repository = null, string entry = null)
         {
             Sql("postgres", $"CREATE ROLE {m_name} LOGIN PASSWORD '{m_name}'; CREATE DATABASE {m_name} OWNER {m_name};");
             m_cleanup.Add(() => Sql("postgres", $"DROP DATABASE {m_name} WITH (FORCE); DROP ROLE {m_name};"));
@@ -144,11 +145,11 @@ namespace Allaren.Tests
                 + "\nINSERT INTO tb_pracownicy (p_login, p_zablokowany) VALUES ('admin', 268435456);"
                 + "\nINSERT INTO tm_hasla (tm_login, tm_haslo) VALUES ('admin', upper(md5('baza')));");
 
-            var repository = Path.Combine(m_root, "packs");
+            repository = repository ?? Path.Combine(m_root, "packs");
             Run("bash", $"\"{Path.Combine(Root, "stubs", "AllarenApp", "make-packs.sh")}\" \"{repository}\" \"{m_version}\"");
             var installed = Path.Combine(LocalRepositoryManager.Default.Directory, new RepositoryPackName(RepositoryPackType.AllarenApplication, m_version).PackName);
             m_cleanup.Add(() => { if (Directory.Exists(installed)) Directory.Delete(installed, true); });
-            AddRepository(Path.Combine(repository, "Repository.vnorep"));
+            AddRepository(entry ?? Path.Combine(repository, "Repository.vnorep"));
 
             int apiPort = TestPlatform.FreePort(), oldApiPort = TestPlatform.FreePort();
             var cfg = Path.Combine(m_root, "bot.cfg");
@@ -256,7 +257,9 @@ namespace Allaren.Tests
         [Fact]
         public void TeldaNixService_RegisteredFromItsPage_RunsUnderMonoService_AndUnregisteringKillsWhatItStarted()
         {
-            BotProfile();
+            // The application, not yet installed, only in the setup wizard's default repository: the Local Repository
+            // beside the starter's copy (below), which holds TeldaNix.exe too.
+            BotProfile(Path.Combine(m_root, "starter", "Local Repository"), ApplicationInfo.LocalRepository.RelativeRepositoryPath);
             var service = ApplicationInfo.Services.BotCheckerService;
             var sc = Environment.GetEnvironmentVariable("SC_STANDIN_DIR");
             Environment.SetEnvironmentVariable("SC_STANDIN_DIR", Path.Combine(m_root, "sc"));

@@ -21,7 +21,6 @@ namespace Allaren.Tests
     {
         readonly string m_profiles = File.Exists(ProfileSet.DefaultDataFileLocation) ? File.ReadAllText(ProfileSet.DefaultDataFileLocation) : null;
         readonly string m_repositories = File.Exists(RepositorySet.DefaultDataFileLocation) ? File.ReadAllText(RepositorySet.DefaultDataFileLocation) : null;
-        string m_localIndex;
         readonly string m_dataPath = ApplicationUserConfig.Config.RepositoryDataPath;
 
         static void Enter(Control control, string text)
@@ -45,15 +44,7 @@ namespace Allaren.Tests
         [Fact]
         public void NewDatabase_IsCreatedWithTheProgramStructure()
         {
-            // The wizard takes the local repository beside the running program (here the test host); its index
-            // names the packs beside the tests by their full paths.
-            var local = ApplicationInfo.LocalRepository.RepositoryPath;
-            if (!File.Exists(local))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(local));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Local Repository", "Repository.vnorep"), local);
-                m_localIndex = local;
-            }
+            // The wizard takes the local repository beside the starter's assembly: here the packs beside the tests.
             var controller = new InstalatorController();
             var form = Open(controller);
             controller.OnFoward(null, EventArgs.Empty);
@@ -82,8 +73,6 @@ namespace Allaren.Tests
         public override void Dispose()
         {
             base.Dispose();
-            if (m_localIndex != null)
-                Directory.Delete(Path.GetDirectoryName(m_localIndex), true);
             Restore(ProfileSet.DefaultDataFileLocation, m_profiles);
             Restore(RepositorySet.DefaultDataFileLocation, m_repositories);
             ApplicationUserConfig.Config.RepositoryDataPath = m_dataPath;

@@ -9,7 +9,7 @@ namespace Allaren.Tests
     /// <summary>
     /// Compiled by the tests (mcs) into a copied starter folder and run there: opens the main window, goes to a page
     /// and runs one of its button handlers (its own or its base page's) as a click would. The starter then has that
-    /// folder as its StartupPath (Apps\, the update target); in the test host StartupPath is the SDK's test-host folder.
+    /// folder as its StartupPath (Apps\, the update target), as the test host has the tests' folder.
     /// Usage: driver.exe &lt;page type&gt; &lt;handler&gt; [data path]
     /// </summary>
     static class StarterDriver

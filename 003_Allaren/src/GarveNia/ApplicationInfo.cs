@@ -43,7 +43,9 @@ namespace GarveNia
             InstanceInfo = new ApplicationInstanceInfo();
         }
 
-        public static string StartupPath { get { return Application.StartupPath; } }
+        // The folder of the starter's own assembly (Allaren.exe, TeldaNix.exe beside it), whichever
+        // program runs it: under mono-service Application.StartupPath is mono-service's folder.
+        public static string StartupPath { get { return Path.GetDirectoryName(typeof(ApplicationInfo).Assembly.Location); } }
         public static string ExecutablePath { get { return Path.Combine(StartupPath, "Allaren.exe"); } }
         public static string TeldaNixAppPath { get { return Path.Combine(StartupPath, "TeldaNix.exe"); } }
         public static string UserDataDirectory { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ApplicationInfo.InstanceInfo.MainAssemblyShortName); } }
