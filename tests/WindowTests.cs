@@ -95,6 +95,20 @@ namespace Allaren.Tests
         }
 
         [Fact]
+        public void Closing_HidesTheTrayIcon()
+        {
+            using (var form = Open(new InstalatorController()))
+            {
+                // The icon as tray mode shows it; a visible icon left to Mono's finalizer crashes or hangs the process.
+                var icon = (NotifyIcon)typeof(MainForm).GetField("NI_NotifyIcon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                icon.Visible = true;
+                form.Close();
+                Assert.False(icon.Visible);
+                MainForm.Instance = null;
+            }
+        }
+
+        [Fact]
         public void Dialogs_Open()
         {
             Form[] dialogs =

@@ -1264,6 +1264,11 @@ namespace GarveNia.Forms
                 // An exception is logged and closing goes on, unless Cancel was already set.
                 Logger.Log(ex);
             }
+
+            // The tray icon goes with the window: under Mono a NotifyIcon still visible after the
+            // message loop has ended is removed by its finalizer, which crashes or hangs the process.
+            if (!e.Cancel)
+                NI_NotifyIcon.Visible = false;
         }
 
         protected override void OnMaximizedBoundsChanged(EventArgs e)
