@@ -87,8 +87,10 @@ namespace GarveNia.Forms.Pages
 			linkLabel.Dock = DockStyle.Top;
 			linkLabel.LinkBehavior = LinkBehavior.HoverUnderline;
 			// 20 px of left padding leaves room for the 16 px icon drawn at the left; links
-			// without an icon get 2 px.
-			linkLabel.Padding = new Padding((icon != null) ? 20 : 2, 0, 0, 0);
+			// without an icon get 2 px. Mono draws the icon inside the padding and clips the text
+			// by the left padding once more, so there an icon's link has none: its text starts
+			// under the half-transparent icon.
+			linkLabel.Padding = new Padding((icon == null) ? 2 : (Environment.OSVersion.Platform == PlatformID.Unix) ? 0 : 20, 0, 0, 0);
 			linkLabel.Height = 19;
 			linkLabel.AutoEllipsis = true;
 			linkLabel.LinkClicked += onclick;
