@@ -107,6 +107,9 @@ namespace Allaren.Tests
                 Assert.True(package.PartExists(new Uri("/Zalledor.App.exe", UriKind.Relative)));
             Assert.Equal(new[] { pack }, Index(Path.Combine(m_root, "repo", "Repository.vnorep")));
 
+            // The mode is found in any letter case.
+            Assert.Equal(0, Run("pack_local", "app", "repo").Code);
+
             var (code, output) = Run("PACK_LOCAL", "app");
             Assert.Equal(1, code);
             Assert.Contains("Invalid local directory.", output);

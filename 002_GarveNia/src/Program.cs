@@ -316,7 +316,7 @@ namespace GarveNia
         {
             // Arguments after VINSTALL are: version, channel, and an optional database patch
             // number. A missing or non-numeric patch number becomes null.
-            int i = new List<string>(Arguments).IndexOf("VINSTALL");
+            int i = Array.FindIndex(Arguments, x => x.Equals("VINSTALL", StringComparison.OrdinalIgnoreCase));
 
             string version = (i + 1) < Arguments.Length ? Arguments[i + 1] : null;
             string channel = (i + 2) < Arguments.Length ? Arguments[i + 2] : null;
@@ -355,7 +355,7 @@ namespace GarveNia
         {
             // Arguments after PACK_LOCAL are: pack directory, local target directory, and an
             // optional "beta". Both directories are required.
-            int i = new List<string>(Arguments).IndexOf("PACK_LOCAL");
+            int i = Array.FindIndex(Arguments, x => x.Equals("PACK_LOCAL", StringComparison.OrdinalIgnoreCase));
 
             string dir = (i + 1) < Arguments.Length ? Arguments[i + 1] : null;
             string localDir = (i + 2) < Arguments.Length ? Arguments[i + 2] : null;
@@ -376,7 +376,7 @@ namespace GarveNia
         {
             // Arguments after UPLOAD_FTP are: directory, ftp user, ftp password, and an optional
             // address pair. The address is replaced only when both parts of the pair are given.
-            int i = new List<string>(Arguments).IndexOf("UPLOAD_FTP");
+            int i = Array.FindIndex(Arguments, x => x.Equals("UPLOAD_FTP", StringComparison.OrdinalIgnoreCase));
 
             string dir = (i + 1) < Arguments.Length ? Arguments[i + 1] : null;
             string userName = (i + 2) < Arguments.Length ? Arguments[i + 2] : null;
@@ -397,7 +397,7 @@ namespace GarveNia
         }
         static void CreatePackageAndUploadToFtp()
         {
-            int i = new List<string>(Arguments).IndexOf("PACK_FTP");
+            int i = Array.FindIndex(Arguments, x => x.Equals("PACK_FTP", StringComparison.OrdinalIgnoreCase));
 
             string dir = (i + 1) < Arguments.Length ? Arguments[i + 1] : null;
             string userName = (i + 2) < Arguments.Length ? Arguments[i + 2] : null;
