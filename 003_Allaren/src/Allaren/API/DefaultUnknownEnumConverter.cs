@@ -6,7 +6,7 @@ using TBS;
 namespace Allaren.API
 {
     /// <summary>
-    /// Reads enum strings by name or number. Values it does not recognize become a non-defined
+    /// Reads enum strings by name or number. Values it does not recognize become the default
     /// numeric value instead of failing deserialization.
     /// </summary>
     public class DefaultUnknownEnumConverter : StringEnumConverter
@@ -36,7 +36,7 @@ namespace Allaren.API
                         }
                     }
 
-                    return Enum.Parse(type, string.Format("{0}", --s_defaultValue));
+                    return Enum.Parse(type, string.Format("{0}", s_defaultValue));
                 }
 
                 // Non-string tokens, such as integers, use the standard converter.
@@ -44,14 +44,14 @@ namespace Allaren.API
             }
             catch
             {
-                return Enum.Parse(type, string.Format("{0}", --s_defaultValue));
+                return Enum.Parse(type, string.Format("{0}", s_defaultValue));
             }
 
         }
 
         public override bool CanConvert(Type objectType)
         {
-            return base.CanConvert(objectType) && objectType.IsEnum && Enum.IsDefined(objectType, s_defaultValue);
+            return base.CanConvert(objectType) && objectType.IsEnum && Enum.IsDefined(objectType, Convert.ChangeType(s_defaultValue, Enum.GetUnderlyingType(objectType)));
         }
     }
 }
