@@ -185,6 +185,7 @@ namespace Allaren.API
                 using (TextWriter tw = new StringWriter(sb, CultureInfo.InvariantCulture))
                 using (JsonTextWriter jw = new JsonTextWriter(tw))
                 {
+                    jw.Formatting = indentedFormat ? Formatting.Indented : Formatting.None;
                     GetSerializer().Serialize(jw, model);
                 }
 
