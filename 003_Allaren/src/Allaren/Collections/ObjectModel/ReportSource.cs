@@ -156,10 +156,9 @@ namespace Allaren.Collections.ObjectModel
             if (collection == null)
                 collection = new TItemViewModel[list.Count];
 
-            // This clamps against the total count, not the remaining count. For example, with
-            // list.Count 250, index 200 and count 100, x reaches 99 and reads list[299], which is
-            // outside the list.
-            count = Math.Min(list.Count, count);
+            // This clamps against the remaining count. For example, with list.Count 250, index 200
+            // and count 100, count becomes 50 and the last read is list[249].
+            count = Math.Min(list.Count - index, count);
 
             for (int x = 0; x < count; x++)
                 collection[index + x] = m_mapper(list[index + x]);
