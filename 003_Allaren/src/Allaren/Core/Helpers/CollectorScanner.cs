@@ -26,7 +26,7 @@ namespace Allaren.Core.Helpers
                 // Empty reads are ignored. Returning true to the device service matches what
                 // onResult returns to stop scanning.
                 if (string.IsNullOrEmpty(result))
-                    return true;
+                    return false;
                return onResult(result);
             });
         }
