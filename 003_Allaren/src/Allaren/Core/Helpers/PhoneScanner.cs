@@ -100,6 +100,7 @@ namespace Allaren.Core.Helpers
                     {
                         Console.WriteLine(e);
                     }
+                    return;
                 }
 
                 IsScanning = true;
