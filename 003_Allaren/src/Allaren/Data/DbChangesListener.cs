@@ -75,8 +75,9 @@ namespace Allaren.Data
         internal static void ProcessChangesInternal(DbChangesEventArgs e)
         {
             lock (s_listeners)
-                for (int i = 0; i < s_listeners.Count; i++)
-                    s_listeners[i].ProcessChanges(e);
+                foreach (DbChangesListener listener in s_listeners.ToArray())
+                    if (s_listeners.Contains(listener))
+                        listener.ProcessChanges(e);
         }
 
         /// <summary>
@@ -154,7 +155,7 @@ namespace Allaren.Data
 
             protected override void ProcessChanges(DbChangesEventArgs e)
             {
-                if (e.Entities.Contains(m_entity))
+                if (e.Entities != null && e.Entities.Contains(m_entity))
                     RaiseChanged(e);
             }
         }
