@@ -49,7 +49,7 @@ namespace Allaren.Data.Integration
             }
             catch (Exception ex)
             {
-                collection = new TModel[0];
+                collection = collection ?? new TModel[0];
                 UIManager.Post(this, () => AllarenUIManager.TryShowException(this, ex));
                 return 0;
             }
