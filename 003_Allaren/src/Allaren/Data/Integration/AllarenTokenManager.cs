@@ -56,6 +56,8 @@ namespace Allaren.Data.Integration
             var request = WebRequest.CreateHttp(TokenServiceAddress + token);
             request.Timeout = 5000;
             var asyncResult = request.BeginGetResponse(null, null);
+            if (!asyncResult.AsyncWaitHandle.WaitOne(request.Timeout))
+                request.Abort();
             using (WebResponse response = request.EndGetResponse(asyncResult))
             using (StreamReader stream = new StreamReader(response.GetResponseStream()))
                 return stream.ReadToEnd();
