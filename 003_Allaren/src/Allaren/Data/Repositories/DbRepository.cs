@@ -107,6 +107,7 @@ namespace Allaren.Data.Repositories
                     return false;
                 OnDeletedList(keys, except);
                 transaction.Commit();
+                OnDataChanged(DbChangesType.Delete);
                 return true;
             }
         }
