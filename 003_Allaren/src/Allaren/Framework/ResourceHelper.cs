@@ -38,7 +38,7 @@ namespace Allaren.Framework
 		/// </summary>
 		public static string GetResourceBase64String(Assembly assembly, string resourceFullName)
 		{
-			var stream = GetStream(assembly, resourceFullName);
+			using (var stream = GetStream(assembly, resourceFullName))
 			using (var memoryStream = new MemoryStream())
 			{
 				stream.CopyTo(memoryStream);
