@@ -92,6 +92,10 @@ namespace Allaren.UI.ViewModels
                         // The Items collection is changed only on the UI thread.
                         UIManager.Post(this, 1, () =>
                         {
+                            if (cancellationToken.IsCancellationRequested)
+                            {
+                                return;
+                            }
                             Items.Clear();
                             mathingItems.ForEach(x => Items.Add(x));
                         });
