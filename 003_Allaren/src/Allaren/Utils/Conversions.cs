@@ -58,8 +58,9 @@ namespace Allaren.Utils
                     return -1;
                 }
 
-                num += Val(str[i]) * power;
-                power = power * @base;
+                num = checked(num + Val(str[i]) * power);
+                if (i > 0)
+                    power = checked(power * @base);
             }
 
             return num;
