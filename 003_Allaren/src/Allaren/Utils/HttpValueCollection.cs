@@ -112,12 +112,12 @@ namespace Allaren.Utils
             {
                 var key = item.Key;
                 // excludeKeys is checked against the key as stored.
-                if (excludeKeys == null || !excludeKeys.Contains(key))
+                if (excludeKeys == null || key == null || !excludeKeys.Contains(key))
                 {
                     var value = item.Value;
                     if (urlencoded)
                     {
-                        key = WebUtility.UrlDecode(key);
+                        key = key != null ? Uri.EscapeDataString(key) : null;
                     }
 
                     if (sb.Length > 0)
