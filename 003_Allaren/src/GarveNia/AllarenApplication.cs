@@ -651,6 +651,10 @@ namespace GarveNia
             catch (Exception ex)
             {
                 Logger.Log(ex);
+                // A start that failed before the process was attached reaches the caller; a later
+                // failure, such as saving the process info, leaves the started process running.
+                if (AllarenProcess == null)
+                    throw;
             }
         }
 
@@ -662,26 +666,20 @@ namespace GarveNia
             DotNetRuntimeManager.ResetVariables();
             if (NeedDotNetRuntime(Version))
             {
-                try
+                var jsonLocation = Path.Combine(Location, "Zalledor.App.runtimeconfig.json");
+                var neededVersion = DotNetRuntimeManager.ExtractVersion(jsonLocation);
+                if (neededVersion != null)
                 {
-                    var jsonLocation = Path.Combine(Location, "Zalledor.App.runtimeconfig.json");
-                    var neededVersion = DotNetRuntimeManager.ExtractVersion(jsonLocation);
-                    if (neededVersion != null)
+                    if (DotNetRuntimeManager.IsRepositoryVersionNeeded(neededVersion))
                     {
-                        if (DotNetRuntimeManager.IsRepositoryVersionNeeded(neededVersion))
+                        using (var ps = new ProgressState(-1, null, true))
                         {
-                            using (var ps = new ProgressState(-1, null, true))
+                            using (ps.Step($"Instalacja .NET {neededVersion}"))
                             {
-                                using (ps.Step($"Instalacja .NET {neededVersion}"))
-                                {
-                                    DotNetRuntimeManager.InstallAndRegisterVersion(neededVersion);
-                                }
+                                DotNetRuntimeManager.InstallAndRegisterVersion(neededVersion);
                             }
                         }
                     }
-                }
-                catch
-                {
                 }
             }
         }
