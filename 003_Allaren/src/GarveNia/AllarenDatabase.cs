@@ -426,11 +426,13 @@ update pg_type set typreceive=(SELECT oid from pg_proc where proname='mpq_recv' 
             foreach (var argument in new[] { "-O", "-F", type, "--disable-dollar-quoting", "-h", m_connection.Host, "-p", m_connection.Port.ToString(), "-U", this.CurrentProfile.DatabaseUser ?? String.Empty, "-E", "UTF-8", "-f", fileLocation, m_connection.Database })
                 startInfo.Arguments += (startInfo.Arguments.Length > 0 ? " " : "") + "\"" + argument.Replace("\"", "\\\"") + "\"";
 
-            Process process = Process.Start(startInfo);
-            process.WaitForExit();
+            using (Process process = Process.Start(startInfo))
+            {
+                process.WaitForExit();
 
-            if (process.ExitCode != 0)
-                throw new UserException(TranslationHelper.Format(Resources.ExceptionNames.ProcessCodeExceptionF, process.ExitCode));
+                if (process.ExitCode != 0)
+                    throw new UserException(TranslationHelper.Format(Resources.ExceptionNames.ProcessCodeExceptionF, process.ExitCode));
+            }
         }
 
         public void Restore(string fileLocation)
@@ -454,11 +456,13 @@ update pg_type set typreceive=(SELECT oid from pg_proc where proname='mpq_recv' 
             foreach (var argument in new[] { "-h", m_connection.Host, "-p", m_connection.Port.ToString(), "-U", this.CurrentProfile.DatabaseUser ?? String.Empty, "-d", m_connection.Database, "-W", fileLocation ?? String.Empty })
                 startInfo.Arguments += (startInfo.Arguments.Length > 0 ? " " : "") + "\"" + argument.Replace("\"", "\\\"") + "\"";
 
-            Process process = Process.Start(startInfo);
-            process.WaitForExit();
+            using (Process process = Process.Start(startInfo))
+            {
+                process.WaitForExit();
 
-            if (process.ExitCode != 0)
-                throw new UserException(Resources.ExceptionNames.OperationException);
+                if (process.ExitCode != 0)
+                    throw new UserException(Resources.ExceptionNames.OperationException);
+            }
         }
 
         public void Vacuum()
