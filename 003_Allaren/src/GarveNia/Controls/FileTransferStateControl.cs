@@ -71,9 +71,10 @@ public class FileTransferStateControl : UserControl
             }
             _state = value;
             m_timer.Enabled = true;
+            PB_Progress.Visible = true;
             B_ProcessAbort.Visible = value.AllowCancel;
             L_FileName.Text = TranslationHelper.Format((value.Mode == FileTransferMode.Upload) ? Names.SendingFileF : Names.DownloadingFile, $"\n{RepositoryPackName.TryGetFriendlyFileNameDefault(value.FileName) ?? value.FileName}");
-            L_SizeInfo.Text = value.TransferInfo;
+            L_SizeInfo.Text = value.SizeInfo;
             // A Size of -1 means the total is unknown, so the bar runs as a marquee and the timer
             // never sets its value.
             PB_Progress.Style = ((value.Size != -1L) ? ProgressBarStyle.Continuous : ProgressBarStyle.Marquee);
@@ -97,7 +98,7 @@ public class FileTransferStateControl : UserControl
         {
             L_SizeInfo.Text = State.SizeInfo;
             L_TransferInfo.Text = State.TransferInfo;
-            if (State.Size != -1L)
+            if (State.Size > 0L)
             {
                 // Thousandths, matching Maximum 1000: 300 received of 1200 gives 250.
                 PB_Progress.Value = (int)(State.Recived * 1000 / State.Size);
@@ -133,6 +134,10 @@ public class FileTransferStateControl : UserControl
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing)
+        {
+            m_timer.Dispose();
         }
         base.Dispose(disposing);
     }
