@@ -168,7 +168,7 @@ namespace GarveNia.Controls
 
             bool ICollection.IsSynchronized
             {
-                get { return true; }
+                get { return false; }
             }
             #endregion
 
@@ -242,7 +242,15 @@ namespace GarveNia.Controls
 
             public virtual void  RemoveAt(int index)
             {
+                this.RemoveContainerAt(index);
+            }
+
+            private void RemoveContainerAt(int index)
+            {
+                ListItemContiner container = (ListItemContiner)this.Owner.P_Items.Controls[index];
                 this.Owner.P_Items.Controls.RemoveAt(index);
+                container.Controls.Clear();
+                container.Dispose();
             }
 
             int IList.IndexOf(object item)
@@ -279,12 +287,18 @@ namespace GarveNia.Controls
 
             public virtual void Clear()
             {
-                this.Owner.P_Items.Controls.Clear();
+                for (int i = this.Count - 1; i >= 0; i--)
+                {
+                    this.RemoveContainerAt(i);
+                }
             }
                         
             public void CopyTo(Array dest, int index)
             {
-                this.Owner.P_Items.Controls.CopyTo(dest, index);
+                for (int i = 0; i < this.Count; i++)
+                {
+                    dest.SetValue(((ListItemContiner)this.Owner.P_Items.Controls[i]).Control, index + i);
+                }
             }
 
             /// <summary>
@@ -329,6 +343,17 @@ namespace GarveNia.Controls
                 // gives a 25-pixel container.
                 this.Height = control.Height + 1;
                 this.Control = control;
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing && this._control != null)
+                {
+                    this._control.DockChanged -= Control_DockChanged;
+                    this._control.SizeChanged -= Control_SizeChanged;
+                }
+
+                base.Dispose(disposing);
             }
 
             #endregion
