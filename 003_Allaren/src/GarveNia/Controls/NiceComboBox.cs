@@ -48,6 +48,7 @@ namespace GarveNia.Controls
                 g.FillRectangle(clientBrush, clientRect);
             }
             g.DrawRectangle(borderPen, clientRect);
+            borderPen.Dispose();
 
             // Text rect
             clientRect.Width -= DropDownButtonWidth;
@@ -61,6 +62,7 @@ namespace GarveNia.Controls
                 stringFormat.Trimming = StringTrimming.EllipsisCharacter; // Truncate with ellipsis if needed
 
                 g.DrawString(Text, Font, textBrush, clientRect, stringFormat);
+                stringFormat.Dispose();
             }
 
             // Borders
