@@ -35,7 +35,7 @@ namespace GarveNia.Controls
         public PasswordControl()
         {
             PasswordChar = '*';
-            GotFocus += new EventHandler(PasswordControl_GotFocus);
+            Enter += new EventHandler(PasswordControl_Enter);
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -53,7 +53,7 @@ namespace GarveNia.Controls
             }
         }
         
-        private void PasswordControl_GotFocus(object sender, EventArgs e)
+        private void PasswordControl_Enter(object sender, EventArgs e)
         {
             // Selecting everything means the first keystroke replaces the mask rather than being
             // added to it.
