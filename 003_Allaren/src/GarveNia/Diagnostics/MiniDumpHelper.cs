@@ -30,7 +30,8 @@ namespace GarveNia.Diagnostics
                 process_vmmap_info.WorkingDirectory = ApplicationInfo.DumpsDirectory;
                 // Waits up to 30 s. A dumper still running past that is not awaited, and the
                 // newest file is picked anyway.
-                System.Diagnostics.Process.Start(process_vmmap_info)?.WaitForExit(30000);
+                using (var dumper = System.Diagnostics.Process.Start(process_vmmap_info))
+                    dumper?.WaitForExit(30000);
 
                 // The dump is taken to be the most recently written file in the dumps folder, so
                 // an unrelated newer file there would be selected instead.
@@ -39,7 +40,7 @@ namespace GarveNia.Diagnostics
                 if (dump != null)
                 {
                     Clipboard.SetFileDropList(new StringCollection() { dump });
-                    System.Diagnostics.Process.Start("explorer.exe", $"/select, \"{dump}\"");
+                    System.Diagnostics.Process.Start("explorer.exe", $"/select, \"{dump}\"")?.Dispose();
                 }
             }
             catch (Exception err)
