@@ -126,31 +126,38 @@ namespace GarveNia
 
                 case ResourceLocationType.HTTP:
                     var temp = FileManager.GenerateTempFileLocation(path);
-                    using (AllarenWebClient webClient = new AllarenWebClient())
-                    {
-                        try
-                        {
-                            // Backslashes are turned into slashes first, so a Windows-style
-                            // address still parses as a Uri.
-                            webClient.DownloadFile(new Uri(CorrectAddressForUri(path)), temp);
-                        }
-                        catch (WebException ex)
-                        {
-                            // Only timeouts are rethrown; other web errors are swallowed, and the
-                            // empty temp file is then read, so the result is an empty string.
-                            if (ex.Status == WebExceptionStatus.Timeout)
-                                throw CreateTimeoutExeception(path, webClient.Timeout);
-                        }
-                    }
-                    var retval = File.ReadAllText(temp);
-                    // Failing to delete the temp file must not lose content that has already been
-                    // read.
                     try
                     {
-                        File.Delete(temp);
+                        using (AllarenWebClient webClient = new AllarenWebClient())
+                        {
+                            try
+                            {
+                                // Backslashes are turned into slashes first, so a Windows-style
+                                // address still parses as a Uri.
+                                webClient.DownloadFile(new Uri(CorrectAddressForUri(path)), temp);
+                            }
+                            catch (WebException ex)
+                            {
+                                // Timeouts are rethrown as a timeout error; other web errors are
+                                // rethrown as they are.
+                                if (ex.Status == WebExceptionStatus.Timeout)
+                                    throw CreateTimeoutExeception(path, webClient.Timeout);
+                                throw;
+                            }
+                        }
+                        var retval = File.ReadAllText(temp);
+                        return retval;
                     }
-                    catch { }
-                    return retval;
+                    finally
+                    {
+                        // Failing to delete the temp file must not lose content that has already been
+                        // read.
+                        try
+                        {
+                            File.Delete(temp);
+                        }
+                        catch { }
+                    }
             }
             // Reached only for a location type this switch does not handle.
             throw new NotSupportedException();
@@ -252,8 +259,8 @@ namespace GarveNia
             // points at a half-written file.
             string tempFilePath = ftpAddres + ".tmp";
 
-            // Any reply to the timestamp query means the file exists; every failure, including a
-            // lost connection, is taken as "absent".
+            // Any reply to the timestamp query means the file exists; only a file-unavailable
+            // reply is taken as "absent", and other failures are thrown.
             if (!overrideIfExists)
             {
                 //Sprawdzamy czy nie istnieje
@@ -270,7 +277,12 @@ namespace GarveNia
                         exists = true;
                     }
                 }
-                catch { }
+                catch (WebException existsError)
+                {
+                    var existsResponse = existsError.Response as FtpWebResponse;
+                    if (existsResponse == null || existsResponse.StatusCode != FtpStatusCode.ActionNotTakenFileUnavailable)
+                        throw;
+                }
                 if (exists)
                     throw new Exception(string.Format("File '{0}' already exists.", ftpAddres));
             }
@@ -322,7 +334,11 @@ namespace GarveNia
                     }
                 }
 
-                // The rename is sent while the upload stream is still open.
+                // The upload is completed before the rename is sent.
+                uploadStream.Close();
+                using (FtpWebResponse uploadResponse = (FtpWebResponse)request.GetResponse())
+                {
+                }
                 FtpWebRequest renameRequest = (FtpWebRequest)WebRequest.Create(tempFilePath);
                 renameRequest.Method = WebRequestMethods.Ftp.Rename;
                 renameRequest.UseBinary = true;
@@ -343,8 +359,11 @@ namespace GarveNia
                 {
                     if (ex.Status == WebExceptionStatus.Timeout)
                         throw CreateTimeoutExeception(ftpAddres, request.Timeout);
-                    // Assumes a non-timeout failure carries an FTP response.
-                    throw new Exception(string.Format("Rename failed, status code: {0}, rename status description: {1}", ((FtpWebResponse)ex.Response).StatusCode, ((FtpWebResponse)ex.Response).StatusDescription));
+                    // A failure without an FTP response is rethrown as it is.
+                    var renameError = ex.Response as FtpWebResponse;
+                    if (renameError == null)
+                        throw;
+                    throw new Exception(string.Format("Rename failed, status code: {0}, rename status description: {1}", renameError.StatusCode, renameError.StatusDescription));
                 }
             }
         }
