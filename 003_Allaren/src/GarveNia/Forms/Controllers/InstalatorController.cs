@@ -63,6 +63,8 @@ namespace GarveNia.Forms.Controllers
         /// </summary>
         void NavigateTo(bool next)
         {
+            if (next && m_currentStep >= m_pages.Count - 1) return;
+
             bool check = true;
             if (next && m_pages[m_currentStep] is Pages.ProfileEditorPage)
             {
