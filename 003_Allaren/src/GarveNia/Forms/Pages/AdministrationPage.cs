@@ -25,7 +25,7 @@ namespace GarveNia.Forms.Pages
                 if (P_Authorize.Visible != value)
                 {
                     P_Authorize.Visible = value;
-                    P_Settings.Visible = !P_Authorize.Visible;
+                    P_Settings.Visible = !value;
                 }
             }
         }
@@ -250,85 +250,93 @@ namespace GarveNia.Forms.Pages
             using (var progress = new ProgressState(6))
             {
                 AllarenDatabase vn = new AllarenDatabase(conData);
-                using (progress.Step(Names.ConnectiongToDatabase))
+                try
                 {
-                    try
+                    using (progress.Step(Names.ConnectiongToDatabase))
                     {
-                        vn.Open();
-                    }
-                    catch (Exception ex)
-                    {
-                        // SQLSTATE 3D000 is PostgreSQL's "database does not exist". Only that case
-                        // offers to create the database; any other failure, or one not wrapped as
-                        // an inner PostgresException, is rethrown unchanged.
-                        Npgsql.PostgresException pgEx = ex.InnerException as Npgsql.PostgresException;
-
-                        if (pgEx == null || pgEx.Code != "3D000")
-                            throw;
-
-                        // Any answer other than Yes rethrows the original connection error, so the
-                        // completion handler reports it and returns to the login view. The question is
-                        // asked on the window's thread: under Mono a dialog on this worker thread is a
-                        // second UI thread, whose drawing beside the window's corrupts WinForms' state.
-                        if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(TranslationHelper.Format(Names.QuestionCreateDatabaseF, conData.Profile.DatabaseName), "Uwaga", MessageBoxButtons.YesNo))) != DialogResult.Yes)
-                            throw;
-
-                        // Connects to the "postgres" maintenance database with the same address
-                        // and credentials, because the target database cannot be opened until it
-                        // exists. After creating it, the original connection is retried and any
-                        // new failure propagates.
-                        var conData2 = new AllarenDatabase.AllarenDatabaseConnectionData();
-                        conData2.Profile = new Profile
+                        try
                         {
-                            DatabaseAddress = conData.Profile.DatabaseAddress,
-                            DatabaseName = "postgres",
-                            DatabaseUser = conData.Profile.DatabaseUser,
-                            DatabasePassword = conData.Profile.DatabasePassword,
-                        };
-
-                        using (var vn2 = new AllarenDatabase(conData2))
-                        {
-                            vn2.Open();
-                            vn2.CreateDatabase(conData.Profile.DatabaseName);
+                            vn.Open();
                         }
-                        vn.Open();
-                    }
-                }
+                        catch (Exception ex)
+                        {
+                            // SQLSTATE 3D000 is PostgreSQL's "database does not exist". Only that case
+                            // offers to create the database; any other failure, or one not wrapped as
+                            // an inner PostgresException, is rethrown unchanged.
+                            Npgsql.PostgresException pgEx = ex.InnerException as Npgsql.PostgresException;
 
-                // Sprawdza czy można sie dostać do uprawnień Allaren
-                if (vn.IsAllarenAuthorizationMode)
-                {
-                    using (progress.Step(Names.CheckingForDatabaseAllarenInstalation))
+                            if (pgEx == null || pgEx.Code != "3D000")
+                                throw;
+
+                            // Any answer other than Yes rethrows the original connection error, so the
+                            // completion handler reports it and returns to the login view. The question is
+                            // asked on the window's thread: under Mono a dialog on this worker thread is a
+                            // second UI thread, whose drawing beside the window's corrupts WinForms' state.
+                            if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(TranslationHelper.Format(Names.QuestionCreateDatabaseF, conData.Profile.DatabaseName), "Uwaga", MessageBoxButtons.YesNo))) != DialogResult.Yes)
+                                throw;
+
+                            // Connects to the "postgres" maintenance database with the same address
+                            // and credentials, because the target database cannot be opened until it
+                            // exists. After creating it, the original connection is retried and any
+                            // new failure propagates.
+                            var conData2 = new AllarenDatabase.AllarenDatabaseConnectionData();
+                            conData2.Profile = new Profile
+                            {
+                                DatabaseAddress = conData.Profile.DatabaseAddress,
+                                DatabaseName = "postgres",
+                                DatabaseUser = conData.Profile.DatabaseUser,
+                                DatabasePassword = conData.Profile.DatabasePassword,
+                            };
+
+                            using (var vn2 = new AllarenDatabase(conData2))
+                            {
+                                vn2.Open();
+                                vn2.CreateDatabase(conData.Profile.DatabaseName);
+                            }
+                            vn.Open();
+                        }
+                    }
+
+                    // Sprawdza czy można sie dostać do uprawnień Allaren
+                    if (vn.IsAllarenAuthorizationMode)
                     {
-                        if (!vn.IsAllarenInstalled)
-                            throw new UserException(ExceptionNames.AllarenNotInstalledInDatabaseFullException);
-                    }
+                        using (progress.Step(Names.CheckingForDatabaseAllarenInstalation))
+                        {
+                            if (!vn.IsAllarenInstalled)
+                                throw new UserException(ExceptionNames.AllarenNotInstalledInDatabaseFullException);
+                        }
 
-                    using (progress.Step(Names.UserAuthorization))
+                        using (progress.Step(Names.UserAuthorization))
+                        {
+                            if (!vn.AuthorizeUser())
+                                throw new UserException(ExceptionNames.AuthorizationException);
+                        }
+                    }
+                    else
                     {
-                        if (!vn.AuthorizeUser())
-                            throw new UserException(ExceptionNames.AuthorizationException);
+                        // Without application-user authorization the installation and user checks are
+                        // skipped. A database without the program's structures can then still be
+                        // opened, so the create and restore menu can be offered.
+                        progress.SkipStep(2);
                     }
+
+                    using (progress.Step(Names.CheckingDatabaseVersion))
+                    {
+                        if(!vn.IsSupportedDatabaseVersion)
+                            throw new UserException(ExceptionNames.AllarenDatabaseVersionNotSupportedException);
+
+                        // The value is discarded; the property is only evaluated here, inside the
+                        // version-check step.
+                        _ = vn.IsAllarenInstalled;
+                    }
+
+                    e.Result = vn;
                 }
-                else
+                catch
                 {
-                    // Without application-user authorization the installation and user checks are
-                    // skipped. A database without the program's structures can then still be
-                    // opened, so the create and restore menu can be offered.
-                    progress.SkipStep(2);
+                    vn.Dispose();
+                    throw;
                 }
-
-                using (progress.Step(Names.CheckingDatabaseVersion))
-                {
-                    if(!vn.IsSupportedDatabaseVersion)
-                        throw new UserException(ExceptionNames.AllarenDatabaseVersionNotSupportedException);
-
-                    // The value is discarded; the property is only evaluated here, inside the
-                    // version-check step.
-                    _ = vn.IsAllarenInstalled;
-                }
-
-                e.Result = vn;
             }
         }
 
@@ -666,7 +674,7 @@ namespace GarveNia.Forms.Pages
         {
             // The default name is built from the profile name, date and time. Colons are not
             // allowed in Windows file names, so a time of 14:05 becomes 14-05.
-            string fileLocation = $"{SelectedProfile.Name} {DateTime.Now.ToShortDateString()} {DateTime.Now.ToShortTimeString().Replace(":", "-")}.backup";
+            string fileLocation = $"{SelectedProfile.Name} {DateTime.Now.ToShortDateString().Replace("/", "-")} {DateTime.Now.ToShortTimeString().Replace(":", "-")}.backup";
             if (!FileManager.SelectNewFile(ref fileLocation, "Backup (*.backup)|*.backup|SQL script file (*.sql)|*.sql"))
                 return;
 
