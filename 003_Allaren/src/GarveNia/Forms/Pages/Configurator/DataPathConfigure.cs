@@ -36,11 +36,12 @@ namespace GarveNia.Forms.Pages.Configurator
 
         private void B_BrowseProgramDataLocation_Click(object sender, EventArgs e)
         {
-            var folder = new FolderBrowserDialog { SelectedPath = TB_ProgramDataLocation.Text };
-
-            if (folder.ShowDialog() == DialogResult.OK)
+            using (var folder = new FolderBrowserDialog { SelectedPath = TB_ProgramDataLocation.Text })
             {
-                TB_ProgramDataLocation.Text = folder.SelectedPath;
+                if (folder.ShowDialog() == DialogResult.OK)
+                {
+                    TB_ProgramDataLocation.Text = folder.SelectedPath;
+                }
             }
         }
 
