@@ -53,6 +53,11 @@ namespace GarveNia.Forms.Pages.Configurator
                 // The row height is zeroed as well, so a hidden option leaves no gap.
                 TLP_Layout.RowStyles[TLP_Layout.GetRow(RB_CreateNewDatabase)].Height = 0;
                 RB_CreateNewDatabase.Visible = false;
+
+                if (RB_CreateNewDatabase.Checked)
+                {
+                    RB_NewProfile.Checked = true;
+                }
             }
             else
             {
