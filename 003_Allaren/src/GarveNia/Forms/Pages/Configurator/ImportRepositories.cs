@@ -8,7 +8,7 @@ namespace GarveNia.Forms.Pages.Configurator
         public ImportRepositories()
         {
             InitializeComponent();
-            // Runs once, from the constructor, before OnPageLoad binds these boxes to Settings.
+            // Runs from the constructor and again after OnPageLoad binds these boxes to Settings.
             InitalizeLayout();
         }
 
@@ -48,6 +48,8 @@ namespace GarveNia.Forms.Pages.Configurator
 
             CB_AddZENDELORRepository.DataBindings.Clear();
             CB_AddZENDELORRepository.AddBinding((PN) => PN.Checked, this.Settings, (PN) => PN.AddZENDELORRepository, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+
+            InitalizeLayout();
         }
 
         /// <summary>
