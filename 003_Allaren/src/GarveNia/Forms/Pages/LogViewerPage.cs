@@ -61,7 +61,8 @@ namespace GarveNia.Forms.Pages
             // to where that entry began. Only the most recent entry can be replaced.
             if (m_last == log)
             {
-                TB_Log.Text = TB_Log.Text.Substring(0, m_lastIdx);
+                TB_Log.Select(m_lastIdx, TB_Log.TextLength - m_lastIdx);
+                TB_Log.SelectedText = string.Empty;
             }
             m_last = log;
             // Taken before the time line is written, so a replacement also removes the old time
@@ -133,6 +134,10 @@ namespace GarveNia.Forms.Pages
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                Logger.OnMessage -= LogMessage;
             }
             base.Dispose(disposing);
         }
