@@ -31,6 +31,10 @@ namespace GarveNia.Forms.Pages
         {
             base.OnPageLoad();
             // Cleared first so that loading the page again does not duplicate the item controls.
+            for (int i = P_ItemsContent.Controls.Count - 1; i >= 0; i--)
+            {
+                P_ItemsContent.Controls[i].Dispose();
+            }
             P_ItemsContent.Controls.Clear();
             foreach (var item in Items)
             {
