@@ -34,7 +34,7 @@ namespace GarveNia.Forms.Pages
 
         /// <summary>
         /// Profiles read from the chosen file are copied into a new set with ID -1 before
-        /// committing. The page stays put and only forwards to the login page on its next load.
+        /// committing. The page then forwards to the login page.
         /// </summary>
         private void B_ImportProfilesFromFile_Click(object sender, EventArgs e)
         {
@@ -50,6 +50,7 @@ namespace GarveNia.Forms.Pages
             }
             set2.Commit();
             m_redirectToLoginPage = true;
+            Navigator.Navigate<LoginPage>();
         }
     }
 }
