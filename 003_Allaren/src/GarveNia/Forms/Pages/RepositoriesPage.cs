@@ -50,6 +50,9 @@ public partial class RepositoriesPage : Page
     {
         base.OnPageLoad();
 
+        _selectedControl = null;
+        foreach (var oldControl in m_controls)
+            oldControl.Dispose();
         m_controls.Clear();
         P_ItemsContent.Controls.Clear();
 
@@ -95,8 +98,8 @@ public partial class RepositoriesPage : Page
 
     private void RefreshAll()
     {
-        RefreshButtons();
         RefreshPriorities();
+        RefreshButtons();
     }
 
 
@@ -134,8 +137,8 @@ public partial class RepositoriesPage : Page
         m_controls.Add(repositoryControl);
         P_ItemsContent.Controls.Add(repositoryControl);
         P_ItemsContent.Invalidate(true);
-        // Must be set before RefreshAll, because RefreshButtons runs ahead of RefreshPriorities
-        // and reads this value. The third entry gets 2.
+        // Set before RefreshAll, which then refreshes it from the set before RefreshButtons
+        // reads it. The third entry gets 2.
         repository.Priority = m_controls.Count-1;
         RefreshAll();
     }
@@ -144,12 +147,14 @@ public partial class RepositoriesPage : Page
     {
         if (SelectedControl == null)
             return;
+        RepositoryControl removedControl = SelectedControl;
         SelectedControl.Repository.Remove();
         // The control leaves both the list and the panel, so the count used for the Down button
         // matches what is shown.
         m_controls.Remove(SelectedControl);
         P_ItemsContent.Controls.Remove(SelectedControl);
         SelectedControl = null;
+        removedControl.Dispose();
         RefreshAll();
 
     }
