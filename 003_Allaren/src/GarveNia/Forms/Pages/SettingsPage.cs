@@ -32,12 +32,14 @@ namespace GarveNia.Forms.Pages
         }
         private void B_Browse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
-            // The dialog opens at the current path. Cancelling leaves the text unchanged.
-            folderDialog.SelectedPath = this.TB_ProgramDataLocation.Text;
-            if(folderDialog.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
             {
-                this.TB_ProgramDataLocation.Text = folderDialog.SelectedPath;
+                // The dialog opens at the current path. Cancelling leaves the text unchanged.
+                folderDialog.SelectedPath = this.TB_ProgramDataLocation.Text;
+                if(folderDialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.TB_ProgramDataLocation.Text = folderDialog.SelectedPath;
+                }
             }
         }
         private void B_DefaultPath_Click(object sender, EventArgs e)
