@@ -216,6 +216,7 @@ namespace GarveNia.Forms.Pages
 			// Nothing is deleted unless the dialog returns OK.
 			if (deinstalPacksForm.ShowDialog() != DialogResult.OK)
 			{
+				deinstalPacksForm.Dispose();
 				return;
 			}
 			ThreadManager.RunAtBackground(deinstalPacksForm.ItemsToUninstall, delegate(object s, DoWorkEventArgs bwe)
@@ -244,6 +245,7 @@ namespace GarveNia.Forms.Pages
 				}
 			}, delegate(object s, RunWorkerCompletedEventArgs bwe)
 			{
+				deinstalPacksForm.Dispose();
 				if (bwe.Error == null)
 				{
 					MainForm.Instance.State = NavigatorState.OperationSucceeded;
