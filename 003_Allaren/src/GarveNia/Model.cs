@@ -19,6 +19,10 @@ namespace GarveNia
         /// </summary>
         [DataMember(Name = "id")]
         public int ID { get; internal set; }
+        protected Model()
+        {
+            ID = -1;
+        }
         [IgnoreDataMember]
         public bool Saved
         {
