@@ -97,6 +97,8 @@ namespace Allaren.Tests
             legacy.PasswordDependentOnData = false;
             set.Remove(removed);
             set.Commit();
+            // A set committed without reading its items keeps what the file holds.
+            new ProfileSet(file).Commit();
 
             var loaded = new ProfileSet(file).Items.ToList();
             Assert.Equal(new[] { "Biuro", "Stary" }, loaded.Select(x => x.Name));

@@ -87,7 +87,7 @@ namespace GarveNia
         public void Commit()
         {
             if (_items == null)
-                _items = new List<T>();
+                _items = new List<T>(Load());
             RemoveRepeats();
             // Runs backwards so RemoveAt does not shift the entries not yet checked.
             for (int i = _items.Count - 1; i >= 0; i--)

@@ -52,10 +52,13 @@ namespace GarveNia.Models
         public static void CreateNew(string location)
         {
             // IsTempFile stays false here, so the new file is writable and kept on dispose.
-            new RepositoryItemSet()
+            var set = new RepositoryItemSet()
             {
                 _dataFileLocation = location
-            }.Commit();
+            };
+            // Emptied first, so a file already at the location is replaced by an empty one.
+            set.Clear();
+            set.Commit();
         }
 
         protected override void Save(IEnumerable<RepositoryItem> items)
