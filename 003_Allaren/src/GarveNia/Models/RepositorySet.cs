@@ -59,7 +59,7 @@ namespace GarveNia.Models
         public Repository GetByPriority(int priority)
         {
             return
-                this.Items.Where(i => i.Priority == priority).FirstOrDefault();
+                this.Items.Where(i => i.Priority == priority && !i.Deleted).FirstOrDefault();
         }
 
         /// <summary>
