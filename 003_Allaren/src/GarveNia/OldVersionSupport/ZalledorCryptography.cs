@@ -145,23 +145,29 @@ namespace GarveNia.OldVersionSupport
             Microsoft.Win32.RegistryKey sk = rootKey.OpenSubKey(penetrate[0]);
             for (int i = 1; i < penetrate.Length && sk != null; i++)
             {
-                sk = sk.OpenSubKey(penetrate[i]);
+                Microsoft.Win32.RegistryKey next = sk.OpenSubKey(penetrate[i]);
+                sk.Dispose();
+                sk = next;
             }
 
             if (sk != null)
             {
-                foreach (string subKeyName in sk.GetSubKeyNames())
+                using (sk)
                 {
-                    Microsoft.Win32.RegistryKey subkey = sk.OpenSubKey(subKeyName);
+                    foreach (string subKeyName in sk.GetSubKeyNames())
+                    {
+                        ZalledorProfileRegistry r = new ZalledorProfileRegistry();
+                        using (Microsoft.Win32.RegistryKey subkey = sk.OpenSubKey(subKeyName))
+                        {
+                            RegistrySerializer s = new RegistrySerializer(r, subkey.Name);
+                            s.Load();
+                        }
+                        // ProfileName is set after Load, so the subkey name wins over any value that
+                        // Load read.
+                        r.ProfileName = subKeyName;
 
-                    ZalledorProfileRegistry r = new ZalledorProfileRegistry();
-                    RegistrySerializer s = new RegistrySerializer(r, subkey.Name);
-                    s.Load();
-                    // ProfileName is set after Load, so the subkey name wins over any value that
-                    // Load read.
-                    r.ProfileName = subKeyName;
-
-                    yield return r;
+                        yield return r;
+                    }
                 }
             }
         }
