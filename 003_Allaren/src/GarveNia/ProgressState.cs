@@ -87,15 +87,8 @@ namespace GarveNia
         public void Step(string stepTitle, Action step)
         {
             BeginStep(stepTitle);
-            try
-            {
-                step();
-                FinishStep();
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
+            step();
+            FinishStep();
         }
 
         public ProgressState BeginChildProgressAsStep(int maxSteps, string stepTitle)
@@ -214,7 +207,8 @@ namespace GarveNia
                     // The parent is kept in a local because ParentProgress is cleared before the
                     // parent is notified.
                     ProgressState parent = ParentProgress;
-                    ParentProgress.ChildProgress = null;
+                    if (ParentProgress.ChildProgress == this)
+                        ParentProgress.ChildProgress = null;
                     ParentProgress = null;
 
                     parent.CallParent_ChildProgressFinished(this);
@@ -299,9 +293,9 @@ namespace GarveNia
         {
             if (Finished == false)
             {
-                // The operation is flagged as failed if it is disposed before the step count
-                // reaches MaxSteps.
-                FinishedWithError = CurrentStep != MaxSteps;
+                // When MaxSteps is known, the operation is flagged as failed if it is disposed
+                // before the step count reaches MaxSteps.
+                FinishedWithError = MaxSteps != -1 && CurrentStep != MaxSteps;
                 Finish();
             }
         }
