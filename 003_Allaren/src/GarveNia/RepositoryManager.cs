@@ -115,11 +115,11 @@ public class RepositoryManager
     }
 
     /// <summary>
-    /// Picks the highest version within [version, versionMax], inclusive at both ends; note that
-    /// the ordering uses plain string order, not CompareVersion.
+    /// Picks the highest version within [version, versionMax], inclusive at both ends; the
+    /// ordering uses CompareVersion.
     /// </summary>
     public RepositoryPack FindItem(RepositoryPackType type, string version, string versionMax)
-        => GetAllPackages().Where(x => x.PackName.Type == type && x.PackName.CompareVersionTo(version) >= 0 && x.PackName.CompareVersionTo(versionMax) <= 0).OrderByDescending(x => x.PackName.Version).FirstOrDefault();
+        => GetAllPackages().Where(x => x.PackName.Type == type && x.PackName.CompareVersionTo(version) >= 0 && x.PackName.CompareVersionTo(versionMax) <= 0).OrderByDescending(x => x.PackName.Version, Comparer<string>.Create(RepositoryPackName.CompareVersion)).FirstOrDefault();
 
     /// <summary>
     /// Matches by string equality only; a pack without a range has a null VersionTo, so pass null
