@@ -47,6 +47,7 @@ namespace Allaren.Tests
         public void PackVersions_CompareAsVersionsThenDates_AndRangesIncludeBothEnds()
         {
             Assert.True(RepositoryPackName.CompareVersion("5.10", "5.9") > 0);
+            Assert.True(RepositoryPackName.CompareVersion("10", "9.5") > 0);
             Assert.True(RepositoryPackName.CompareVersion("2020-01-05 10:30:00", "2019-12-31 23:59:59") > 0);
 
             var range = new RepositoryPackName("[dotnet_runtime][4.5][4.8].vnopack");

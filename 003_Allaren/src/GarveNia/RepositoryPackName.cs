@@ -291,13 +291,14 @@ public class RepositoryPackName
         => value.Replace("..", ":").Replace("__", " ");
 
     /// <summary>
-    /// Order of preference: System.Version if both parse, otherwise DateTime if both parse,
-    /// otherwise culture string comparison. Throws if versionA is null and neither parse succeeds.
+    /// Order of preference: System.Version (a bare number as major.0) if both parse, otherwise
+    /// DateTime if both parse, otherwise culture string comparison. Throws if versionA is null
+    /// and neither parse succeeds.
     /// </summary>
     public static int CompareVersion(string versionA, string versionB)
     {
-        bool vErrA = System.Version.TryParse(versionA, out System.Version v1);
-        bool vErrB = System.Version.TryParse(versionB, out System.Version v2);
+        bool vErrA = TryParseVersion(versionA, out System.Version v1);
+        bool vErrB = TryParseVersion(versionB, out System.Version v2);
 
         bool dErrA = DateTime.TryParse(versionA, out DateTime d1);
         bool dErrB = DateTime.TryParse(versionB, out DateTime d2);
@@ -312,6 +313,20 @@ public class RepositoryPackName
         }
 
         return versionA.CompareTo(versionB);
+    }
+
+    static bool TryParseVersion(string value, out System.Version version)
+    {
+        if (System.Version.TryParse(value, out version))
+            return true;
+
+        if (int.TryParse(value, out int major) && major >= 0)
+        {
+            version = new System.Version(major, 0);
+            return true;
+        }
+
+        return false;
     }
 
     public static string TryGetFriendlyFileNameDefault(string fileName)
