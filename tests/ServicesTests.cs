@@ -156,7 +156,7 @@ namespace Allaren.Tests
             File.WriteAllLines(cfg, new[]
             {
                 "[ApiService]", "Host=127.0.0.1", "Port=" + apiPort,
-                "[OldApiService]", "Port=" + oldApiPort, "ClientLogin=klient", "ClientPassword=klient1", "WorkerLogin=admin", "WorkerPassword=baza",
+                "[OldApiService] ; stare API", "Port = " + oldApiPort, "ClientLogin=klient", "ClientPassword=klient1", "WorkerLogin=admin", "WorkerPassword=baza",
             });
 
             var profiles = new ProfileSet();

@@ -192,9 +192,9 @@ namespace GarveNia.Services
                 try
                 {
                     var task = Task.Factory.StartNew(() => TestOldApiInner(port, clientLogin, clientPassword, userLogin, userPassword));
-                    // Waits at most 15 seconds; a task still running then has no exception and
-                    // counts as success.
-                    task.Wait(TimeSpan.FromSeconds(15));
+                    // Waits at most 15 seconds; a task still running then counts as a failure.
+                    if (!task.Wait(TimeSpan.FromSeconds(15)))
+                        throw new TimeoutException($"Old API test on port {port} timed out.");
                     if (task.Exception != null)
                         throw task.Exception;
                     return true;
@@ -238,14 +238,14 @@ namespace GarveNia.Services
             {
                 var ix = x.IndexOf(';');
                 if (ix < 0)
-                    return x;
-                return x.Substring(0, ix);
+                    return x.TrimEnd();
+                return x.Substring(0, ix).TrimEnd();
             });
             BotConfigTask currentTask = null;
             foreach (var line in lines)
             {
-                // Checked after comment removal, so "[Api] ; note" leaves a trailing space and is
-                // not a header.
+                // Checked after comment removal and trailing whitespace trimming, so "[Api] ; note"
+                // is a header.
                 if (line.StartsWith("[") && line.EndsWith("]"))
                 {
                     if (currentTask != null)
@@ -267,7 +267,7 @@ namespace GarveNia.Services
                     else
                         currentTask.Arguments.Add(new()
                         {
-                            Name = line.Substring(0, ix),
+                            Name = line.Substring(0, ix).Trim(),
                             Value = line.Substring(ix + 1, line.Length - ix - 1),
                         });
                 }
