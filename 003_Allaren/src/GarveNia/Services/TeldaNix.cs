@@ -152,24 +152,27 @@ namespace GarveNia.Services
 
         public void RegisterToWindowsServices()
         {
-            var passwordForm = new PasswordForm();
-            passwordForm.Text = $"Hasło użytkownika windows {Environment.UserName}";
+            string password;
+            using (var passwordForm = new PasswordForm())
+            {
+                passwordForm.Text = $"Hasło użytkownika windows {Environment.UserName}";
 
-            if (passwordForm.ShowDialog() != DialogResult.OK) return;
-            // Escapes backslashes and quotes so the password survives being placed inside quotes
-            // on the sc command line.
-            var password = EscapeScValue(passwordForm.Password);
+                if (passwordForm.ShowDialog() != DialogResult.OK) return;
+                // Escapes backslashes and quotes so the password survives being placed inside quotes
+                // on the sc command line.
+                password = EscapeScValue(passwordForm.Password);
+            }
 
             var cmdPath = $"{ApplicationInfo.TeldaNixAppPath} -s:{CodeName}";
 
             // sc needs a space after each option's equals sign; the value is the next argument.
             var command = $"create {WindowsServiceName} " +
-                $" binpath=\"{cmdPath}\"" + // C:\Program Files\Allaren\Allaren7\AllarenStarter.exe  -s:ServiceCode
-                $" displayname=\"{WindowsServiceDisplayName}\"" + // "Allaren ERP - Service Name"
-                $" obj=\".\\{Environment.UserName}\"" +
-                $" password=\"{password}\"" + // "password"
-                $" start=auto" +
-                $" type=share";
+                $" binpath= \"{cmdPath}\"" + // C:\Program Files\Allaren\Allaren7\AllarenStarter.exe  -s:ServiceCode
+                $" displayname= \"{WindowsServiceDisplayName}\"" + // "Allaren ERP - Service Name"
+                $" obj= \".\\{Environment.UserName}\"" +
+                $" password= \"{password}\"" + // "password"
+                $" start= auto" +
+                $" type= share";
 
             RunScCommand(command);
 
@@ -227,12 +230,14 @@ namespace GarveNia.Services
 
             try
             {
-                var process = Process.Start(processStartInfo);
-                process?.WaitForExit();
+                using (var process = Process.Start(processStartInfo))
+                {
+                    process?.WaitForExit();
 
-                // If Process.Start returns null this line throws, and the catch below records it
-                // as a failure.
-                successfull = process.ExitCode == 0;
+                    // If Process.Start returns null this line throws, and the catch below records it
+                    // as a failure.
+                    successfull = process.ExitCode == 0;
+                }
             }
             catch (Exception ex)
             {
