@@ -33,7 +33,7 @@ namespace GarveNia.Forms.Pages.Configurator
             this.B_BrowseRepositoriesFile.Image = GarveNia.Resources.Icons.folder_16x16;
             this.B_BrowseRepositoriesFile.Name = "B_BrowseRepositoriesFile";
             this.B_BrowseRepositoriesFile.UseVisualStyleBackColor = true;
-            this.B_BrowseRepositoriesFile.Click += new System.EventHandler(this.B_BrowseProfilesFile_Click);
+            this.B_BrowseRepositoriesFile.Click += new System.EventHandler(this.B_BrowseRepositoriesFile_Click);
             // 
             // TB_RepositoriesFile
             // 

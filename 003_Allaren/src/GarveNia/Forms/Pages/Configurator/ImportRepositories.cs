@@ -52,10 +52,7 @@ namespace GarveNia.Forms.Pages.Configurator
             InitalizeLayout();
         }
 
-        /// <summary>
-        /// Wired to B_BrowseRepositoriesFile in the designer despite its name.
-        /// </summary>
-        private void B_BrowseProfilesFile_Click(object sender, EventArgs e)
+        private void B_BrowseRepositoriesFile_Click(object sender, EventArgs e)
         {
             string selectFilePath = null;
             if (FileManager.SelectFile(ref selectFilePath, "Plik XML (*.xml)|*.xml", null))
