@@ -297,17 +297,17 @@ public class RepositoryPackName
     /// </summary>
     public static int CompareVersion(string versionA, string versionB)
     {
-        bool vErrA = TryParseVersion(versionA, out System.Version v1);
-        bool vErrB = TryParseVersion(versionB, out System.Version v2);
+        bool versionParsedA = TryParseVersion(versionA, out System.Version v1);
+        bool versionParsedB = TryParseVersion(versionB, out System.Version v2);
 
-        bool dErrA = DateTime.TryParse(versionA, out DateTime d1);
-        bool dErrB = DateTime.TryParse(versionB, out DateTime d2);
+        bool dateParsedA = DateTime.TryParse(versionA, out DateTime d1);
+        bool dateParsedB = DateTime.TryParse(versionB, out DateTime d2);
 
-        if (vErrA && vErrB)
+        if (versionParsedA && versionParsedB)
         {
             return v1.CompareTo(v2);
         }
-        else if (dErrA && dErrB)
+        else if (dateParsedA && dateParsedB)
         {
             return DateTime.Compare(d1, d2);
         }
