@@ -145,8 +145,7 @@ namespace GarveNia
                                 throw;
                             }
                         }
-                        var retval = File.ReadAllText(temp);
-                        return retval;
+                        return File.ReadAllText(temp);
                     }
                     finally
                     {
