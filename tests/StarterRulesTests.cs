@@ -90,12 +90,14 @@ namespace Allaren.Tests
             office.DatabaseName = "allaren";
             office.DatabaseUser = "admin";
             office.DatabasePassword = "tajne";
+            office.AutoLoginUserPassword = "haslo";
             var removed = set.AddNew();
             removed.Name = "Magazyn";
             var legacy = set.AddNew();
             legacy.Name = "Stary";
             legacy.EncryptedDatabasePassword = CryptographyHelper.Encrypt("stare");
             legacy.PasswordDependentOnData = false;
+            legacy.PlainAutoLoginUserPassword = "haslo";
             set.Remove(removed);
             set.Commit();
             // A set committed without reading its items keeps what the file holds.
@@ -108,6 +110,9 @@ namespace Allaren.Tests
             // Loading rewrote the legacy password into the data-dependent form.
             Assert.All(XMLDataFileSerializer<Profile[]>.Load(file), x => Assert.True(x.PasswordDependentOnData));
             Assert.Contains("profile_random_id", File.ReadAllText(file));
+            // The auto-login password is stored encrypted too, an older plain one once loaded.
+            Assert.All(loaded, x => Assert.Equal("haslo", x.AutoLoginUserPassword));
+            Assert.DoesNotContain("haslo", File.ReadAllText(file));
         }
 
         [Fact]

@@ -99,8 +99,26 @@ namespace GarveNia.Models
         [DataMember(Name = "AutoLoginUserName")]
         public string AutoLoginUserName { get; set; }
 
-        [DataMember(Name = "AutoLoginUserPassword")]
-        public string AutoLoginUserPassword { get; set; }
+        /// <summary>
+        /// Older profile files hold the auto-login password here in plain text; it is read until
+        /// the password is set again, which stores it encrypted.
+        /// </summary>
+        [DataMember(Name = "AutoLoginUserPassword", EmitDefaultValue = false)]
+        public string PlainAutoLoginUserPassword { get; set; }
+
+        [DataMember(Name = "AutoLoginUserPasswordEncrypted")]
+        public string EncryptedAutoLoginUserPassword { get; set; }
+
+        [IgnoreDataMember]
+        public string AutoLoginUserPassword
+        {
+            get { return this.PlainAutoLoginUserPassword ?? CryptographyHelper.Decrypt(this.EncryptedAutoLoginUserPassword); }
+            set
+            {
+                this.PlainAutoLoginUserPassword = null;
+                this.EncryptedAutoLoginUserPassword = CryptographyHelper.Encrypt(value);
+            }
+        }
 
         [DataMember(Name = "CfgFileLocation"), FileExists(true)]
         public string CfgFileLocation { get; set; }

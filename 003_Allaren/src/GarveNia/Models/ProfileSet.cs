@@ -36,8 +36,8 @@ namespace GarveNia.Models
         #endregion
 
         /// <summary>
-        /// Re-encrypts legacy passwords into the data-dependent form on load and saves the file
-        /// when any changed. Failures there are ignored, so loading still succeeds.
+        /// Re-encrypts legacy passwords into the data-dependent form and plain auto-login passwords
+        /// on load, and saves the file when any changed. Failures there are ignored, so loading still succeeds.
         /// </summary>
         protected override IEnumerable<Profile> Load()
         {
@@ -52,6 +52,12 @@ namespace GarveNia.Models
                         // Reading in legacy mode and writing back through the setter switches the
                         // profile to the prefixed form.
                         p.DatabasePassword = p.DatabasePassword;
+                        updateCount++;
+                    }
+                    if (p.PlainAutoLoginUserPassword != null)
+                    {
+                        // The setter stores a plain auto-login password encrypted.
+                        p.AutoLoginUserPassword = p.AutoLoginUserPassword;
                         updateCount++;
                     }
                 }
