@@ -417,8 +417,9 @@ namespace GarveNia.Forms
 
             if (state.IsProgress)
             {
-                // A ProgressMax of -1 means the total is unknown, and the bar runs as marquee.
-                if (state.ProgressMax != -1)
+                // A ProgressMax of -1 means the total is unknown, and the bar runs as marquee, as it
+                // does for a step past the maximum (ProgressBar rejects a Value above Maximum).
+                if (state.ProgressMax != -1 && state.Progress <= state.ProgressMax)
                 {
                     PB_Progress.Maximum = state.ProgressMax;
                     PB_Progress.Value = state.Progress;
@@ -923,6 +924,7 @@ namespace GarveNia.Forms
             catch (Exception e)
             {
                 Logger.Log(e);
+                ResumeLayout();
             }
         }
 
