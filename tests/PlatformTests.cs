@@ -119,8 +119,12 @@ namespace Allaren.Tests
             var entityChanges = new List<DbChangesEventArgs>();
             var tableListener = DbChangesListener.CreateTableChangesListener<Towar>();
             var entityListener = DbChangesListener.CreateEntityChangesListener(b);
+            var deleteChanges = new List<DbChangesEventArgs>();
+            var deleteListener = DbChangesListener.CreateTableChangesListener<Towar>();
+            deleteListener.ListeningChangesType = DbChangesType.Delete;
             tableListener.Changed += (s, e) => tableChanges.Add(e);
             entityListener.Changed += (s, e) => entityChanges.Add(e);
+            deleteListener.Changed += (s, e) => deleteChanges.Add(e);
 
             repository.Upsert(a);
             repository.Upsert(b);
@@ -132,6 +136,7 @@ namespace Allaren.Tests
             Assert.Equal(new[] { DbChangesType.Insert | DbChangesType.Update, DbChangesType.Insert | DbChangesType.Update, DbChangesType.Delete, DbChangesType.Insert | DbChangesType.Update },
                 tableChanges.Select(x => x.Type).ToArray());
             Assert.Same(a, tableChanges[2].Entities[0]);
+            Assert.Same(tableChanges[2], Assert.Single(deleteChanges));
             Assert.Single(entityChanges);
             Assert.Same(b, entityChanges[0].Entities[0]);
             Assert.Null(repository.Get(1));

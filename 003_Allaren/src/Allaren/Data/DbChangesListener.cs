@@ -86,7 +86,8 @@ namespace Allaren.Data
         /// <param name="e">Parametry zdarzenia zmiany danych w bazie danych.</param>
         private void RaiseChanged(DbChangesEventArgs e)
         {
-            m_changed(this, e);
+            if ((ListeningChangesType & e.Type) != 0)
+                m_changed(this, e);
         }
 
         /// <summary>
