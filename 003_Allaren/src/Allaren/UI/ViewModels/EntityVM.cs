@@ -4,13 +4,6 @@ using TBS.Utils;
 
 namespace Allaren.UI.ViewModels
 {
-    public interface IEntityVM
-    {
-        object Model { get; }
-
-        System.Type ModelType { get; }
-    }
-
     public abstract class EntityVM<T> : AllarenBaseVM, IEntityVM where T : class
     {
         [UIBrowsable(false)]
