@@ -5,6 +5,10 @@ using System.Runtime.Serialization;
 
 namespace GarveNia.Settings
 {
+    /// <summary>
+    /// Settings read by the repository synchronization service; intervals below 10 minutes are
+    /// raised to 10 by the service loop.
+    /// </summary>
     [DataContract]
     public class RepositorySynchronizationServiceConfig : ConfigBase
     {
