@@ -37,7 +37,8 @@ namespace GarveNia.Models
 
         /// <summary>
         /// Re-encrypts legacy passwords into the data-dependent form and plain auto-login passwords
-        /// on load, and saves the file when any changed. Failures there are ignored, so loading still succeeds.
+        /// on load, and saves the file when any changed. Failures there are ignored, so loading
+        /// still succeeds.
         /// </summary>
         protected override IEnumerable<Profile> Load()
         {
